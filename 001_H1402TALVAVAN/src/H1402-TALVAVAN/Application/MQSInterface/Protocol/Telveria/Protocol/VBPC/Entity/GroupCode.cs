@@ -1,0 +1,8 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum GroupCode : byte
+	{
+		Folder = 1,
+		Balance
+	}
+}

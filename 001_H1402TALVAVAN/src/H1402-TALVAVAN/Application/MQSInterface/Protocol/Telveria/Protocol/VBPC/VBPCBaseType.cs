@@ -1,0 +1,8 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum VBPCBaseType : byte
+	{
+		General = 1,
+		Binary = 2
+	}
+}

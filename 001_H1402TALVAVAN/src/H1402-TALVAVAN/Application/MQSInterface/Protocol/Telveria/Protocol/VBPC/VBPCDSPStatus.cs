@@ -1,0 +1,10 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum VBPCDSPStatus
+	{
+		StreamMode,
+		ReadyForVBusPacket,
+		BusyPleaseWait,
+		VBusResponseWaiting
+	}
+}

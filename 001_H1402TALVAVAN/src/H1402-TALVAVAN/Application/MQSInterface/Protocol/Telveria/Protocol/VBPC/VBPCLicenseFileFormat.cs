@@ -1,0 +1,8 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum VBPCLicenseFileFormat
+	{
+		Unknown,
+		Format1
+	}
+}

@@ -1,0 +1,10 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum VBPCMessage
+	{
+		LocatingPreamble,
+		DecodingPacket,
+		Downloading,
+		SendingPacket
+	}
+}

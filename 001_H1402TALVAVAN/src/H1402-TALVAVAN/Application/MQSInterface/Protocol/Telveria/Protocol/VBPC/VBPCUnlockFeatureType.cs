@@ -1,0 +1,11 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum VBPCUnlockFeatureType
+	{
+		Invalid,
+		General,
+		Langauge,
+		Subway,
+		Subway2
+	}
+}

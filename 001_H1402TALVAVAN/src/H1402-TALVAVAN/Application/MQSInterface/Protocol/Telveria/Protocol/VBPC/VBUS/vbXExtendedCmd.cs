@@ -1,0 +1,9 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum vbXExtendedCmd : ushort
+	{
+		NoCmd,
+		RebootDSP,
+		ReloadDSPInfo
+	}
+}

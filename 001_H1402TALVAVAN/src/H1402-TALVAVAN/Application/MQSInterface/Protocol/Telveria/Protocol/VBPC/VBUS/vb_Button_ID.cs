@@ -1,0 +1,32 @@
+namespace Telveria.Protocol.VBPC
+{
+	public enum vb_Button_ID : byte
+	{
+		NONE,
+		BACK,
+		START,
+		MENU,
+		SHIFT,
+		ON_OFF,
+		HELP,
+		MEMORY_DISK,
+		LYNDEN_SETUP,
+		SPEED,
+		LOW_BATTERY,
+		CALLBACK,
+		COMMS,
+		SLEEP_MODE,
+		NUM_MAIN_BUTTONS,
+		Key1,
+		Key2,
+		Key3,
+		Key4,
+		Key5,
+		Key6,
+		Key7,
+		Key8,
+		Key9,
+		Key0,
+		SAVE
+	}
+}

@@ -1,0 +1,11 @@
+namespace Telveria.Protocol.VBPC
+{
+    [VBPCType(VBPCType.DSPHardAbortResponse)]
+    public class VBPCDSPHardAbortResponse : VBPCBinary
+    {
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+}

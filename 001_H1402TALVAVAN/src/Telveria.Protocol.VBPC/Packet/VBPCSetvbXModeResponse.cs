@@ -1,0 +1,13 @@
+using Telveria.Common.IO;
+
+namespace Telveria.Protocol.VBPC
+{
+    [VBPCType(VBPCType.SetvbXModeResponse)]
+    public class VBPCSetvbXModeResponse : VBPCEntity
+    {
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Telveria.Protocol.VBPC
+{
+    [VBPCType(VBPCType.vbXUISetupResponse)]
+    public class VBPCvbXUISetupResponse : VBPCEntity
+    {
+        public override string ToString()
+        {
+            return null;
+        }
+
+    }
+}

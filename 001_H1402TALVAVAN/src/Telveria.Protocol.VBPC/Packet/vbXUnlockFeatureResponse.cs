@@ -1,0 +1,12 @@
+namespace Telveria.Protocol.VBPC
+{
+    [VBPCType(VBPCType.vbXUnlockFeatureResponse)]
+    public class VBPCvbXUnlockFeatureResponse : VBPCEntity
+    {
+        public override string ToString()
+        {
+            return null;
+        }
+
+    }
+}

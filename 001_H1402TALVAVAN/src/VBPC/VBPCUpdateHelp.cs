@@ -1,0 +1,37 @@
+using System;
+using Telveria.Common.IO;
+
+namespace Telveria.Protocol.VBPC
+{
+    /// <summary>
+    /// Update Help file
+    /// </summary>
+    [VBPCType(VBPCType.UpdateHelp)]
+    public class VBPCUpdateHelp : VBPCEntity
+    {
+        // Language Type
+        private string langType = "";
+        // Help file
+        private SlipStream langFile = new SlipStream();
+
+        public override string ToString()
+        {
+            return "Language Type:" + langType;
+        }
+
+        public string LangType { get { return langType; } set { langType = value; } }
+        public SlipStream LangFile { get { return langFile; } set { langFile = value; } }
+
+        public override bool decode(SlipStream data, UInt16 protocolID)
+        {
+            langType = data.deserializeString();
+            return true;
+        }
+
+        public override bool encode(ref SlipStream data, UInt16 protocolID)
+        {
+            data.append(langType);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.ComponentModel;
+
+namespace Telveria.Common.Defines
+{
+    public enum ApplicationType
+    {
+        [Description("None")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(false)]
+        None = 0x00,
+
+        [Description("Ascent")]
+        [DemoAllowed(true)]
+        [RunFromDongleAllowed(true)]
+        Ascent = 0x01,
+
+        [Description("Online Manager")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(true)]
+        OnlineManager = 0x02,
+
+        [Description("Ascent Watcher")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(true)]
+        AscentWatcher = 0x03,
+
+        [Description("Ascent OPC")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(true)]
+        AscentOPC = 0x04,
+
+        [Description("Ascent View")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(false)]
+        AscentView = 0x05,
+
+        [Description("Remote Comms")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(false)]
+        vbServer = 0x06,
+
+        [Description("AddCRC")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(false)]
+        AddCRC = 0x07,
+
+        [Description("JigCustomization")]
+        [DemoAllowed(false)]
+        [RunFromDongleAllowed(false)]
+        JigCustomization = 0x08,
+
+
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic; //(List<T>)
+
+namespace Telveria.Common.Error
+{
+    public enum ErrorType : uint
+    {
+        None = 0x00000000,
+        Exception = 0x00000001,
+        GeneralError = 0x00000002,
+        Unknown = 0xFFFFFFFF,
+    }
+}

@@ -1,0 +1,44 @@
+namespace Telveria.Common.Defines
+{
+    /// <summary>
+    /// Product ID
+    /// </summary>
+    public enum InstrumentTypeMajor
+    {
+        /// <summary>
+        /// JPN_MSG_ASC01 as0100001 = Offline = classical (electronic balancer)
+        /// </summary>
+        vbClassic = 0,
+
+        /// <summary>
+        /// JPN_MSG_ASC01 as0100002 = Online = Modular = Remote = state of the art 16 channels
+        /// </summary>
+        vbOnline = 1,
+
+        /// <summary>
+        /// JPN_MSG_ASC01 as0100003 = VB-x = new generation free-standing box
+        /// </summary>
+        vbX = 2,
+
+        /// <summary>
+        /// JPN_MSG_ASC01 as0100004 = RangerStation = HHD = Handheld = Intergrated Handheld University Network
+        /// </summary>
+        vbRangerStation = 3,
+
+        /// <summary>
+        /// JPN_MSG_ASC01 as0100005 = Ranger = Handheld
+        /// </summary>
+        vbRanger = 4,
+
+
+        /// <summary>
+        /// Server
+        /// </summary>
+        vbServer = 5,
+
+        /// <summary>
+        /// Unknown
+        /// </summary>
+        Unknown = 0x7FFFFFFF,
+    }
+}

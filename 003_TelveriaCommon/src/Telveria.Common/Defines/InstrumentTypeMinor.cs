@@ -1,0 +1,42 @@
+namespace Telveria.Common.Defines
+{
+    /// <summary>
+    /// Product communication option
+    /// </summary>
+    public enum InstrumentTypeMinor
+    {
+        /// <summary>
+        /// indepepender from product
+        /// </summary>
+        vbCommon = 0,
+
+        /// <summary>
+        /// Online 16
+        /// </summary>
+        vbOnline16 = 1,
+
+        /// <summary>
+        /// Bachmann electronic board
+        /// </summary>
+        vbBachmann = 2,
+
+        vb5 = 1,
+        vb6 = 2,
+        vb7 = 3,
+        vb8 = 4,
+
+        /// <summary>
+        /// Ranger balancer
+        /// </summary>
+        vbBalancer = 5,
+
+        /// <summary>
+        /// Smart zero box
+        /// </summary>
+        vbBalancerPlus = 6,
+
+        Scout100 = 0x07,
+        Scout140 = 0x08,
+        Scout200 = 0x09,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Telveria.Common.Defines
+{
+    public enum LicenceHardwareType
+    {
+        Machine = 0,
+        Dongle,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telveria.Common.Defines
+{
+    public enum RegistationErrorCode
+    {
+        Unknown,
+        Success,
+        FailedToDoAllApplication,
+        CustomerNotRegistered,
+        CLKExpired,
+        WrongContextID,
+        FailedToTradeIn,
+    }
+}

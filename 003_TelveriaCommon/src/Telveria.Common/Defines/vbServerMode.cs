@@ -1,0 +1,8 @@
+namespace Telveria.Common.Defines
+{
+    public enum vbServerMode : ushort
+    {
+        ManualMode = 0x0000,
+        SyncMode = 0x0001,
+    }
+}

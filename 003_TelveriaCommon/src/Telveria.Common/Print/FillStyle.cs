@@ -1,0 +1,8 @@
+namespace Telveria.Common.Print
+{
+    public enum FillStyle
+    {
+        Transparent = 0,
+        Opaque = 1,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telveria.ReportingFramework
+{
+    internal abstract class DatabaseLayer
+    {
+        protected DatabaseLayer()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Telveria.Device.BulkTasks
+{
+    internal class AbortArgs
+    {
+        public AbortArgs() { }
+
+        public override string ToString()
+        {
+            return "AbortArgs";
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace LanmeVia.Controls
+{
+	public enum WizardPageStyle
+	{
+		Standard,
+		Welcome,
+		Finish,
+		Custom
+	}
+}

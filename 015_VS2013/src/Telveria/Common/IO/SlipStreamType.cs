@@ -1,0 +1,10 @@
+using System;
+
+namespace Telveria.Common.IO
+{
+	public enum SlipStreamType
+	{
+		Memory,
+		File
+	}
+}

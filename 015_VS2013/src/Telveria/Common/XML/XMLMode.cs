@@ -1,0 +1,12 @@
+namespace Telveria.Common.XML
+{
+	public enum XMLMode
+	{
+		WhiteSpace,
+		BinarySpace,
+		StartTag,
+		EndTag,
+		StartEndTag,
+		XMLTag
+	}
+}

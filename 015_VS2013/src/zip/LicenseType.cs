@@ -1,0 +1,10 @@
+namespace General
+{
+	public enum LicenseType
+	{
+		None,
+		Machine,
+		Dongle,
+		Demo
+	}
+}

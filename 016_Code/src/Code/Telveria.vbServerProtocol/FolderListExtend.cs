@@ -1,0 +1,60 @@
+namespace Telveria.Protocol.vbServer
+{
+    [vbServerType(vbServerType.FolderListExtend, false, vbServerPermissions.SuperUser)]
+    public class vbServerFolderListExtend : vbServerEntity
+    {
+        private static string[] AllowedFields = new string[] { "ClientID", "SiteName" };
+        private string _ClientID;
+        private string _SiteName;
+
+        public vbServerFolderListExtend()
+            : base(vbServerType.FolderListExtend, false)
+        {
+        }
+
+        internal override string[] getFields()
+        {
+            return AllowedFields;
+        }
+
+        internal override string[] getField(string label)
+        {
+            switch (label)
+            {
+                case "ClientID":
+                    return new string[] { _ClientID };
+                case "SiteName":
+                    return new string[] { _SiteName };
+                default:
+                    return null;
+            }
+        }
+
+        internal override bool setField(string label, string value)
+        {
+            switch (label)
+            {
+                case "ClientID":
+                    _ClientID = value;
+                    return true;
+                case "SiteName":
+                    _SiteName = value;
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        public string ClientID
+        {
+            get { return _ClientID; }
+            set { _ClientID = value; }
+        }
+
+        public string SiteName
+        {
+            get { return _SiteName; }
+            set { _SiteName = value; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telveria.Ascent.DAL
+{
+    public enum SensorRefType
+    {
+        Unknown,
+        Acceleration,
+        Velocity,
+        Displacement,
+        Current
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telveria.Ascent.DAL
+{
+    public enum SortType
+    {
+        Standard,
+        GUID,
+        NAME
+    }
+}
