@@ -16,7 +16,7 @@ namespace AscentDALSetup
                     windir = Environment.GetEnvironmentVariable("SystemRoot");
                 }
 
-                return Path.Combine(windir, "Microsoft.NET\\Framework\\v2.0.50727\\CONFIG\\machine.config");
+                return Path.Combine(windir, "Microsoft.NET", "Framework", "v2.0.50727", "CONFIG", "machine.config");
             }
         }
 
