@@ -434,4 +434,136 @@ namespace Telveria.Common.Threading {
             set { _Exception = value; }
         }
     }
+    /// <summary>
+    /// Runs ThreadJobs on pools of ThreadControls, one pool per ThreadLevel. A job goes to the pool of its
+    /// ThreadLevel, to the threads in turn (round-robin), and is removed when it finishes or throws.
+    /// </summary>
+    public class ThreadManager : IDisposable {
+        /// <summary>
+        /// The pool and job count of each thread level
+        /// </summary>
+        private readonly GeneralThreadInfo[] _ThreadInfo = new GeneralThreadInfo[(int)ThreadLevel.Maxlevel];
+
+        /// <summary>
+        /// Make the thread pools
+        /// </summary>
+        /// <param name="level1Threads">Number of threads running Level1 jobs</param>
+        /// <param name="level2Threads">Number of threads running Level2 jobs</param>
+        /// <param name="level3Threads">Number of threads running Level3 jobs</param>
+        public ThreadManager(int level1Threads, int level2Threads, int level3Threads) {
+            int[] counts = new int[] { level1Threads, level2Threads, level3Threads };
+            for (int level = 0; level < _ThreadInfo.Length; level++) {
+                _ThreadInfo[level] = new GeneralThreadInfo();
+                for (int i = 0; i < counts[level]; i++) {
+                    ThreadControl control = new ThreadControl(this, (ThreadLevel)level, (level + 1) + "." + i);
+                    control.JobFinished += JobFinishedCall;
+                    control.JobException += JobExceptionCall;
+                    _ThreadInfo[level].ThreadPool.Add(control);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stop all the threads
+        /// </summary>
+        public void Dispose() {
+            foreach (GeneralThreadInfo info in _ThreadInfo) {
+                foreach (ThreadControl control in info.ThreadPool) {
+                    control.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Print the thread manager
+        /// </summary>
+        public override string ToString() {
+            return "ThreadManager: " + ActiveJobs + " Jobs";
+        }
+
+        /// <summary>
+        /// The number of threads running Level1 jobs
+        /// </summary>
+        public int MaxWorkerThreads {
+            get { return _ThreadInfo[(int)ThreadLevel.Level1].ThreadPool.Count; }
+        }
+
+        /// <summary>
+        /// The number of jobs added and not yet finished or removed
+        /// </summary>
+        public int ActiveJobs {
+            get {
+                lock (_ThreadInfo) {
+                    int count = 0;
+                    foreach (GeneralThreadInfo info in _ThreadInfo)
+                        count += info.JobCount;
+                    return count;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Add the job to the next thread of its thread level
+        /// </summary>
+        public void JobAdd(ThreadJob job) {
+            lock (_ThreadInfo) {
+                GeneralThreadInfo info = _ThreadInfo[(int)job.ThreadLevel];
+                if (info.ThreadAssignment >= info.ThreadPool.Count)
+                    info.ThreadAssignment = 0;
+                ThreadControl control = info.ThreadPool[info.ThreadAssignment++];
+                info.JobCount++;
+                control.JobAdd(job);
+            }
+        }
+
+        /// <summary>
+        /// Remove the job from its thread, waiting while it is being processed
+        /// </summary>
+        /// <returns>True if the job was removed, false if it was not running here</returns>
+        public bool JobRemove(ThreadJob job) {
+            ThreadControl control = job.Parent;
+            if (control == null || control.Parent != this || !control.JobRemove(job))
+                return false;
+            lock (_ThreadInfo) {
+                _ThreadInfo[(int)control.ThreadLevel].JobCount--;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Stop and remove every job
+        /// </summary>
+        public void JobRemoveAll() {
+            foreach (GeneralThreadInfo info in _ThreadInfo) {
+                foreach (ThreadControl control in info.ThreadPool) {
+                    foreach (ThreadJob job in control.ActiveList) {
+                        job.Stop = true;
+                        JobRemove(job);
+                    }
+                }
+            }
+        }
+
+        #region EVENTS
+        /// <summary>
+        /// A job has finished (it is already removed)
+        /// </summary>
+        public event ThreadJobFinished JobFinished;
+        private void JobFinishedCall(ThreadJob job) {
+            JobRemove(job);
+            if (JobFinished != null)
+                JobFinished(job);
+        }
+        /// <summary>
+        /// A job has thrown (it is already removed, the exception is in job.Exception)
+        /// </summary>
+        public event ThreadJobException JobException;
+        private void JobExceptionCall(ThreadJob job, Exception e) {
+            job.Exception = e;
+            JobRemove(job);
+            if (JobException != null)
+                JobException(job, e);
+        }
+        #endregion
+    }
 }

@@ -23,7 +23,7 @@ namespace System {
         //   System.OverflowException:
         //     value represents a number greater than System.Int32.MaxValue or less than
         //     System.Int32.MinValue.
-        public static Int32 ToInt32(Object obj) {
+        public static Int32 ToInt32(this Object obj) {
             if (obj is string) {
                 string str = (string)obj;
                 if ((str.Length==1) && (str[0]=='0')) {

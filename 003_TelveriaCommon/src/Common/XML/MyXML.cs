@@ -30,7 +30,7 @@ namespace Telveria.Common.XML {
 				_XML = new FileStream(fname, FileMode.Open);
 			} catch {
 				try {
-					_XML = new MemoryStream(Encoding.UTF8.GetBytes(fname));
+					_XML = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fname));
 				} catch {
 					_XML = null;
 				}
@@ -149,7 +149,7 @@ namespace Telveria.Common.XML {
 									_Temp.Append((char)v);
 								else {
 									_Utf8Data = new SlipStream("utf8Field");
-									_Utf8Data.Write(Encoding.UTF8.GetBytes(_Temp.ToString()));
+									_Utf8Data.Write(System.Text.Encoding.UTF8.GetBytes(_Temp.ToString()));
 									_Utf8Data.WriteByte((byte)v);
 								}
 							}
@@ -173,7 +173,7 @@ namespace Telveria.Common.XML {
 
 							if (_Utf8Data != null) {
 								byte[] buf = _Utf8Data.CompleteData;
-								s = Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
+								s = System.Text.Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
 								_Utf8Data.Close();
 								_Utf8Data = null;
 							}
@@ -196,7 +196,7 @@ namespace Telveria.Common.XML {
 
 							if (_Utf8Data != null) {
 								byte[] buf = _Utf8Data.CompleteData;
-								s = Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
+								s = System.Text.Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
 								_Utf8Data.Close();
 								_Utf8Data = null;
 							}
@@ -225,7 +225,7 @@ namespace Telveria.Common.XML {
 									// Create Label
 									if (_Utf8Data != null) {
 										byte[] buf = _Utf8Data.CompleteData;
-										s = Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
+										s = System.Text.Encoding.UTF8.GetString(buf, 0, buf.Length).Trim();
 										_Utf8Data.Close();
 										_Utf8Data = null;
 									}
@@ -276,7 +276,7 @@ namespace Telveria.Common.XML {
 										_Temp.Append((char)v);
 									else {
 										_Utf8Data = new SlipStream("utf8Field");
-										_Utf8Data.Write(Encoding.UTF8.GetBytes(_Temp.ToString()));
+										_Utf8Data.Write(System.Text.Encoding.UTF8.GetBytes(_Temp.ToString()));
 										_Utf8Data.WriteByte((byte)v);
 									}
 								}
@@ -345,7 +345,7 @@ namespace Telveria.Common.XML {
 									_Temp.Append((char)v);
 								else {
 									_Utf8Data = new SlipStream("utf8Field");
-									_Utf8Data.Write(Encoding.UTF8.GetBytes(_Temp.ToString()));
+									_Utf8Data.Write(System.Text.Encoding.UTF8.GetBytes(_Temp.ToString()));
 									_Utf8Data.WriteByte((byte)v);
 								}
 							}
@@ -368,7 +368,7 @@ namespace Telveria.Common.XML {
 									_Temp.Append((char)v);
 								else {
 									_Utf8Data = new SlipStream("utf8Field");
-									_Utf8Data.Write(Encoding.UTF8.GetBytes(_Temp.ToString()));
+									_Utf8Data.Write(System.Text.Encoding.UTF8.GetBytes(_Temp.ToString()));
 									_Utf8Data.WriteByte((byte)v);
 								}
 								if (v == '[' && String.Compare(_Temp.ToString(), "![CDATA[", true) == 0)

@@ -457,6 +457,21 @@ namespace Telveria.Common.INI
     }
 
     /// <summary>
+    /// Creates a new MyXmlNode without a value
+    /// </summary>
+    /// <param name="label">The label.</param>
+    /// <returns>MyXmlNode</returns>
+    public MyXmlNode Add(string label)
+    {
+      MyXmlNode newNode = new MyXmlNode(LabelToXML(label));
+
+      _Changed = true;
+      _SubNodes.Add(newNode);
+
+      return newNode;
+    }
+
+    /// <summary>
     /// Creates a new MyXmlNode with a 
     /// binary value
     /// </summary>

@@ -49,6 +49,30 @@ namespace Telveria.Common.Defines
         [RunFromDongleAllowed(false)]
         JigCustomization = 0x08,
 
+        [Description("CDM3000")]
+        CDM3000 = 0x09,
+
+        [Description("CDM3002")]
+        CDM3002 = 0x0A,
+
+        [Description("CDM3005")]
+        CDM3005 = 0x0B,
+
+        [Description("CDM3006")]
+        CDM3006 = 0x0C,
+
+        [Description("CDM3007")]
+        CDM3007 = 0x0D,
+
+        [Description("CDM3008")]
+        CDM3008 = 0x0E,
+
+        [Description("CDM30IHUB")]
+        CDM30IHUB = 0x0F,
+
+        [Description("CDM30IHUBADV")]
+        CDM30IHUBADV = 0x10,
+
 
     }
 }

@@ -8,5 +8,6 @@ namespace Telveria.Common.Defines
         Asap = 0x0001,
         EveryXHours = 0x0002,
         EndOfDay = 0x0004,
+        Daily = EndOfDay,
     }
 }

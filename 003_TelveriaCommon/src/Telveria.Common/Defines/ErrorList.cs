@@ -10,6 +10,7 @@ namespace Telveria.Common.Defines
     public enum EventCmd
     {
         NONE = 0x00000000,
+        NullCmd = NONE,
 
         AnalystUploadsFolder = 0x0001,
         vbXUploadsFolder = 0x0004,

@@ -40,5 +40,19 @@ namespace Telveria.Common.Defines
         /// Unknown
         /// </summary>
         Unknown = 0x7FFFFFFF,
+
+        WISS = 6,
+        Bachmann = 7,
+
+        // names of the same products used by the bulk tasks
+        Online = vbOnline,
+        VBX = vbX,
+        RangerStation = vbRangerStation,
+        Ranger = vbRanger,
+        VIBCONSOLE = vbOnline,
+        VIBRADOS = vbClassic,
+        RANGERSTATION = vbRangerStation,
+        BASESTATION = vbRanger,
+        UNKNOWN = Unknown,
     }
 }

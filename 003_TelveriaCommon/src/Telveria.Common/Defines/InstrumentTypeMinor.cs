@@ -38,5 +38,19 @@ namespace Telveria.Common.Defines
         Scout100 = 0x07,
         Scout140 = 0x08,
         Scout200 = 0x09,
+
+        Base = 0x0A,
+        XCAL = 0x0B,
+        DM5 = 0x0C,
+        BT400 = 0x0D,
+
+        // names of the same options used by the bulk tasks
+        vbOnlineNormal = vbCommon,
+        Online13 = vbCommon,
+        vbOnlineBachMann = vbBachmann,
+        Bachmann = vbBachmann,
+        ONLINE16 = vbOnline16,
+        Online16 = vbOnline16,
+        BACHMANN = vbBachmann,
     }
 }

@@ -4,5 +4,6 @@ namespace Telveria.Common.Defines
     {
         ManualMode = 0x0000,
         SyncMode = 0x0001,
+        NoPSTN = 0x0002,
     }
 }

@@ -16,6 +16,11 @@ namespace Telveria.Common.Log
         Error = 0x0010,
         Fatal = 0x0020,
 
+        // names of the same levels used by older callers
+        Exit = Fatal,
+        Warning = Warn,
+        FullDebug = Trace,
+
         ALL = Trace | Debug | Info | Warn | Error | Fatal,
         TracePlus = Trace | Debug | Info | Warn | Error | Fatal,
         DebugPlus = Debug | Info | Warn | Error | Fatal,

@@ -14,6 +14,15 @@ namespace Telveria.Common.Threading
         Phase5 = 0x05,
         Phase6 = 0x06,
 
+        // names of the same phases used by the bulk tasks
+        Setup = Waiting,
+        starting = Waiting,
+        Read = Phase1,
+        processing = Phase1,
+        waiting = Phase2,
+        verifying = Phase3,
+        complete = Phase4,
+
         Finished = 0x7FFFFFFF,
     }
 }

@@ -67,7 +67,7 @@ namespace Telveria.Common.XML
         public XMLBase(string xmlData, T id, string idTag)
         {
             _ID = id;
-            MemoryStream bb = new MemoryStream(Encoding.UTF8.GetBytes(xmlData));
+            MemoryStream bb = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlData));
             XmlIni ini = new XmlIni(bb, false);
             bb.Dispose();
             _Node = ini[idTag];

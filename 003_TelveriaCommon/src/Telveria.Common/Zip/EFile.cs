@@ -93,7 +93,7 @@ namespace Telveria.Common.Zip
         public void SetPassword(string value, EFileEnc mode)
         {
             _PasswordMode = mode;
-            _PasswordData = Encoding.UTF8.GetBytes(value);
+            _PasswordData = System.Text.Encoding.UTF8.GetBytes(value);
             HashAlgorithm ha = null;
             switch (mode)
             {

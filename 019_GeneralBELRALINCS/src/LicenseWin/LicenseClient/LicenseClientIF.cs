@@ -9,7 +9,6 @@ using System.IO;
 using Telveria.Protocol.LMWebServiceExchange;
 using Telveria.ODB.Utilities;
 using Telveria.Common.Defines;
-using Telveria.Common.Exception;
 using Telveria.ODB;
 
 namespace Telveria.CLK

@@ -63,7 +63,7 @@ namespace Telveria.ODB.Utilities
             int len = 0;
             try
             {
-                Byte[] arrayEncrypted = HexEncoding.GetBytes(HexString, ref len);
+                Byte[] arrayEncrypted = HexEncoding.GetBytes(HexString, out len);
                 TripleDES mytripleDes = TripleDES.Create();
                 mytripleDes.KeySize = 128;
                 mytripleDes.Mode = CipherMode.CBC;
@@ -86,7 +86,7 @@ namespace Telveria.ODB.Utilities
             int len = 0;
             try
             {
-                byte[] arraySorce = HexEncoding.GetBytes(TheEncryptedString, ref len);
+                byte[] arraySorce = HexEncoding.GetBytes(TheEncryptedString, out len);
                 byte[] crc = new byte[4];
                 Buffer.BlockCopy(arraySorce, 0, crc, 0, 4);
                 byte[] arrayEncrypt = new byte[arraySorce.Length - 4];
@@ -116,7 +116,7 @@ namespace Telveria.ODB.Utilities
             {
                 string sourceEncrypted = EncryptAString(SoruceString);
                 int len = 0;
-                byte[] arraySorce = HexEncoding.GetBytes(sourceEncrypted, ref len);
+                byte[] arraySorce = HexEncoding.GetBytes(sourceEncrypted, out len);
                 CRC32 crc32 = new CRC32();
                 byte[] arrayCrcWithEncryptedAfter = new byte[arraySorce.Length + 4];
                 Buffer.BlockCopy(crc32.CRC32Bytes(arraySorce), 0, arrayCrcWithEncryptedAfter, 0, 4);
@@ -276,7 +276,7 @@ namespace Telveria.ODB.Utilities
         public static List<int>[] PopulateFeatureSetAndBitArray(string HexLMFeatureString)
         {
             int len = 0;
-            byte[] bytes = HexEncoding.GetBytes(HexLMFeatureString, ref len);
+            byte[] bytes = HexEncoding.GetBytes(HexLMFeatureString, out len);
             if (bytes.Length != 6)
             {
                 throw new ApplicationException("It is not a valid FeatureSet string");
@@ -384,7 +384,7 @@ namespace Telveria.ODB.Utilities
         public static string DecodePassword(string PassWrodToBeDecoded)
         {
             int len = 0;
-            byte[] value = HexEncoding.GetBytes(PassWrodToBeDecoded, ref len); 
+            byte[] value = HexEncoding.GetBytes(PassWrodToBeDecoded, out len); 
             return value.ToString();
         }
     }

@@ -252,7 +252,7 @@ namespace Telveria.Common.Zip
                 OnLZipFile(file, fil);
             }
             String d = "F\"" + file + "\"" + fil;
-            byte[] data = Encoding.UTF8.GetBytes(d);
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(d);
             LZip(data);
             data = new byte[16384];
             while (fil > 0)
@@ -554,11 +554,11 @@ namespace Telveria.Common.Zip
                     if (String.Compare(fname, "CVS", true) != 0)
                     {
                         String dn = "D" + fname + "/";
-                        byte[] data = Encoding.UTF8.GetBytes(dn);
+                        byte[] data = System.Text.Encoding.UTF8.GetBytes(dn);
                         LZip(data);
                         LZip(f, true);
                         dn = "D..";
-                        data = Encoding.UTF8.GetBytes(dn);
+                        data = System.Text.Encoding.UTF8.GetBytes(dn);
                         LZip(data);
                     }
                 }

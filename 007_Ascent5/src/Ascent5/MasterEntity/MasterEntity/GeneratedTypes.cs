@@ -5,7 +5,11 @@ namespace Telveria.Common.Zip
         NONE = -1,
         Clear = 0,
         MD5 = 1,
-        SHA1 = 2
+        SHA1 = 2,
+        SHA256 = 3,
+        SHA384 = 4,
+        SHA512 = 5,
+        RIPEMD160 = 6
     }
 
 }
