@@ -1,0 +1,84 @@
+using System;
+using System.Threading;
+using Telveria.Common.Threading;
+using Xunit;
+
+namespace Telveria.Tests.Common
+{
+    public class ThreadingTests
+    {
+        class CountJob : ThreadJob
+        {
+            public int Steps;
+            public bool Throw;
+            public override bool ProcessPhase()
+            {
+                if (Throw)
+                    throw new InvalidOperationException("job failed");
+                Phase = ThreadPhase.Phase1;
+                return ++Steps == 3;
+            }
+        }
+
+        [Fact]
+        public void JobsRunFinishThrowAndAreRemoved()
+        {
+            ThreadManager manager = new ThreadManager(2, 1, 1);
+            try
+            {
+                int finished = 0;
+                Exception thrown = null;
+                manager.JobFinished += job => Interlocked.Increment(ref finished);
+                manager.JobException += (job, e) => thrown = e;
+
+                CountJob a = new CountJob(), b = new CountJob(), bad = new CountJob { Throw = true };
+                manager.JobAdd(a);
+                manager.JobAdd(b);
+                manager.JobAdd(bad);
+                Assert.Equal(2, manager.MaxWorkerThreads);
+
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while ((manager.ActiveJobs > 0 || finished < 2 || thrown == null) && DateTime.Now < end)
+                    Thread.Sleep(50);
+
+                Assert.Equal(0, manager.ActiveJobs);
+                Assert.Equal(2, finished);
+                Assert.Equal(3, a.Steps);
+                Assert.Equal(ThreadPhase.Finished, a.Phase);
+                Assert.Equal("job failed", thrown.Message);
+                Assert.Same(thrown, bad.Exception);
+
+                CountJob waiting = new CountJob();
+                waiting.Pause = true;
+                manager.JobAdd(waiting);
+                Assert.Equal(1, manager.ActiveJobs);
+                manager.JobRemoveAll();
+                Assert.Equal(0, manager.ActiveJobs);
+                Assert.Equal(0, waiting.Steps);
+            }
+            finally
+            {
+                manager.Dispose();
+            }
+        }
+
+        class SingleJob : ThreadSingleJob
+        {
+            public readonly ManualResetEvent Done = new ManualResetEvent(false);
+            public int Calls;
+            public bool FinishedOnJobThread;
+            public override bool Process() { return ++Calls == 2; }
+            public override void Finished() { FinishedOnJobThread = Thread.CurrentThread.GetApartmentState() == ApartmentState.STA; Done.Set(); }
+            public override void Finialize() { }
+        }
+
+        [Fact]
+        public void SingleJobRunsOnItsOwnThread()
+        {
+            SingleJob job = new SingleJob();
+            Assert.True(job.Done.WaitOne(10000));
+            Assert.Equal(2, job.Calls);
+            Assert.True(job.FinishedOnJobThread);
+        }
+    }
+}
