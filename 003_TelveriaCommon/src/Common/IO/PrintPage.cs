@@ -361,10 +361,10 @@ namespace Telveria.Common.IO
 			{
 				float y = _CurrentY;
 				this.DrawImage(image, (int)_CurrentX, (int)y);
-				if (_LargestY < y + image.Height)
-					_LargestY	= (int)(y + image.Height);
-				size.Width		= _CurrentX + image.Width;
-				size.Height		= y + image.Height;
+				if (_LargestY < y + image.Height * IMAGE_SCALE_FACTOR)
+					_LargestY	= (int)(y + image.Height * IMAGE_SCALE_FACTOR);
+				size.Width		= (float)(_CurrentX + image.Width * IMAGE_SCALE_FACTOR);
+				size.Height		= (float)(y + image.Height * IMAGE_SCALE_FACTOR);
 			}
 			else
 			{
