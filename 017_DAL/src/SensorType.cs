@@ -8,6 +8,12 @@ namespace Telveria.Ascent.DAL
         DISPLACEMENT_UM,
         DISPLACEMENT_MIL,
         CURRENT,
-        OTHER = -1
+        OTHER = -1,
+        Speed = ACCELERATION,
+        BearingHFRMS = VELOCITY_MMPS,
+        Velocity = VELOCITY_INPS,
+        Displacement = DISPLACEMENT_UM,
+        DisplaceMilP_P = DISPLACEMENT_MIL,
+        DC = CURRENT
     }
 }

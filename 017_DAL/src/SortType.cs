@@ -4,6 +4,9 @@ namespace Telveria.Ascent.DAL
     {
         Standard,
         GUID,
-        NAME
+        NAME,
+        ByName = NAME,
+        ById = GUID,
+        DESCRIPTION = NAME
     }
 }

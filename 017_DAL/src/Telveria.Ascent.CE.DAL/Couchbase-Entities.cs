@@ -882,5 +882,197 @@ namespace Telveria.Ascent.DAL {
                 }
             }
         }
+        
+        partial void OnMEAS_LOC_SITEChanging(int value);
+        
+        partial void OnMEAS_LOC_SITEChanged();
+        
+        partial void OnMEAS_LOC_IDChanging(int value);
+        
+        partial void OnMEAS_LOC_IDChanged();
+        
+        partial void OnGMT_EVENTChanging(string value);
+        
+        partial void OnGMT_EVENTChanged();
+        
+        partial void OnORDERING_SEQChanging(int value);
+        
+        partial void OnORDERING_SEQChanged();
+        
+        partial void OnEU_DB_SITEChanging(global::System.Nullable<int> value);
+        
+        partial void OnEU_DB_SITEChanged();
+        
+        partial void OnEU_DB_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnEU_DB_IDChanged();
+        
+        partial void OnEU_TYPE_CODEChanging(global::System.Nullable<int> value);
+        
+        partial void OnEU_TYPE_CODEChanged();
+        
+        partial void OnSECS_OR_REVSChanging(string value);
+        
+        partial void OnSECS_OR_REVSChanged();
+        
+        partial void OnOFF_SECS_OR_REVSChanging(global::System.Nullable<double> value);
+        
+        partial void OnOFF_SECS_OR_REVSChanged();
+        
+        partial void OnMAX_SECS_OR_REVSChanging(global::System.Nullable<double> value);
+        
+        partial void OnMAX_SECS_OR_REVSChanged();
+        
+        partial void OnNUMBER_OF_SAMPLESChanging(global::System.Nullable<int> value);
+        
+        partial void OnNUMBER_OF_SAMPLESChanged();
+        
+        partial void OnWIN_DB_SITEChanging(global::System.Nullable<int> value);
+        
+        partial void OnWIN_DB_SITEChanged();
+        
+        partial void OnWIN_DB_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnWIN_DB_IDChanged();
+        
+        partial void OnWIN_TYPE_CODEChanging(global::System.Nullable<int> value);
+        
+        partial void OnWIN_TYPE_CODEChanged();
+        
+        partial void OnAVE_WT_DB_SITEChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_WT_DB_SITEChanged();
+        
+        partial void OnAVE_WT_DB_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_WT_DB_IDChanged();
+        
+        partial void OnAVE_WT_TYPE_CODEChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_WT_TYPE_CODEChanged();
+        
+        partial void OnAVE_SY_DB_SITEChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_SY_DB_SITEChanged();
+        
+        partial void OnAVE_SY_DB_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_SY_DB_IDChanged();
+        
+        partial void OnAVE_SY_TYPE_CODEChanging(global::System.Nullable<int> value);
+        
+        partial void OnAVE_SY_TYPE_CODEChanged();
+        
+        partial void OnAVE_OVERLAP_PCTChanging(global::System.Nullable<double> value);
+        
+        partial void OnAVE_OVERLAP_PCTChanged();
+        
+        partial void OnNUM_OF_AVERAGESChanging(global::System.Nullable<int> value);
+        
+        partial void OnNUM_OF_AVERAGESChanged();
+        
+        partial void OnASSOC_RPM_IN_HZChanging(global::System.Nullable<double> value);
+        
+        partial void OnASSOC_RPM_IN_HZChanged();
+        
+        partial void OnNAMEChanging(string value);
+        
+        partial void OnNAMEChanged();
+        
+        partial void OnCOMPLEX_YNChanging(string value);
+        
+        partial void OnCOMPLEX_YNChanged();
+        
+        partial void OnDATATYPEChanging(global::System.Nullable<int> value);
+        
+        partial void OnDATATYPEChanged();
+        
+        partial void OnBIAS_VOLTAGEChanging(global::System.Nullable<double> value);
+        
+        partial void OnBIAS_VOLTAGEChanged();
+        
+        partial void OnBV_ALARM_TRIGGEREDChanging(string value);
+        
+        partial void OnBV_ALARM_TRIGGEREDChanged();
+        
+        partial void OnOCC_AVG_VALChanging(global::System.Nullable<double> value);
+        
+        partial void OnOCC_AVG_VALChanged();
+        
+        partial void OnDEMODChanging(string value);
+        
+        partial void OnDEMODChanged();
+        
+        partial void OnDMIN_HZChanging(global::System.Nullable<int> value);
+        
+        partial void OnDMIN_HZChanged();
+        
+        partial void OnDMAX_HZChanging(global::System.Nullable<int> value);
+        
+        partial void OnDMAX_HZChanged();
+        
+        partial void OnRMS_OVERALLChanging(global::System.Nullable<double> value);
+        
+        partial void OnRMS_OVERALLChanged();
+        
+        partial void OnTRUE_PKPKChanging(global::System.Nullable<double> value);
+        
+        partial void OnTRUE_PKPKChanged();
+        
+        partial void OnCREST_FACTORChanging(global::System.Nullable<double> value);
+        
+        partial void OnCREST_FACTORChanged();
+        
+        partial void OnREPEAT_RECORD_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnREPEAT_RECORD_IDChanged();
+        
+        partial void OnLINK_RECORD_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnLINK_RECORD_IDChanged();
+        
+        partial void OnMULTI_LINK_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnMULTI_LINK_IDChanged();
+        
+        partial void OnCHANNEL_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnCHANNEL_IDChanged();
+        
+        partial void OnRESPONSE_DIRECTIONChanging(global::System.Nullable<int> value);
+        
+        partial void OnRESPONSE_DIRECTIONChanged();
+        
+        partial void OnREFERENCE_POINT_IDChanging(global::System.Nullable<int> value);
+        
+        partial void OnREFERENCE_POINT_IDChanged();
+        
+        partial void OnREFERENCE_DIRECTIONChanging(global::System.Nullable<int> value);
+        
+        partial void OnREFERENCE_DIRECTIONChanged();
+        
+        partial void OnFIRMWAREChanging(string value);
+        
+        partial void OnFIRMWAREChanged();
+        
+        partial void OnWAVEFORM_DATAChanging(byte[] value);
+        
+        partial void OnWAVEFORM_DATAChanged();
+        
+        partial void OnOTHERDATAChanging(byte[] value);
+        
+        partial void OnOTHERDATAChanged();
+        
+        partial void OnSRCChanging(byte[] value);
+        
+        partial void OnSRCChanged();
+        
+        partial void OnTACH_INTERVALSChanging(byte[] value);
+        
+        partial void OnTACH_INTERVALSChanged();
+        
+        partial void OnTACH_DATAChanging(byte[] value);
+        
+        partial void OnTACH_DATAChanged();
     }
 }

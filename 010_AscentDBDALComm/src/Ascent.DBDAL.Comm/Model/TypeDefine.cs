@@ -39,6 +39,34 @@ namespace Telveria.Ascent.DBDAL.Common.Model
         AlarmedFile = 9,
         OPC = 10,
         SDI = 11,
-        CumulativePulseCount = 12
+        CumulativePulseCount = 12,
+        MANWAVEFORM = 13
     }
+    [System.Flags]
+    public enum ScheduleEntryModel
+    {
+        SPECTRUMDATA = 0x0001,
+        WAVEFORMDATA = 0x0002,
+        HFO_SPECTRUMDATA = 0x0010,
+        HFO_WAVEFORMDATA = 0x0020,
+        DMD_SPECTRUMDATA = 0x0100,
+        DMD_WAVEFORMDATA = 0x0200,
+        N1_SPECTRUMDATA = 0x4000,
+        N2_SPECTRUMDATA = 0x8000
+    }
+    public enum AscDatabaseVersion
+    {
+        Version238 = 238
+    }
+    public enum AscAlarmSeverity
+    {
+        OK = 0,
+        Warning = 2,
+        Alert = 5,
+        Danger = 8,
+        Inoperative = 11
+    }
+}
+namespace Telveria.Ascent.DBDAL.Common.DataEntities.Topology
+{
 }

@@ -982,7 +982,8 @@ namespace Telveria.Ascent.DAL
                 {EngineeringUnits.Radians, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=247}},
                 {EngineeringUnits.Radians_Per_Sec_2, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=243}},
                 {EngineeringUnits.Radians_Per_Sec_2_dup2, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=244}},
-                {EngineeringUnits.Varies, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=266}}
+                {EngineeringUnits.Varies, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=266}},
+                {EngineeringUnits.pct, new EngineeringUnit(){DB_SITE=0, DB_ID=0, TYPE_CODE=84}}
             };
 
         #endregion
