@@ -646,7 +646,7 @@ namespace Telveria.Ascent.DAL
                 case 3: //file "hp", display "vol"
                     switch (targetPostType)
                     {
-                        case 1: return InvRoot2 * 2;
+                        case 1: return InvRoot2 / 2;
                         case 2: return 0.5;
                     }
                     break;
