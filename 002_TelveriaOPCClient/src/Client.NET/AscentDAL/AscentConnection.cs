@@ -123,7 +123,7 @@ namespace Telveria.OPCClient.AscentDAL
                                                 entity.setValue(field, (string)val);
                                                 break;
                                             case DataType.xint:
-                                                entity.setValue(field, (int)val);
+                                                entity.setValue(field, Convert.ToInt32(val));
                                                 break;
                                             case DataType.xdouble:
                                                 entity.setValue(field, (double)val);

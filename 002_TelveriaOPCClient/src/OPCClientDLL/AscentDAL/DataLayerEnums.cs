@@ -61,7 +61,8 @@ namespace Telveria.OPCClient.AscentDAL
         NumDataEUType,
         IsProcessVariable,
 		
-		END
+		END,
+		EndOfFields = END
     };
 
     public enum DataType
@@ -86,6 +87,7 @@ namespace Telveria.OPCClient.AscentDAL
     {
         New = 0,
         Unchanged,
-        Changed
+        Changed,
+        Insert = New
     }
 }

@@ -549,12 +549,12 @@ namespace Telveria.OPCClient.UI
 					invalidOPC = true;
 				} else {
 					string lastError = OPCClientConsumer.LastError;
-					bool goodDataQuality;
+					bool busy;
 					object ovalidData;
 					int loopCount = 4;
 					do {
-						ovalidData = OPCClientConsumer.GetValue(OPCID, out goodDataQuality);
-						if (goodDataQuality) {
+						ovalidData = OPCClientConsumer.GetValue(OPCID, out busy);
+						if (!busy) {
 							break;
 						}
 						Thread.Sleep(500);
@@ -823,13 +823,13 @@ namespace Telveria.OPCClient.UI
 			if (this.CheckOK()) {
 				
 				// We handle the closing....
-				this.DialogResult = DialogResult.Cancel;
 				
 				this._Schedule.Description = this.TBDescription.Text;
 				this._Schedule.OPCID = this.OPCID;
 				this._Schedule.SEType = SEType.OPC;
 				
 				if (this._Schedule.SaveEntity()) {
+					this.DialogResult = DialogResult.OK;
 					this.Close();
 				} else {
 					MessageBox.Show("Sorry Failed to update database\r\n" + this._SQLConnection.LastError);

@@ -47,7 +47,7 @@ namespace Telveria.AscentOPC.DAL
             }
 
             // initialize remote event
-            _FBEvent = new FbRemoteEvent(_Connection);
+            _FBEvent = new FbRemoteEvent(_Connection.ConnectionString);
         }
 
         //Closes connection
@@ -438,7 +438,7 @@ namespace Telveria.AscentOPC.DAL
                 FBAlarmBand.SetCmd(cmd, this.GetDBVersion());
                 cmd.Parameters["@MSSITE"].Value = mEvent.MSSite;
                 cmd.Parameters["@MSID"].Value = mEvent.MSID;
-                cmd.Parameters["@GMT"].Value = mEvent.GMT;
+                cmd.Parameters["@ORDSEQ"].Value = mEvent.OrdSeq;
 
                 FbDataReader reader = cmd.ExecuteReader();
                 if (reader.HasRows)
@@ -499,7 +499,7 @@ namespace Telveria.AscentOPC.DAL
                 FBAlarmBand.SetCmd(cmd, this.GetDBVersion());
                 cmd.Parameters["@MSSITE"].Value = mEvent.MSSite;
                 cmd.Parameters["@MSID"].Value = mEvent.MSID;
-                cmd.Parameters["@GMT"].Value = mEvent.GMT;
+                cmd.Parameters["@ORDSEQ"].Value = mEvent.OrdSeq;
 
                 FbDataReader reader = cmd.ExecuteReader();
                 if (reader.HasRows)
