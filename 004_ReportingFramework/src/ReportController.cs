@@ -103,7 +103,7 @@ namespace Telveria.ReportingFramework
 			set {
 				lock(this){
 					this._interfaceInfo = (IReportInterfaceInfo)value.Clone();
-					if(_dal != null && _dal.GetDBState() == IDALState.Closed)
+					if(_dal != null && _dal.GetDBState() == System.Data.ConnectionState.Closed)
 						_dal = DALFactory.OpenDAL(value.DatabaseSettings);
 				}}
 		}
@@ -138,7 +138,7 @@ namespace Telveria.ReportingFramework
 				if (origReport != null) {
 					foreach (string k in report.GetKeys().Split(','))
 						if (origReport.Contains(k)) {
-							Int32[] i = origReport.GetListIndices(k);
+							System.Collections.Generic.List<int> i = origReport.GetListIndices(k);
 							foreach(int index in i)
 								((IReportBase)report)[k, index] = ((IReportBase)origReport)[k, index];
 						}
@@ -401,7 +401,7 @@ namespace Telveria.ReportingFramework
 		bool IReportExporterM.ExportReport(System.Collections.Generic.List<Guid> report_id)
 		{
 			if (_options.SeperateRecords) {
-				ReportExportOptions op = _options.Clone() as ReportExportOptions;
+				IReportExportOptions op = _options.Clone() as IReportExportOptions;
 				string originalFileName = _options.FileName;
 				int index = 1;
 				bool retval = true;
@@ -419,7 +419,7 @@ namespace Telveria.ReportingFramework
 		}
 		bool IReportExporterM.ExportReportSummary(System.Collections.Generic.List<Guid> report_id)
 		{
-			ReportExportOptions op = _options.Clone() as ReportExportOptions;
+			IReportExportOptions op = _options.Clone() as IReportExportOptions;
 			op.SeperateRecords = false;
 
 			return PerformExport(report_id, op, true);
@@ -571,13 +571,13 @@ namespace Telveria.ReportingFramework
 									((IReportManager)this).UpdateReport(report_key);
 								}
 							}
-							_options.FileName = outputFolder + "\\" + dataFileName;
+							_options.FileName = Path.Combine(outputFolder, dataFileName);
 							((IReportExporterM)this).ExportReport(tempMachineIDs);
 							ipf.Increment(1);
 						}
 					} else {
 						_ipf = ipf;
-						_options.FileName = outputFolder + "\\MAS - " + kvp.Key;
+						_options.FileName = Path.Combine(outputFolder, "MAS - " + kvp.Key);
 						((IReportExporterM)this).ExportReport(kvp.Value);
 						_ipf = null;
 
@@ -600,7 +600,7 @@ namespace Telveria.ReportingFramework
 						ipf.SetText(1, "Publishing Machine Assesment Summary");
 						ipf.SetMax(1, 1);
 						ipf.Reset(1);
-						_options.FileName = outputFolder + "\\MSR - " + kvp.Key;
+						_options.FileName = Path.Combine(outputFolder, "MSR - " + kvp.Key);
 						((IReportExporterM)this).ExportReportSummary(kvp.Value);
 						ipf.Increment(1);
 					}

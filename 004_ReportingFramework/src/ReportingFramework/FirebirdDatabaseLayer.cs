@@ -306,27 +306,24 @@ namespace Telveria.ReportingFramework
 			}
 			catch(FbException e)
 			{
-				foreach(FbError error in e.Errors)
+				int errC = e.ErrorCode;
+				switch(errC)
 				{
-					int errC = error.Number;
-					switch(errC)
-					{
-					case 335544344:
-						//Create Database
-						FbConnection.CreateDatabase(sb.ToString());
-						#region grafic
-						frmWarnCreateDb frm = new frmWarnCreateDb();
-						frm.TopLevel = true;
-						frm.TopMost = true;
+				case 335544344:
+					//Create Database
+					FbConnection.CreateDatabase(sb.ToString());
+					#region grafic
+					frmWarnCreateDb frm = new frmWarnCreateDb();
+					frm.TopLevel = true;
+					frm.TopMost = true;
 
-						frm.setPath(sb.Database);
-						frm.ShowDialog();
-						#endregion
-						_connection.Open();
-						break;
-					default:
-						throw e;
-					}
+					frm.setPath(sb.Database);
+					frm.ShowDialog();
+					#endregion
+					_connection.Open();
+					break;
+				default:
+					throw e;
 				}
 			}
 
@@ -334,7 +331,7 @@ namespace Telveria.ReportingFramework
 			using(FbCommand checkTableExists = new FbCommand(SQL_CheckTableExists, _connection))
 			{
 				checkTableExists.Parameters.Add("@table_name", FbDbType.VarChar).Value = "DATABASE_INFO";
-				if((int)checkTableExists.ExecuteScalar() == 0)
+				if(Convert.ToInt32(checkTableExists.ExecuteScalar()) == 0)
 				{
 					using(FbCommand createTable = new FbCommand(SQL_CreateInfoTable, _connection))
 					{
@@ -479,7 +476,7 @@ namespace Telveria.ReportingFramework
 			using(FbCommand checkTableExists = new FbCommand(SQL_CheckTableExists, _connection))
 			{
 				checkTableExists.Parameters.Add("@table_name", FbDbType.VarChar).Value = "STORAGE";
-				if((int)checkTableExists.ExecuteScalar() == 0)
+				if(Convert.ToInt32(checkTableExists.ExecuteScalar()) == 0)
 				{
 					using(FbCommand createTable = new FbCommand(SQL_CreateMainTable, _connection))
 					{
@@ -493,7 +490,7 @@ namespace Telveria.ReportingFramework
 			using(FbCommand checkTableExists = new FbCommand(SQL_CheckTableExists, _connection))
 			{
 				checkTableExists.Parameters.Add("@table_name", FbDbType.VarChar).Value = "STYLES";
-				if((int)checkTableExists.ExecuteScalar() == 0)
+				if(Convert.ToInt32(checkTableExists.ExecuteScalar()) == 0)
 				{
 					using(FbCommand createTable = new FbCommand(SQL_CreateStylesTable, _connection))
 					{
@@ -571,7 +568,7 @@ namespace Telveria.ReportingFramework
 			{
 				sqlRecordExists.Parameters.Add("@report_id", FbDbType.Guid).Value = report_id;
 				sqlRecordExists.Parameters.Add("@report_section", FbDbType.VarChar).Value = report_section;
-				return (int)sqlRecordExists.ExecuteScalar() != 0;
+				return Convert.ToInt32(sqlRecordExists.ExecuteScalar()) != 0;
 			}
 		}
 		/// <summary>
@@ -610,7 +607,7 @@ namespace Telveria.ReportingFramework
 			using(FbCommand checkTableExists = new FbCommand(SQL_CheckTableExists, _connection))
 			{
 				checkTableExists.Parameters.Add("@table_name", FbDbType.VarChar).Value = tableName.ToUpper();
-				if((int)checkTableExists.ExecuteScalar() == 0)
+				if(Convert.ToInt32(checkTableExists.ExecuteScalar()) == 0)
 				{
 					string sql = SQL_CreateBlankTable.Replace("@table_name", tableName);
 					using(FbCommand createTable = new FbCommand(sql, _connection))
@@ -785,7 +782,7 @@ namespace Telveria.ReportingFramework
 			using(FbCommand checkTableExists = new FbCommand(SQL_CheckTableExists, _connection))
 			{
 				checkTableExists.Parameters.Add("@table_name", FbDbType.VarChar).Value = reportType.ToUpper();
-				if((int)checkTableExists.ExecuteScalar() != 0)
+				if(Convert.ToInt32(checkTableExists.ExecuteScalar()) != 0)
 				{
 					using(FbCommand sqlExecuteDelete = new FbCommand(SQL_DeleteSubReport.Replace("@table_name", reportType),
 						_connection))
@@ -832,7 +829,85 @@ namespace Telveria.ReportingFramework
 		/// </returns>
 		SortedList<String, SortedList<Guid, IReportBase>> IDatabaseAccessLayer.LoadReportSectionMulti(List<Guid> reportIDList, string reportType, Guid databaseID, string reportSections)
 		{
-			throw new Exception("The method or operation is not implemented.");
+			SortedList<string, SortedList<Guid, IReportBase>> result = new SortedList<string, SortedList<Guid, IReportBase>>();
+
+			if(_connection.State != ConnectionState.Open)
+			{
+				_connection.Open();
+			}
+
+			string sqlFilter = string.Empty;
+			if(databaseID != Guid.Empty)
+			{
+				sqlFilter = FmtSQL(sqlFilter, "database_id = @database_id", "and");
+			}
+			if(!string.IsNullOrEmpty(reportType))
+			{
+				sqlFilter = FmtSQL(sqlFilter, "report_type = @report_type", "and");
+			}
+
+			string criteria = string.Empty;
+			for(int i = 0; i < reportIDList.Count; i++)
+			{
+				criteria = FmtSQL(criteria, string.Format("report_id=@report_id{0}", i), "or");
+			}
+			if(criteria != string.Empty)
+			{
+				sqlFilter = FmtSQL(sqlFilter, criteria, "and");
+			}
+
+			criteria = string.Empty;
+			List<string> sectionNames = new List<string>();
+			foreach(string a in reportSections.Split(new Char[] { ',' }))
+			{
+				if(!result.ContainsKey(a.Trim().ToLower()))
+				{
+					result.Add(a.Trim().ToLower(), new SortedList<Guid, IReportBase>());
+				}
+
+				criteria = FmtSQL(criteria, string.Format("report_section=@report_section{0}", sectionNames.Count), "or");
+				sectionNames.Add(a.Trim().ToLower());
+			}
+			if(criteria != string.Empty)
+			{
+				sqlFilter = FmtSQL(sqlFilter, criteria, "and");
+			}
+
+			if(reportIDList.Count == 0)
+			{
+				return result;
+			}
+
+			using(FbCommand sqlRecordSections = new FbCommand(SQL_RetrieveUnFilteredSections + sqlFilter, _connection))
+			{
+				if(databaseID != Guid.Empty)
+				{
+					sqlRecordSections.Parameters.Add("@database_id", FbDbType.Guid).Value = databaseID;
+				}
+				if(!string.IsNullOrEmpty(reportType))
+				{
+					sqlRecordSections.Parameters.Add("@report_type", FbDbType.VarChar).Value = reportType.ToLower();
+				}
+				for(int i = 0; i < reportIDList.Count; i++)
+				{
+					sqlRecordSections.Parameters.Add("@report_id" + i, FbDbType.Guid).Value = reportIDList[i];
+				}
+				for(int i = 0; i < sectionNames.Count; i++)
+				{
+					sqlRecordSections.Parameters.Add("@report_section" + i, FbDbType.VarChar).Value = sectionNames[i];
+				}
+
+				using(FbDataReader reader = sqlRecordSections.ExecuteReader())
+				{
+					while(reader.Read())
+					{
+						Guid report_guid = reader.GetGuid(0);
+						string section_name = reader.GetString(1);
+						result[section_name].Add(report_guid, LoadReport(reader.GetValue(2) as byte[]) as ReportBase);
+					}
+				}
+			}
+			return result;
 		}
 
 		/// <summary>
@@ -1660,7 +1735,7 @@ namespace Telveria.ReportingFramework
 				chkTable.Parameters[0].ParameterName = "@table_name";
 				chkTable.Parameters[0].DbType = System.Data.DbType.String;
 				chkTable.Parameters[0].Value = tableName.ToUpper();
-				int result = (int)chkTable.ExecuteScalar();
+				int result = Convert.ToInt32(chkTable.ExecuteScalar());
 				return result != 0;
 			}
 		}
@@ -1756,7 +1831,7 @@ namespace Telveria.ReportingFramework
 				chkField.Parameters[1].ParameterName = "@field_name";
 				chkField.Parameters[1].DbType = System.Data.DbType.String;
 				chkField.Parameters[1].Value = fieldName.ToUpper();
-				int result = (int)chkField.ExecuteScalar();
+				int result = Convert.ToInt32(chkField.ExecuteScalar());
 				return result != 0;
 			}
 		}

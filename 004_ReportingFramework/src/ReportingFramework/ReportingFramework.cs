@@ -21,7 +21,6 @@ namespace Telveria.ReportingFramework
         Guid _reportID = Guid.Empty;
         string _reportType = string.Empty;
         string _reportSection = string.Empty;
-        [NonSerialized]
         internal Dictionary<string, FieldContent> _fields;
 
         internal ReportBase()
@@ -502,6 +501,21 @@ namespace Telveria.ReportingFramework
         public event mEventHandler CallbackEvent;
         [DispId(2)]
         internal void OnCallbackEvent(eReportEditorStatus operationRequest, string operationParameters) { if (CallbackEvent != null) { if (operationParameters == null) operationParameters = String.Empty; CallbackEvent(operationRequest, operationParameters); } }
+    }
+    #endregion
+
+    #region ReportBrowserEvent
+    [Guid("6B1F3C2E-4D1A-4C8B-9E47-2A5D0F8C7B31")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces(typeof(IReportBrowserEventCallback))]
+    [ComVisible(true)]
+    public class ReportBrowserEvent
+    {
+        public delegate void mEventHandler(IReportBase reportData, eReportBrowserCallbackStatus reportStatus);
+        [DispId(1)]
+        public event mEventHandler CallbackEvent;
+        [DispId(2)]
+        internal void OnCallbackEvent(IReportBase reportData, eReportBrowserCallbackStatus reportStatus) { if (CallbackEvent != null) CallbackEvent(reportData, reportStatus); }
     }
     #endregion
 }

@@ -906,7 +906,7 @@ namespace Telveria.ReportingFramework
 
                                         //Take the descriptions, and add them to the database manually. No sense in having it generate the database
                                         //when we don't have a valid reportlocation to work with.
-                                        string actualID = irsm.AddStyle(filter, "machine", priority, isSummary, desc, data);
+                                        string actualID = irsm.AddStyle(desc, "machine", priority, isSummary, filter, data);
 
 
                                         //If there is a report link here, just send it off in a batch to prevent it from opening and closing

@@ -2970,6 +2970,7 @@ namespace Telveria.ReportingFramework
             this.tvGroups.Name = "tvGroups";
             this.tvGroups.Nodes.AddRange(new TreeNode[] {
                 ((TreeNode)(resources.GetObject("tvGroups.Nodes")))});
+            this.tvGroups.Nodes[0].Name = "_nodeSPR"; // Mono does not read a TreeNode's Name back from the resources
             this.tvGroups.ShowRootLines = false;
             this.tvGroups.MouseDoubleClick += new MouseEventHandler(this.tvGroups_MouseDoubleClick);
             this.tvGroups.AfterLabelEdit += new NodeLabelEditEventHandler(this.tvGroups_AfterLabelEdit);
