@@ -369,9 +369,9 @@ namespace Telveria.Common.Text {
                     return PartCompare(xparsed[i], yparsed[i]);
             }
             if (yparsed.Length > xparsed.Length)
-                return 1;
-            if (xparsed.Length > yparsed.Length)
                 return -1;
+            if (xparsed.Length > yparsed.Length)
+                return 1;
             return 0;
         }
         /// <summary>

@@ -535,7 +535,7 @@ namespace Telveria.Common.IO
                     _CurrentSize += (Position - startPosition);
                     int partialWrite = (int)(count - (Position - startPosition));
                     Move(nextMode);
-                    Write(array, count - partialWrite, partialWrite);
+                    Write(array, offset + count - partialWrite, partialWrite);
                 }
             }
         }

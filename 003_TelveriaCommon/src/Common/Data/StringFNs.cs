@@ -100,7 +100,7 @@ namespace Telveria.Common.Data {
         }
 
         public static void EncodeDataUInt24(double value, byte[] data, ref int pos) {
-            Int16 lExpo = FindBestExponentUShort(value);
+            Int16 lExpo = FindBestExponentUInt24(value);
 
             EncodeData(lExpo, data, ref pos);
             EncodeData24((uint)(value / Math.Pow(2, (int)lExpo)), data, ref pos);
@@ -154,7 +154,7 @@ namespace Telveria.Common.Data {
 
             while (first < last) {
                 Int16 middle = (Int16)(first + ((last - first) / 2));
-                if (Math.Ceiling(Math.Pow(2, (int)middle) * maxValue) < maxTargetValue) {
+                if (Math.Ceiling(Math.Pow(2, (int)middle) * Math.Abs(maxValue)) < maxTargetValue) {
                     first = (Int16)(middle + 1);
                 } else {
                     last = middle;

@@ -17,6 +17,7 @@ namespace Telveria.Common.Zip
         bool _JustOpen;
         byte[] _PasswordData;
         int _PasswordMax, _PasswordPos;
+        int _HeaderSize; // header and mode byte before the data (none for EFile(Stream))
 
         #region BASE IMPLEMENTATION
 
@@ -52,6 +53,7 @@ namespace Telveria.Common.Zip
                 for (kk = 0; kk < HEADER_EFX.Length; kk++)
                     _HeaderFile[kk + 1] = Convert.ToByte(HEADER_EFX[kk]);
             }
+            _HeaderSize = _HeaderFile.Length + 1;
             switch (mode)
             {
                 case FileMode.CreateNew:
@@ -132,22 +134,22 @@ namespace Telveria.Common.Zip
         public override bool CanWrite { get { return _EncodeFile.CanWrite; } }
         public override long Position
         {
-            get { return _EncodeFile.Position; }
-            set { _EncodeFile.Position = value; }
+            get { return _EncodeFile.Position - _HeaderSize; }
+            set { Seek(value, SeekOrigin.Begin); }
         }
-        public override long Length { get { return _EncodeFile.Length - _HeaderFile.Length - 1; } }
+        public override long Length { get { return _EncodeFile.Length - _HeaderSize; } }
         public override long Seek(long offset, SeekOrigin origin)
         {
             long pos = offset;
             switch (origin)
             {
                 case SeekOrigin.Begin:
-                    pos += _HeaderFile.Length + 1;
+                    pos += _HeaderSize;
                     // пример пароля в 2 сивола: 0,1, если заходимся к 2,3 - то логически у нас будет => 0,1
                     _PasswordPos = (int)((offset - _BaseOffset) % _PasswordMax);
                     break;
                 case SeekOrigin.Current:
-                    _PasswordPos += (int)((offset - _BaseOffset) % _PasswordMax);
+                    _PasswordPos += (int)(offset % _PasswordMax);
                     while (_PasswordPos < 0) _PasswordPos += _PasswordMax;
                     while (_PasswordPos >= _PasswordMax) _PasswordPos -= _PasswordMax;
                     break;

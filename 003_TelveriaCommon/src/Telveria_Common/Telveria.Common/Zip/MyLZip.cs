@@ -334,8 +334,8 @@ namespace Telveria.Common.Zip
                     {
                         break;
                     }
-                    sb.Append(Convert.ToChar(data[i]));
                 }
+                sb.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
                 i++;
                 for (; i < ln; i++)
                 {
@@ -376,11 +376,8 @@ namespace Telveria.Common.Zip
                     return true;
                 }
                 sb = new StringBuilder();
-                for (i = 1; i < ln; i++)
-                {
-                    sb.Append(Convert.ToChar(data[i]));
-                }
-                String s = Path.Combine(xbase, sb.ToString().Replace('/', '\\'));
+                sb.Append(System.Text.Encoding.UTF8.GetString(data, 1, ln - 1));
+                String s = Path.Combine(xbase, sb.ToString().Replace('/', Path.DirectorySeparatorChar));
                 if (!IsInsideFolder(xbase, s))
                 {
                     return false;
@@ -457,8 +454,8 @@ namespace Telveria.Common.Zip
                     {
                         break;
                     }
-                    sb.Append(Convert.ToChar(data[i]));
                 }
+                sb.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
                 i++;
                 for (; i < ln; i++)
                 {
@@ -607,8 +604,8 @@ namespace Telveria.Common.Zip
                             {
                                 break;
                             }
-                            sb.Append(Convert.ToChar(data[i]));
                         }
+                        sb.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
                         if (LZipComplete != null)
                         {
                             LZipComplete(_ZipSize, (int) _Zip.Position);
@@ -820,8 +817,8 @@ namespace Telveria.Common.Zip
                             {
                                 break;
                             }
-                            sb.Append(Convert.ToChar(data[i]));
                         }
+                        sb.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
                         i++;
                         for (; i < ln; i++)
                         {
@@ -849,8 +846,8 @@ namespace Telveria.Common.Zip
                             {
                                 break;
                             }
-                            sb.Append(Convert.ToChar(data[i]));
                         }
+                        sb.Append(System.Text.Encoding.UTF8.GetString(data, 1, i - 1));
                         s = sb.ToString();
                         stream.WriteLine(s);
                         if (data[1] == '.')

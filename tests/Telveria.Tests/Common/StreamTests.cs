@@ -1,0 +1,126 @@
+using System.IO;
+using System.Text;
+using Telveria.Common.IO;
+using Telveria.Common.Zip;
+using Xunit;
+
+namespace Telveria.Tests.Common
+{
+    public class StreamTests
+    {
+        [Fact]
+        public void SlipStreamSpillsToATempFile()
+        {
+            SlipStream stream = new SlipStream("spill-test");
+            try
+            {
+                byte[] block = new byte[1024 * 1024];
+                for (int i = 0; i < block.Length; i++)
+                    block[i] = (byte)i;
+                stream.Write(block, 0, block.Length);
+                Assert.Equal(SlipStreamType.Memory, stream.SlipStreamType);
+                for (int i = 0; i < 10; i++)
+                    stream.Write(block, 0, block.Length);
+                stream.WriteLine("end");
+
+                Assert.Equal(SlipStreamType.File, stream.SlipStreamType);
+                string file = stream.FileName;
+                Assert.True(File.Exists(file));
+                Assert.StartsWith(Path.Combine(Path.GetTempPath(), "slipstream"), file);
+                Assert.Equal(11 * block.Length + 5, stream.Length);
+
+                stream.Seek(5 * block.Length + 300, SeekOrigin.Begin);
+                Assert.Equal(300 % 256, stream.ReadByte());
+                stream.Seek(-5, SeekOrigin.End);
+                Assert.Equal("end", stream.ReadLine());
+                stream.RemoveFile();
+                Assert.False(File.Exists(file));
+            }
+            finally
+            {
+                stream.RemoveFile();
+            }
+        }
+
+        [Fact]
+        public void EncryptedFileWrittenAndReadBack()
+        {
+            string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
+            EFile writer = new EFile(file, FileMode.Create);
+            writer.SetPassword("vbServer", EFileEnc.SHA256);
+            byte[] text = Encoding.ASCII.GetBytes("0123456789");
+            writer.Write(text, 0, 4);
+            writer.Write(text, 4, 6);
+            Assert.Equal(10, writer.Position);
+            writer.Close();
+
+            byte[] raw = File.ReadAllBytes(file);
+            Assert.Equal(15, raw.Length);
+            Assert.Equal((byte)EFileEnc.SHA256, raw[4]);
+            Assert.DoesNotContain("0123", Encoding.ASCII.GetString(raw));
+
+            EFile reader = new EFile(file, FileMode.Open);
+            reader.SetPassword("vbServer");
+            Assert.Equal(0, reader.Position);
+            Assert.Equal(10, reader.Length);
+            byte[] buffer = new byte[3];
+            reader.Read(buffer, 0, 3);
+            Assert.Equal("012", Encoding.ASCII.GetString(buffer));
+            reader.Position = reader.Position + 2;
+            reader.Read(buffer, 0, 3);
+            Assert.Equal("567", Encoding.ASCII.GetString(buffer));
+            reader.Seek(-6, SeekOrigin.Current);
+            Assert.Equal("23456789", Encoding.ASCII.GetString(reader.ReadALL()));
+            reader.Close();
+
+            EFile wrong = new EFile(file, FileMode.Open);
+            wrong.SetPassword("other");
+            Assert.NotEqual("0123456789", Encoding.ASCII.GetString(wrong.ReadALL()));
+            wrong.Close();
+        }
+
+        [Fact]
+        public void ArchiveAddListExtract()
+        {
+            string folder = ProgramRunner.TempFolder("lzip");
+            string source = Path.Combine(folder, "source");
+            Directory.CreateDirectory(Path.Combine(source, "sub"));
+            File.WriteAllText(Path.Combine(source, "ü.txt"), "umlaut file");
+            File.WriteAllText(Path.Combine(source, "sub", "b.txt"), new string('b', 40000));
+
+            string archive = Path.Combine(folder, "data.lz");
+            using (MyLZip zip = new MyLZip(archive, FileMode.Create, "secret"))
+            {
+                Assert.True(zip.Add(source, null, true));
+                Assert.True(zip.Add(new MemoryStream(Encoding.UTF8.GetBytes("from a stream")), "notes.txt"));
+            }
+            Assert.True(MyLZip.Check(archive, "secret"));
+            Assert.False(MyLZip.Check(archive, null));
+
+            using (MyLZip zip = new MyLZip(archive, FileMode.Open, "secret"))
+            {
+                Assert.Equal("umlaut file", Encoding.UTF8.GetString(zip.GetFile("ü.txt")));
+                Assert.Equal("from a stream", Encoding.UTF8.GetString(zip.GetFile("notes.txt")));
+                string target = Path.Combine(folder, "out");
+                Assert.True(zip.GetAll(target));
+                Assert.Equal(new string('b', 40000), File.ReadAllText(Path.Combine(target, "sub", "b.txt")));
+                Assert.Equal("umlaut file", File.ReadAllText(Path.Combine(target, "ü.txt")));
+            }
+
+            // an unencrypted archive listed in an index and read through the cache
+            string plain = Path.Combine(folder, "plain.lz");
+            using (MyLZip zip = new MyLZip(plain, FileMode.Create, null))
+                zip.Add(source, null, true);
+            using (MyLZip zip = new MyLZip(plain, FileMode.Open, null))
+                Assert.True(zip.GenerateIndex(plain + ".LZI"));
+            Assert.Contains("\tü.txt\t11\t", File.ReadAllText(plain + ".LZI"));
+            using (MyLZipCache cache = new MyLZipCache(plain + ".LZI"))
+            {
+                SlipStream b = cache.LocateFile("sub/b.txt");
+                Assert.Equal(40000, b.Length);
+                b.RemoveFile();
+                Assert.Equal("umlaut file", cache.LocateFile("ü.txt").CompleteDataString);
+            }
+        }
+    }
+}
