@@ -9,7 +9,6 @@
 // hands Mono's System.Data.Entity that assembly for any resource it cannot find in itself.
 using System;
 using System.Data.Common;
-using System.IO;
 using System.Reflection;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -20,6 +19,9 @@ namespace FirebirdEntity
         public const string InvariantName = "FirebirdSql.Data.FirebirdClient";
 
         public static readonly FbEntityProviderFactory Instance = new FbEntityProviderFactory();
+
+        /// <summary>EF6 (package EntityFramework 6.4.4, copied beside the program): read for its resources only.</summary>
+        private const string SchemaResourcesAssembly = "EntityFramework, Version=6.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
 
         private static Assembly _SchemaResources;
 
@@ -33,10 +35,7 @@ namespace FirebirdEntity
             if (args.Name == null || !args.Name.StartsWith("System.Data.Resources."))
                 return null;
             if (_SchemaResources == null)
-            {
-                string folder = Path.GetDirectoryName(typeof(FbEntityProviderFactory).Assembly.Location);
-                _SchemaResources = Assembly.LoadFrom(Path.Combine(folder, "EntityFramework.dll"));
-            }
+                _SchemaResources = Assembly.Load(SchemaResourcesAssembly);
             return _SchemaResources.GetManifestResourceInfo(args.Name) != null ? _SchemaResources : null;
         }
 
