@@ -128,7 +128,7 @@ namespace FirebirdEntity
                 columns.Add(Sql(clause.Property));
                 values.Add(Sql(clause.Value));
             }
-            return "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")" + Returning(tree.Returning);
+            return "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")";
         }
 
         private string Update(DbUpdateCommandTree tree)
@@ -145,7 +145,7 @@ namespace FirebirdEntity
                 string column = Columns(tree.Target).Members[0].Sql;
                 sets.Add(column + " = " + column);
             }
-            return "UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE " + Sql(tree.Predicate) + Returning(tree.Returning);
+            return "UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE " + Sql(tree.Predicate);
         }
 
         private string Delete(DbDeleteCommandTree tree)
@@ -154,17 +154,6 @@ namespace FirebirdEntity
             string table = TableName(tree.Target);
             Bind(tree.Target.VariableName, Columns(tree.Target), null);
             return "DELETE FROM " + table + " WHERE " + Sql(tree.Predicate);
-        }
-
-        private string Returning(DbExpression returning)
-        {
-            if (returning == null)
-                return "";
-            DbNewInstanceExpression row = (DbNewInstanceExpression)returning;
-            List<string> columns = new List<string>();
-            foreach (DbExpression argument in row.Arguments)
-                columns.Add(Sql(argument));
-            return " RETURNING " + string.Join(", ", columns);
         }
 
         /// <summary>The columns of a DML target, unqualified.</summary>
@@ -333,46 +322,6 @@ namespace FirebirdEntity
                     }
                 case DbExpressionKind.CrossJoin:
                     return Join(((DbCrossJoinExpression)e).Inputs, " CROSS JOIN ", null);
-                case DbExpressionKind.UnionAll:
-                    {
-                        DbUnionAllExpression union = (DbUnionAllExpression)e;
-                        Select left = Rel(union.Left), right = Rel(union.Right);
-                        List<string> leftColumns = new List<string>(), rightColumns = new List<string>();
-                        left.Element.Leaves(leftColumns);
-                        right.Element.Leaves(rightColumns);
-                        string alias = NextAlias();
-                        int column = 0;
-                        select = new Select();
-                        select.From = "(" + Render(left, leftColumns) + " UNION ALL " + Render(right, rightColumns) + ") " + alias;
-                        select.Element = left.Element.Rename(() => alias + ".\"C" + (++column) + "\"");
-                        return select;
-                    }
-                case DbExpressionKind.NewInstance:
-                    {
-                        // a collection of values: one row each, union of single-row selects
-                        DbNewInstanceExpression collection = (DbNewInstanceExpression)e;
-                        List<string> rows = new List<string>();
-                        Shape first = null;
-                        foreach (DbExpression element in collection.Arguments)
-                        {
-                            Shape shape = ShapeOf(element);
-                            List<string> columns = new List<string>();
-                            shape.Leaves(columns);
-                            Select row = new Select();
-                            row.From = "RDB$DATABASE";
-                            rows.Add(Render(row, columns));
-                            if (first == null)
-                                first = shape;
-                        }
-                        if (first == null)
-                            throw new NotSupportedException("Firebird EF stand-in: empty collection");
-                        string alias = NextAlias();
-                        int column = 0;
-                        select = new Select();
-                        select.From = "(" + string.Join(" UNION ALL ", rows) + ") " + alias;
-                        select.Element = first.Rename(() => alias + ".\"C" + (++column) + "\"");
-                        return select;
-                    }
                 default:
                     throw new NotSupportedException("Firebird EF stand-in: no SQL for " + e.ExpressionKind);
             }
@@ -594,29 +543,7 @@ namespace FirebirdEntity
                 case "ToUpper": return "UPPER(" + a[0] + ")";
                 case "ToLower": return "LOWER(" + a[0] + ")";
                 case "Trim": return "TRIM(" + a[0] + ")";
-                case "LTrim": return "TRIM(LEADING FROM " + a[0] + ")";
-                case "RTrim": return "TRIM(TRAILING FROM " + a[0] + ")";
-                case "Replace": return "REPLACE(" + a[0] + ", " + a[1] + ", " + a[2] + ")";
-                case "Reverse": return "REVERSE(" + a[0] + ")";
                 case "Abs": return "ABS(" + a[0] + ")";
-                case "Ceiling": return "CEILING(" + a[0] + ")";
-                case "Floor": return "FLOOR(" + a[0] + ")";
-                case "Round": return "ROUND(" + a[0] + ", " + (a.Count > 1 ? a[1] : "0") + ")";
-                case "Truncate": return "TRUNC(" + a[0] + ", " + (a.Count > 1 ? a[1] : "0") + ")";
-                case "Power": return "POWER(" + a[0] + ", " + a[1] + ")";
-                case "Year":
-                case "Month":
-                case "Day":
-                case "Hour":
-                case "Minute":
-                case "Second":
-                    return "EXTRACT(" + e.Function.Name.ToUpperInvariant() + " FROM " + a[0] + ")";
-                case "CurrentDateTime": return "CURRENT_TIMESTAMP";
-                case "BitwiseAnd": return "BIN_AND(" + a[0] + ", " + a[1] + ")";
-                case "BitwiseOr": return "BIN_OR(" + a[0] + ", " + a[1] + ")";
-                case "BitwiseXor": return "BIN_XOR(" + a[0] + ", " + a[1] + ")";
-                case "BitwiseNot": return "BIN_NOT(" + a[0] + ")";
-                case "NewGuid": return "GEN_UUID()";
             }
             throw new NotSupportedException("Firebird EF stand-in: no SQL for Edm." + e.Function.Name);
         }
