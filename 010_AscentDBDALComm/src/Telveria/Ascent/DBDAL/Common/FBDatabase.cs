@@ -1075,11 +1075,11 @@ left join meas_location ml
                                 }
                                 if (reader["Band_START_ORDERS"].ToString() == "T")
                                 {
-                                    ab.Name = ab.Name + "0 orders - " + float.Parse(reader["BAND_START"].ToString()).ToString();
+                                    ab.Name = ab.Name.TrimEnd() + " " + float.Parse(reader["BAND_START"].ToString()).ToString("0 orders") + " - ";
                                 }
                                 else
                                 {
-                                    ab.Name = ab.Name + "0 CPM - " + (float.Parse(reader["BAND_START"].ToString()) * 60).ToString();
+                                    ab.Name = ab.Name.TrimEnd() + " " + (float.Parse(reader["BAND_START"].ToString()) * 60).ToString("0 CPM") + " - ";
                                 }
                                 if (reader["Band_STOP_ORDERS"].ToString() == "T")
                                 {
@@ -1659,13 +1659,13 @@ left join meas_location ml
                 strExtewherein += string.Format(" and abc.GMT_EVENT <='{0}' ", endTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
                 strTop = string.Format(@" Select {0} 
-  abc.MEAS_LOC_SITE,abc.MEAS_LOC_ID,ab.se_ordering_seq,abc.AB_ID
- ,abc.gmt_event,abc.al_severity_rank,abc.applicable, abc.actual_amplitude, abc.percentage_of_threshold
- from Alarm_Band_Checked abc
- inner join Alarm_Band ab
+  abc.MEAS_LOC_SITE,abc.MEAS_LOC_ID,ab.se_ordering_seq,abc.ORDERING_SEQ
+ ,abc.gmt_event,abc.al_severity_rank,abc.applicable, abc.worst_broken_freq, abc.percentage_of_threshold
+ from MLOC_ALARM_ENV_CHECKED abc
+ inner join MLOC_ALARM_ENV ab
  on abc.meas_loc_site = ab.meas_loc_site
     and abc.meas_loc_id = ab.meas_loc_id
-    and abc.ab_id = ab.ab_id
+    and abc.ordering_seq = ab.ordering_seq
 {1}
  order by abc.gmt_event desc", maxCount.HasValue ? "First " + maxCount : "", strExtewherein);
                 DataTable result = this.QueryData(strTop);
@@ -1686,7 +1686,7 @@ left join meas_location ml
                         
                         if (double.TryParse(reader[7].ToString(), out dData))
                         {
-                            outData.ActualAmplitude = dData;
+                            outData.WorstBrokenFreq = dData;
                         }
                         if (double.TryParse(reader[8].ToString(), out dData))
                         {
@@ -2103,6 +2103,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ",strTop, measLocSite, measLoc
                             case 224:
                             case 234:
                             case 241:
+                            case 248:
                                 if (double.TryParse(reader["RMS_OVERALL"].ToString(), out dData))
                                 {
                                     outData.RMS = dData;
@@ -2307,6 +2308,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ", strTop, measLocSite, measLo
                             case 224:
                             case 234:
                             case 241:
+                            case 248:
                                 if (double.TryParse(reader["RMS_OVERALL"].ToString(), out dData))
                                 {
                                     outData.RMS = dData;
@@ -2602,7 +2604,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ", strTop, measLocSite, measLo
                     case 234:
                         break;
                     default:
-                        this.ExecuteCommand(String.Format("delete from s1_variable_data where SID in (select SID from schedule_entry where meas_loc_site={0} and meas_loc_Id={1} and Ordering_SEQ={2})", measLocationSite, measLocationId, scheduleEntryId));
+                        this.ExecuteCommand(String.Format("delete from s1_variable_data where SID in ( select SID from s1_variable where SE_SID in (select SID from schedule_entry where meas_loc_site={0} and meas_loc_Id={1} and Ordering_SEQ={2}) )", measLocationSite, measLocationId, scheduleEntryId));
                         this.ExecuteCommand(String.Format("delete from s1_variable where SE_SID in (select SID from schedule_entry where meas_loc_site={0} and meas_loc_Id={1} and Ordering_SEQ={2})", measLocationSite, measLocationId, scheduleEntryId));
                         break;
                 }
