@@ -2104,11 +2104,13 @@ CREATE GENERATOR MACHINE_IN_FAMILY_GEN;
 
 SET TERM ^ ;
 
-/* Ascent is told of a commit through this event */
+/* Ascent is told of a commit through this event; the caller reads the one row it returns */
 CREATE PROCEDURE NOTIFYCOMMITPROC
+RETURNS (POSTED INTEGER)
 AS
 BEGIN
   POST_EVENT 'NOTIFYCOMMIT';
+  POSTED = 1;
 END^
 
 /* AscentOPC's change queue: EVENT_TYPE 0 = insert, 1 = delete */
