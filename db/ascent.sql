@@ -2104,13 +2104,13 @@ CREATE GENERATOR MACHINE_IN_FAMILY_GEN;
 
 SET TERM ^ ;
 
-/* Ascent is told of a commit through this event; 017 InformAscentOfChange reads the one value it returns */
+/* Ascent is told of a commit through this event; the caller reads the one row it returns */
 CREATE PROCEDURE NOTIFYCOMMITPROC
-RETURNS (NOTIFIED INTEGER)
+RETURNS (POSTED INTEGER)
 AS
 BEGIN
   POST_EVENT 'NOTIFYCOMMIT';
-  NOTIFIED = 1;
+  POSTED = 1;
 END^
 
 /* AscentOPC's change queue: EVENT_TYPE 0 = insert, 1 = delete */
