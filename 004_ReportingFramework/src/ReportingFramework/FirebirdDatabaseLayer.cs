@@ -674,7 +674,7 @@ namespace Telveria.ReportingFramework
 							}
 							else if(tc == TypeCode.Single || tc == TypeCode.Double)
 							{
-								typeName = "DOUBLE";
+								typeName = "DOUBLE PRECISION";
 							}
 							else
 							{
