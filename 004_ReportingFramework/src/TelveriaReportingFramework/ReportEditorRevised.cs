@@ -934,8 +934,8 @@ namespace Telveria.ReportingFramework
 
                 foreach (string groupKey in groupsOnList)
                 {
-                    int sprIndex = _nodeSPR.Nodes.Add(new CustomTreeNode());
-                    CustomTreeNode spr = _nodeSPR.Nodes[sprIndex] as CustomTreeNode;
+                    CustomTreeNode spr = new CustomTreeNode(); // Mono's sorted Add returns another index than the node's
+                    _nodeSPR.Nodes.Add(spr);
 
                     spr.GroupName = groupKey;
                     spr.Name = groupKey;

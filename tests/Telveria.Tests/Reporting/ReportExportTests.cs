@@ -28,7 +28,7 @@ namespace Telveria.Tests.Reporting
             Assert.Contains("<td>Serious</td>", html);
             string image = "data/" + new Guid(pump).ToString("N") + "_data_images_0.jpg";
             Assert.Contains(image, html);
-            Assert.Equal(new byte[] { 0xFF, 0xD8, 1, 2, 3 }, File.ReadAllBytes(Path.Combine(folder, image)));
+            Assert.Equal(ReportingFixture.Image, File.ReadAllBytes(Path.Combine(folder, image)));
 
             exporter.ExportOptions.OutputType = eReportOutputType.RawXML;
             Assert.True(exporter.ExportReport(pump + "," + fan));

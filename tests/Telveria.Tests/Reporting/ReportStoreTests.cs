@@ -55,13 +55,13 @@ namespace Telveria.Tests.Reporting
             Assert.Equal(new Guid(db), new Guid(manager.GetReportDatabaseID(id)));
             IReportBase data = manager.RetrieveReport(id, "data");
             Assert.Equal("Imbalance", data["Fault"]);
-            Assert.Equal(new byte[] { 0xFF, 0xD8, 1, 2, 3 }, (byte[])data["images", 0]);
+            Assert.Equal(ReportingFixture.Image, (byte[])data["images", 0]);
             Assert.Equal("0", data.GetListIndices("images"));
 
             string clone = manager.CreateReportClone(db, "machine", id);
             Assert.NotEqual(id, clone);
             Assert.Equal("Pump 1", manager.RetrieveReport(clone, "info")["Machine"]);
-            Assert.Equal(new byte[] { 0xFF, 0xD8, 1, 2, 3 }, (byte[])manager.RetrieveReport(clone, "data")["images", 0]);
+            Assert.Equal(ReportingFixture.Image, (byte[])manager.RetrieveReport(clone, "data")["images", 0]);
 
             Assert.True(manager.DeleteReport(id));
             Assert.Equal(new Guid(clone).ToString("N"), factory.OpenReportBrowser().GetMatchingReportIDs("machine", db, null, null));

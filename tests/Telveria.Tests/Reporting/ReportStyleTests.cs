@@ -68,7 +68,7 @@ namespace Telveria.Tests.Reporting
             Assert.Equal("Pump 1", restoredManager.RetrieveReport(id, "info")["Machine"]);
             Assert.Equal(3, restoredManager.RetrieveReport(id, "key")["Priority"]);
             Assert.Equal("Imbalance", restoredManager.RetrieveReport(id, "data")["Fault"]);
-            Assert.Equal(new byte[] { 0xFF, 0xD8, 1, 2, 3 }, (byte[])restoredManager.RetrieveReport(id, "data")["images", 0]);
+            Assert.Equal(ReportingFixture.Image, (byte[])restoredManager.RetrieveReport(id, "data")["images", 0]);
 
             IReportStyleManager restoredStyles = restored.OpenStyleManager();
             string urgent = restoredStyles.GetStyleIDList(false).Split(',').Single(s => restoredStyles.GetStyleDescription(s) == "Urgent");

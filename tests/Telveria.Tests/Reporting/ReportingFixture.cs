@@ -51,9 +51,22 @@ namespace Telveria.Tests.Reporting
             manager.UpdateReport(info);
             IReportBase data = manager.RetrieveReport(id, "data");
             data["Fault"] = fault;
-            data["images", 0] = new byte[] { 0xFF, 0xD8, 1, 2, 3 };
+            data["images", 0] = Image;
             manager.UpdateReport(data);
             return id;
+        }
+
+        /// <summary>A small JPEG, as the editor stores a captured or loaded image.</summary>
+        public static readonly byte[] Image = Jpeg();
+
+        static byte[] Jpeg()
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4, 4))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return stream.ToArray();
+            }
         }
 
         /// <summary>Runs a test's forms on a thread of their own; fails instead of hanging.</summary>

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telveria.ReportingFramework;
+using Xunit;
+
+namespace Telveria.Tests.Reporting
+{
+    public class ReportEditorTests
+    {
+        [Fact]
+        public void Advanced_reporter_lists_groups_and_reports_filters_flags_moves_copies_renames_and_deletes()
+        {
+            IReportFactory factory = ReportingFixture.Factory(ReportingFixture.NewDatabasePath(true), Guid.Empty.ToString());
+            IReportManager manager = factory.OpenReportManager();
+            string db = factory.GenerateDatabaseGUID();
+            string pump = ReportingFixture.AddReport(manager, db, "North", "Pump 1", 3, "Imbalance");
+            string fan = ReportingFixture.AddReport(manager, db, "North", "Fan 2", 1, "Looseness");
+            ReportingFixture.AddReport(manager, db, "South", "Motor 3", 2, "Misalignment");
+            List<eReportEditorStatus> requests = new List<eReportEditorStatus>();
+
+            ReportingFixture.RunOnUiThread(() =>
+            {
+                IReportEditor editor = factory.OpenReportEditor();
+                ReportEditorEvent callback = new ReportEditorEvent();
+                callback.CallbackEvent += (request, parameters) => requests.Add(request);
+                editor.Show(db, (IReportManagerM)manager, callback, -1, -1);
+                Form form = (Form)editor;
+                TreeView groups = ReportingFixture.Find<TreeView>(form, "tvGroups");
+                ListView reports = ReportingFixture.Find<ListView>(form, "lvReports");
+                Assert.Equal(new[] { "North", "South" }, groups.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+
+                editor.ShowReportEditor(pump, null);
+                Assert.Equal("North", editor.ActiveGroup());
+                Assert.Equal(new[] { "Fan 2", "Pump 1" }, reports.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.Equal("Imbalance", ReportingFixture.Find<ComboBox>(form, "cmbFault").Text);
+
+                Item(form, "mfltPriority1").PerformClick();   // hide the priority 1 reports
+                Assert.Equal(new[] { "Pump 1" }, reports.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Item(form, "mfltPriority1").PerformClick();
+
+                editor.ShowReportEditor(pump, null);
+                Item(form, "mnuiCompletedM").PerformClick();
+                Item(form, "mnuiOperationalM").PerformClick();
+                Item(form, "mnuiSurveyedM").PerformClick();
+                Item(form, "mnuiLockM").PerformClick();
+                IReportBase key = manager.RetrieveReport(pump, "key");
+                Assert.Equal(new object[] { true, true, true, true }, new[] { key["Completed"], key["Operational"], key["Status"], key["Locked"] });
+
+                editor.ShowReportEditor(fan, null);
+                Item(form, "mnuiCopyM").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "South").PerformClick();
+                Item(form, "mnuiMoveM").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "South").PerformClick();
+                Assert.Equal("South", manager.RetrieveReport(fan, "key")["ServiceProviderGroup"]);
+                Assert.Equal(2, factory.OpenReportBrowser().GetMatchingReportIDs("machine", db, "Priority = 1", null).Split(',').Length);
+
+                editor.ShowReportEditor(fan, null);
+                using (ReportingFixture.AnswerDialogs(f => f.GetType().Name == "MessageBoxForm" && ReportingFixture.Click(f, "Yes")))
+                    Item(form, "mnuiDeleteM").PerformClick();
+                Assert.DoesNotContain(new Guid(fan).ToString("N"), factory.OpenReportBrowser().GetMatchingReportIDs("machine", db, null, null));
+
+                editor.ShowReportEditor(pump, null);
+                TreeNode north = groups.Nodes[0].Nodes["North"];
+                typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(groups, new object[] { new NodeLabelEditEventArgs(north, "East") });
+                Assert.Equal("East", manager.RetrieveReport(pump, "key")["ServiceProviderGroup"]);
+                Assert.Equal(new[] { "East", "South" }, groups.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                form.Dispose();
+            });
+            Assert.Contains(eReportEditorStatus.RequestRebuild, requests);
+        }
+
+        [Fact]
+        public void Machine_report_editor_saves_the_edited_fields_and_keeps_the_fault_list_from_the_item_editor()
+        {
+            IReportFactory factory = ReportingFixture.Factory(ReportingFixture.NewDatabasePath(true), Guid.Empty.ToString());
+            IReportManager manager = factory.OpenReportManager();
+            string db = factory.GenerateDatabaseGUID();
+            string pump = ReportingFixture.AddReport(manager, db, "North", "Pump 1", 3, "Imbalance");
+            string fault = "Soft foot " + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+            ReportingFixture.RunOnUiThread(() =>
+            {
+                IReportEditor editor = factory.OpenReportEditor();
+                editor.Show(db, (IReportManagerM)manager, new ReportEditorEvent(), -1, -1);
+                editor.ShowReportEditor(pump, null);
+                Form form = (Form)editor;
+
+                ReportingFixture.Find<TextBox>(form, "txtFindings").Text = "Worn bearing";
+                ComboBox priority = ReportingFixture.Find<ComboBox>(form, "cmbPriority");
+                Assert.Equal("Serious", priority.Text);
+                priority.SelectedIndex = 5;
+                Item(form, "tsmiSave").PerformClick();
+
+                using (ReportingFixture.AnswerDialogs(f =>
+                {
+                    if (f.Name != "ItemEditor")
+                        return false;
+                    ReportingFixture.Find<TextBox>(f, "txtItem").Text = fault;
+                    ReportingFixture.Click(f, "btnAdd");
+                    return ReportingFixture.Click(f, "btnOK");
+                }))
+                    ReportingFixture.Find<Button>(form, "btnEditFaults").PerformClick();
+                Assert.Contains(fault, ReportingFixture.Find<ComboBox>(form, "cmbFault").Items.Cast<string>());
+                form.Dispose();
+            });
+            Assert.Equal("Worn bearing", manager.RetrieveReport(pump, "data")["Findings"]);
+            Assert.Equal(5, manager.RetrieveReport(pump, "key")["Priority"]);
+        }
+
+        static ToolStripMenuItem Item(Form form, string name)
+        {
+            Stack<ToolStripItem> items = new Stack<ToolStripItem>(ReportingFixture.AllControls(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()));
+            while (items.Count > 0)
+            {
+                ToolStripItem item = items.Pop();
+                if (item.Name == name)
+                    return (ToolStripMenuItem)item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem child in ((ToolStripDropDownItem)item).DropDownItems)
+                        items.Push(child);
+            }
+            throw new ArgumentException(name);
+        }
+    }
+}
