@@ -3,7 +3,7 @@ using System.Collections;
 using Telveria.Common.IO;
 using Telveria.Common.Utility;
 using Telveria.Common.Model.Acquisition;//for vbAcqXM
-using vbAcqXM = Telveria.Common.Model.Acquisition.vbAcqXM;
+//using vbAcqXM = Telveria.Common.Model.Acquisition.vbAcqXM; (no such class in the code: the alias is unused)
 using Telveria.Protocol.VBPC.Presentation;
 using Telveria.Common.Presentation;
 using Telveria.Protocol.VBPC.Application;
@@ -35,12 +35,29 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this.mode = (VBPCCapLimitType)data.deserializeBytes(1)[0];
+            this.Channels = data.deserializeBytes(1)[0];
+            this.MaxFFTLines = data.deserializeUInt16();
+            this.MaxComplexFFTLines = data.deserializeUInt16();
+            this.MaxFmax = data.deserializeUInt32();
+            this.MaxFmaxNoIntegrate = data.deserializeUInt32();
+            this.MaxNumofSample = data.deserializeUInt32();
+            this.MaxDMax = data.deserializeUInt16();
+            this.MaxDMaxNoIntegrate = data.deserializeUInt16();
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append(new byte[] { (byte)this.mode, this.Channels });
+            data.append(this.MaxFFTLines);
+            data.append(this.MaxComplexFFTLines);
+            data.append(this.MaxFmax);
+            data.append(this.MaxFmaxNoIntegrate);
+            data.append(this.MaxNumofSample);
+            data.append(this.MaxDMax);
+            data.append(this.MaxDMaxNoIntegrate);
             return true;
         }
     }
@@ -72,22 +89,52 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            byte[] b = data.deserializeBytes(12);
+            this.FRAMType = b[0];
+            this.SRAMSize = b[1];
+            this._HWLoaded = (VBPCHardwareConfiguration)b[2];
+            this._HWEnabled = (VBPCHardwareConfiguration)b[3];
+            this._StreamSRams = b[4];
+            this._StreamDRams = b[5];
+            this._StreamLimit = b[6];
+            this._MeasurementLimit = b[7];
+            this._unused1 = b[8];
+            this._unused2 = b[9];
+            this._DspClock = data.deserializeUInt16();
+            this._DMax = data.deserializeUInt16();
+            this._FFTLines = data.deserializeUInt16();
+            this._streamLimits = new ArrayList();
+            int count = data.deserializeUInt16();
+            for (int i = 0; i < count; i++)
+            {
+                VBPCCapLimit limit = new VBPCCapLimit();
+                limit.decode(data, protocolID);
+                this._streamLimits.Add(limit);
+            }
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append(new byte[] { this.FRAMType, this.SRAMSize, (byte)this._HWLoaded, (byte)this._HWEnabled,
+                this._StreamSRams, this._StreamDRams, this._StreamLimit, this._MeasurementLimit, this._unused1, this._unused2, 0, 0 });
+            data.append(this._DspClock);
+            data.append(this._DMax);
+            data.append(this._FFTLines);
+            ArrayList limits = this._streamLimits ?? new ArrayList();
+            data.append((ushort)limits.Count);
+            foreach (VBPCCapLimit limit in limits) limit.encode(ref data, protocolID);
             return true;
         }
 
         public Int32 ChannelsLoaded
         {
-            get { return 0; }
+            get { return this._StreamSRams; }
         }
         public Int32 ChannelsEnabled
         {
-            get { return 0; }
+            get { return this._StreamDRams; }
         }
         public VBPCHardwareConfiguration HWLoaded
         {
@@ -99,48 +146,48 @@ namespace Telveria.Protocol.VBPC
         }
         public Byte SRAMLoaded
         {
-            get { return 0; }
+            get { return (Byte)(this.SRAMSize >> 4); }
         }
         public Byte SRAMEnabled
         {
-            get { return 0; }
+            get { return (Byte)(this.SRAMSize & 0x0F); }
         }
         public Byte DRAMLoaded
         {
-            get { return 0; }
+            get { return (Byte)(this.FRAMType >> 4); }
         }
         public Byte DRAMEnabled
         {
-            get { return 0; }
+            get { return (Byte)(this.FRAMType & 0x0F); }
         }
         public Int32 StreamMemory
         {
-            get { return 0; }
+            get { return this._StreamLimit; }
         }
         public VBPCCapLimit[] StreamLimits
         {
-            get { return (VBPCCapLimit[])_streamLimits.ToArray(typeof(VBPCCapLimit)); }
+            get { return (VBPCCapLimit[])(_streamLimits ?? new ArrayList()).ToArray(typeof(VBPCCapLimit)); }
         }
         public UInt16 DSPMaxClock
         {
-            get { return 0; }
+            get { return this._DspClock; }
         }
         public UInt16 DSPSiliconRev
         {
-            get { return 0; }
+            get { return (UInt16)((this._unused1 << 8) | this._unused2); }
         }
         public int ProcessingChannels
         {
             get
             {
-                return 0;
+                return this._MeasurementLimit & 0x0F;
             }
         }
         public int DisplayChannels
         {
             get
             {
-                return 0;
+                return this._MeasurementLimit >> 4;
             }
         }
     }
@@ -167,24 +214,28 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this.screenID = (ScreenID)data.deserializeUInt16();
+            this.screenName = data.deserializeString();
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append((UInt16)this.screenID);
+            data.append(this.screenName);
             return true;
         }
 
         public ScreenID CurrentScreenID
         {
             get { return screenID; }
-            set { }
+            set { screenID = value; }
         }
         public String ScreenName
         {
             get { return screenName; }
-            set { }
+            set { screenName = value; }
         }
     }
 
@@ -381,12 +432,20 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this.headerVersion = data.deserializeUInt16();
+            this.header = data.deserializeStream();
+            this.data = data.deserializeStream();
+            this.tach = data.deserializeStream();
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append(this.headerVersion);
+            data.append(this.header);
+            data.append(this.data);
+            data.append(this.tach);
             return true;
         }
     }
@@ -452,34 +511,42 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this._bDSPSettledReady = data.deserializeBool();
+            this._bDSPMeasurementReady = data.deserializeBool();
+            this._bDSPAverageReady = data.deserializeBool();
+            this._VBUSStatus = (VBPCDSPStatus)data.deserializeInt32();
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append(this._bDSPSettledReady);
+            data.append(this._bDSPMeasurementReady);
+            data.append(this._bDSPAverageReady);
+            data.append((Int32)this._VBUSStatus);
             return true;
         }
 
         public bool DSPSettledReady
         {
-            get { return true; }
-            set { }
+            get { return _bDSPSettledReady; }
+            set { _bDSPSettledReady = value; }
         }
         public bool DSPMeasurementReady
         {
-            get { return true; }
-            set { }
+            get { return _bDSPMeasurementReady; }
+            set { _bDSPMeasurementReady = value; }
         }
         public bool DSPAverageReady
         {
-            get { return true; }
-            set { }
+            get { return _bDSPAverageReady; }
+            set { _bDSPAverageReady = value; }
         }
         public VBPCDSPStatus VBUSStatus
         {
             get { return _VBUSStatus; }
-            set { }
+            set { _VBUSStatus = value; }
         }
     }
 
@@ -495,19 +562,23 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this.buffer = data.deserializeBytes(data.deserializeUInt16());
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            byte[] bytes = this.buffer ?? new byte[0];
+            data.append((UInt16)bytes.Length);
+            data.append(bytes);
             return true;
         }
 
         public byte[] Data
         {
             get { return buffer; }
-            set { }
+            set { buffer = value; }
         }
     }
 
@@ -543,69 +614,91 @@ namespace Telveria.Protocol.VBPC
         //Online Decode
         public override Boolean decode(SlipStream data, UInt16 protocolID)
         {
+            this._VBServerEnabled = data.deserializeBool();
+            this._VBServerIP = data.deserializeString();
+            this._Site = data.deserializeString();
+            this._Username = data.deserializeString();
+            this._Password = data.deserializeString();
+            this._Mode = (vbServerMode)data.deserializeUInt32();
+            this._ProxyType = (ProxyServerType)data.deserializeInt32();
+            this._ProxyServer = data.deserializeString();
+            this._ProxyUsername = data.deserializeString();
+            this._ProxyPassword = data.deserializeString();
+            this._AdminPassword = data.deserializeString();
             return true;
         }
 
         //Online Encode
         public override Boolean encode(ref SlipStream data, UInt16 protocolID)
         {
+            data.append(this._VBServerEnabled);
+            data.append(this._VBServerIP);
+            data.append(this._Site);
+            data.append(this._Username);
+            data.append(this._Password);
+            data.append((UInt32)this._Mode);
+            data.append((Int32)this._ProxyType);
+            data.append(this._ProxyServer);
+            data.append(this._ProxyUsername);
+            data.append(this._ProxyPassword);
+            data.append(this._AdminPassword);
             return true;
         }
 
         public bool vbServerEnabled
         {
             get { return _VBServerEnabled; }
-            set { }
+            set { _VBServerEnabled = value; }
         }
         public String vbServerIP
         {
             get { return _VBServerIP; }
-            set { }
+            set { _VBServerIP = value; }
         }
         public String Site
         {
             get { return _Site; }
-            set { }
+            set { _Site = value; }
         }
         public String Username
         {
             get { return _Username; }
-            set { }
+            set { _Username = value; }
         }
         public String Password
         {
             get { return _Password; }
-            set { }
+            set { _Password = value; }
         }
         public String AdminPassword
         {
             get { return _AdminPassword; }
-            set { }
+            set { _AdminPassword = value; }
         }
         public vbServerMode vbServerMode
         {
             get { return _Mode; }
-            set { }
+            set { _Mode = value; }
         }
         public ProxyServerType ProxyType
         {
             get { return _ProxyType; }
-            set { }
+            set { _ProxyType = value; }
         }
         public String ProxyServer
         {
             get { return _ProxyServer; }
-            set { }
+            set { _ProxyServer = value; }
         }
         public String ProxyUsername
         {
             get { return _ProxyUsername; }
-            set { }
+            set { _ProxyUsername = value; }
         }
         public String ProxyPassword
         {
             get { return _ProxyPassword; }
-            set { }
+            set { _ProxyPassword = value; }
         }
     }
 

@@ -9,7 +9,7 @@ namespace Telveria.Protocol.VBPC
     /// <summary>
     /// Base Class
     /// </summary>
-    public abstract class VBPCEntity : StreamDataCvt, IDisposable
+    public abstract partial class VBPCEntity : StreamDataCvt, IDisposable
     {
         ////////////////////////////////////////////////////////////////////////////////////
         /// <summary/>

@@ -11,7 +11,7 @@ namespace Telveria.Protocol.VBPC
     /// from a remote producer and <see cref="VBPCDateTime.encode"/> for retrieving the data from the 
     /// DateTime structure into a byte array.
     /// </summary>
-    public class VBPCDateTime : VBPCSub, IComparable<VBPCDateTime>
+    public partial class VBPCDateTime : VBPCSub, IComparable<VBPCDateTime>
     {
         /// <summary>
         /// Constructor
@@ -40,12 +40,12 @@ namespace Telveria.Protocol.VBPC
         public override bool decode(SlipStream data, UInt16 ProtocolID)
         {
 			base.decode(data, ProtocolID);
-            this._year = data.Read();		// Year
-            this._month = data.Read();	// Month
-            this._day = data.Read();	// Day
-            this._hour = data.Read();		// Hours
-            this._minute = data.Read();		// Mins
-            this._seconds = data.Read();		// Seconds
+            this._year = (byte)data.Read(0);		// Year
+            this._month = (byte)data.Read(0);	// Month
+            this._day = (byte)data.Read(0);	// Day
+            this._hour = (byte)data.Read(0);		// Hours
+            this._minute = (byte)data.Read(0);		// Mins
+            this._seconds = (byte)data.Read(0);		// Seconds
             return true;
         }//decode
 
@@ -71,8 +71,8 @@ namespace Telveria.Protocol.VBPC
         /// <summary/>
         public int Year
         {
-            get { return this._year; }
-            set { this._year = (Byte)value; }
+            get { return this._year + 2000; }
+            set { this._year = (Byte)(value - 2000); }
         }//Year
         /// <summary/>
         public Byte Month

@@ -22,16 +22,24 @@ namespace Telveria.Protocol.VBPC
 
         public override string ToString()
         {
-            return "";
+            return "Feature " + featureType + " bits " + bitSet + (NoExpireDate ? " no expiry" : " expires " + ExpireDate.ToShortDateString()) + (expired ? " (expired)" : "");
         }
 
         public override bool decode(SlipStream data, UInt16 ProtocolID)
         {
+            byte[] b = data.deserializeBytes(6);
+            featureType = (VBPCUnlockFeatureType)b[0];
+            bitSet = b[1];
+            year = b[2];
+            month = b[3];
+            day = b[4];
+            expired = b[5] != 0;
             return true;
         }
 
         public override bool encode(ref SlipStream data, UInt16 ProtocolID)
         {
+            data.append(new byte[] { (byte)featureType, bitSet, year, month, day, (byte)(expired ? 1 : 0) });
             return true;
         }
 
@@ -73,13 +81,14 @@ namespace Telveria.Protocol.VBPC
             set { expired = value; }
         }
 
+        // the bit set is a bit number: its value is that bit
         public UInt32 BitSetValue
         {
-            get { return 0; }
-            set { }
+            get { return (UInt32)1 << bitSet; }
+            set { bitSet = 0; while (value > 1) { value >>= 1; bitSet++; } }
         }
 
-        private static DateTime expireDate = new DateTime(2000, 1, 1, 23, 59, 59);
+        private DateTime expireDate = new DateTime(2000, 1, 1, 23, 59, 59);
         public DateTime ExpireDate
         {
             get
@@ -91,10 +100,11 @@ namespace Telveria.Protocol.VBPC
                 expireDate = value;
             }
         }
+        // no expiry: year, month and day all 0
         public bool NoExpireDate
         {
-            get { return true; }
-            set { }
+            get { return year == 0 && month == 0 && day == 0; }
+            set { if (value) { year = 0; month = 0; day = 0; } }
         }
 
         #endregion

@@ -26,12 +26,14 @@ namespace Telveria.Protocol.VBPC
         public override bool decode(SlipStream data, UInt16 protocolID)
         {
             langType = data.deserializeString();
+            langFile = data.deserializeStream();
             return true;
         }
 
         public override bool encode(ref SlipStream data, UInt16 protocolID)
         {
             data.append(langType);
+            data.append(langFile);
             return true;
         }
     }

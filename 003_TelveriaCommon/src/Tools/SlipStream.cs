@@ -45,6 +45,26 @@ namespace Telveria.Common.IO
             }
         }
 
+        /// <summary>master password of the VBPC login (set by the vbX; none by default)</summary>
+        public static string vbpc_password = null;
+
+        /// <summary>VBPC packet body (Telveria.Protocol.VBPC.SlipStreamVBPC holds its serializer)</summary>
+        public SlipStream() : this("vbpc")
+        {
+        }
+
+        /// <summary>VBPC packet body holding data, to be read from its start</summary>
+        public SlipStream(byte[] data) : this("vbpc")
+        {
+            Write(data);
+        }
+
+        /// <summary>VBPC: no element left to read (end of sub packet markers are passed over)</summary>
+        public bool IsEOSP
+        {
+            get { return Telveria.Protocol.VBPC.SlipStreamVBPC.EndOfPacket(this); }
+        }
+
         public SlipStream(string fileName, FileMode mode)
         {
             _FileName = fileName;

@@ -21,34 +21,44 @@ namespace Telveria.Protocol.VBPC
 
         public override string ToString()
         {
-            return null;
+            return this._Description + " (format " + this._PacketType + ", version 0x" + this._VBPCVersion.ToString("X2") + ")";
         }
 
         public string Description
         {
-            get { return null; }
-            set { }
+            get { return _Description; }
+            set { _Description = value; }
         }
 
         public VBPCPacketType PacketType
         {
-            get { return default(VBPCPacketType); }
-            set { }
+            get { return _PacketType; }
+            set { _PacketType = value; }
         }
 
         public byte VBPCVersion
         {
-            get { return 0; }
-            set { }
+            get { return _VBPCVersion; }
+            set { _VBPCVersion = value; }
         }
 
+        // packet format, version, then the description (UTF-8)
         public byte[] encodePacket()
         {
-            return null;
+            byte[] text = System.Text.Encoding.UTF8.GetBytes(this._Description ?? "");
+            byte[] data = new byte[2 + text.Length];
+            data[0] = (byte)this._PacketType;
+            data[1] = this._VBPCVersion;
+            System.Array.Copy(text, 0, data, 2, text.Length);
+            return data;
         }
 
         public void decodePacket(byte[] data)
         {
+            if (data == null || data.Length < 2) return;
+            this._PacketType = (VBPCPacketType)data[0];
+            this._VBPCVersion = data[1];
+            this._Description = System.Text.Encoding.UTF8.GetString(data, 2, data.Length - 2);
         }
     }
 }

@@ -12,22 +12,26 @@ namespace Telveria.Protocol.VBPC
 
         public override string ToString()
         {
-            return null;
+            return "Main Menu Mask: " + this._MainMask;
         }
 
         public vbMainMenuMask vbMainMenuMask
         {
-            get { return default(vbMainMenuMask); }
-            set { }
+            get { return _MainMask; }
+            set { _MainMask = value; }
         }
 
         public override bool decode(SlipStream data, ushort protocolID)
         {
+            this._MainMask = (vbMainMenuMask)data.deserializeUInt32();
+            data.deserializeUInt32();
             return true;
         }
 
         public override bool encode(ref SlipStream data, ushort protocolID)
         {
+            data.append((uint)this._MainMask);
+            data.append((uint)0);
             return true;
         }
 

@@ -7,7 +7,7 @@ namespace Telveria.Protocol.VBPC
     {
         public override string ToString()
         {
-            return null;
+            return "VBPCSetvbXModeResponse";
         }
     }
 }

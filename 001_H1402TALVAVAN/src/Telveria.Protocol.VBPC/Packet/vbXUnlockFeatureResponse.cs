@@ -5,7 +5,7 @@ namespace Telveria.Protocol.VBPC
     {
         public override string ToString()
         {
-            return null;
+            return "VBPCvbXUnlockFeatureResponse";
         }
 
     }

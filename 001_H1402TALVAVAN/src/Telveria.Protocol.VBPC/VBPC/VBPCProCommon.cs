@@ -72,12 +72,12 @@ namespace Telveria.Protocol.VBPC {
 
         public string StartTimeStandard {
             get { return StartDaylightSavings.StandardDateString; }
-            set { StartTime = DateTime.FromStandardString(value); }
+            set { StartTime = VBPCDateTime.FromStandardString(value); }
         }
 
         public string FinishTimeStandard {
             get { return FinishDaylightSavings.StandardDateString; }
-            set { FinishTime = DateTime.FromStandardString(value); }
+            set { FinishTime = VBPCDateTime.FromStandardString(value); }
         }
 
         public bool IsDaylightSavingTime(System.DateTime currentTime, bool ignoreYear) {
@@ -132,7 +132,7 @@ namespace Telveria.Protocol.VBPC {
             _time_zone = (VBPCTimeZoneID)buffer[VBPCDateTime.LENGTH];
 
             // Check whether DST applies.
-            if (buffer[VBPCDateTime.LENGTH + 1] == 0 && buffer[VBPCDateTime.LENGTH + 2] == 0 && buffer[VBPCDateTime.LENGTH + 3] == 0) {
+            if (buffer.Length > VBPCDateTime.LENGTH + 3 && buffer[VBPCDateTime.LENGTH + 1] == 0 && buffer[VBPCDateTime.LENGTH + 2] == 0 && buffer[VBPCDateTime.LENGTH + 3] == 0) {
                 // This device does not apply DST.
                 // Do not update this._dst.
             } else {
@@ -226,7 +226,7 @@ namespace Telveria.Protocol.VBPC {
     }
 
     [VBPCType(VBPCType.CurrentScreen)]
-    public class VBPCCurrentScreen : VBPCEntity {
+    public partial class VBPCCurrentScreen : VBPCEntity {
         public override string ToString() {
             string entity_str;
 
@@ -250,7 +250,7 @@ namespace Telveria.Protocol.VBPC {
     }
 
     [VBPCType(VBPCType.BroadCastInfo)]
-    public class VBPCBroadCastInfo : VBPCEntity {
+    public partial class VBPCBroadCastInfo : VBPCEntity {
         public override string ToString() {
             string entity_str;
 
@@ -274,7 +274,7 @@ namespace Telveria.Protocol.VBPC {
     }
 
     [VBPCType(VBPCType.CurrentScreenInfo)]
-    public class VBPCCurrentScreenInfo : VBPCEntity {
+    public partial class VBPCCurrentScreenInfo : VBPCEntity {
         public override string ToString() {
             string entity_str;
 
@@ -646,7 +646,7 @@ namespace Telveria.Protocol.VBPC {
     }
 
     [VBPCType(VBPCType.GetStreamData)]
-    public class VBPCGetStreamData : VBPCEntity {
+    public partial class VBPCGetStreamData : VBPCEntity {
         private string fldname = "";
         private string guid = "";
         private string filename = "";
@@ -751,6 +751,13 @@ namespace Telveria.Protocol.VBPC {
         }
 
         public override bool encode(ref SlipStream data, ushort protocolID) {
+            // header element: format version and the vbX version the file carries, then the file
+            byte[] text = System.Text.Encoding.UTF8.GetBytes(_vbx_version ?? "");
+            byte[] header = new byte[1 + text.Length];
+            header[0] = _version;
+            text.CopyTo(header, 1);
+            data.PushBinary(header);
+            data.Write(_proflash_file);
             return true;
         }
     }

@@ -8,6 +8,10 @@ namespace Telveria.Common.Defines
     [Flags]
     public enum InstrumentTypeExtra
     {
+        // names used by the unit classes (012): the device type's third byte
+        MT_ExtraNotApplicable = 0x00,
+        MT_Mask = 0xFF0000,
+
         NONE = 0x00,
         Demo = 0x01,
         Simulator = 0x02,

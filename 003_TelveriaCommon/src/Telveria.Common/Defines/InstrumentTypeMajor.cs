@@ -5,6 +5,13 @@ namespace Telveria.Common.Defines
     /// </summary>
     public enum InstrumentTypeMajor
     {
+        // names used by the unit classes (012): the device type's lowest byte
+        MT_VBOnline = 1,
+        MT_RangerStation = 3,
+        MT_RangerSensor = 4,
+        MT_VBSmartSensor = 8,
+        MT_Mask = 0xFF,
+
         /// <summary>
         /// JPN_MSG_ASC01 as0100001 = Offline = classical (electronic balancer)
         /// </summary>

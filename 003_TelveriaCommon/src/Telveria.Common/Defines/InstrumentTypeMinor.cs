@@ -5,6 +5,11 @@ namespace Telveria.Common.Defines
     /// </summary>
     public enum InstrumentTypeMinor
     {
+        // names used by the unit classes (012): the device type's two lowest bytes (with the major type)
+        MT_MinorNotApplicable = 0,
+        MT_ECO = 0x0800,
+        MT_Mask = 0xFFFF,
+
         /// <summary>
         /// indepepender from product
         /// </summary>

@@ -78,7 +78,7 @@ namespace Telveria.Protocol.VBPC
 		{
 			for (int x1 = 0; x1 < this._Network.Length; x1++)
 			{
-				for (int x2 = 0; x2 < unit.Network.Length; x2++)
+				for (int x2 = x1; x2 == x1 && x2 < unit.Network.Length; x2++)
 				{
 					this._Network[x1].Port = unit.Network[x2].Port;
 					this._Network[x1].IPRemote = unit.Network[x2].IPRemote;

@@ -10,17 +10,17 @@ namespace Telveria.Protocol.VBPC
 			for (int x1 = 0; x1 < this._Network.Length; x1++)
 			{
 				this._Network[x1].setLocalIP((uint)Telveria.Common.Defines.Conversions.buf2long(
-					xPortData[Telveria.Common.Defines.D_XP_IPLAddress + x1 * 4 + 1],
-					xPortData[Telveria.Common.Defines.D_XP_IPLAddress + x1 * 4],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4 + 1],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4],
 					0,
 					0));
 				_Network[x1].setLocalPort((ushort)Telveria.Common.Defines.Conversions.buf2long(
-					xPortData[Telveria.Common.Defines.D_XP_PortNumber + x1 * 2 + 1],
-					xPortData[Telveria.Common.Defines.D_XP_PortNumber + x1 * 2],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_PortNumber + x1 * 2 + 1],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_PortNumber + x1 * 2],
 					0,
 					0));
 			}
-			this.LinkSpeed = Telveria.Common.Defines.Conversions.buf2long(xPortData, Telveria.Common.Defines.D_XP_Baudrate, LittleEndian);
+			this.LinkSpeed = Telveria.Common.Defines.Conversions.buf2long(xPortData, Telveria.Common.Defines.UnitDefines.D_XP_Baudrate, LittleEndian);
 		}
 
 		public vbOnline(byte[] xPortData, int newPort, EndPoint remoteIP, long BroadCastID) : base(BroadCastID)
@@ -28,13 +28,13 @@ namespace Telveria.Protocol.VBPC
 			for (int x1 = 0; x1 < this._Network.Length; x1++)
 			{
 				this._Network[x1].setLocalIP((uint)Telveria.Common.Defines.Conversions.buf2long(
-					xPortData[Telveria.Common.Defines.D_XP_IPLAddress + x1 * 4 + 1],
-					xPortData[Telveria.Common.Defines.D_XP_IPLAddress + x1 * 4],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4 + 1],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4],
 					0,
 					0));
 				this._Network[x1].setLocalPort((ushort)newPort);
 			}
-			this.LinkSpeed = Telveria.Common.Defines.Conversions.buf2long(xPortData, Telveria.Common.Defines.D_XP_Baudrate, LittleEndian);
+			this.LinkSpeed = Telveria.Common.Defines.Conversions.buf2long(xPortData, Telveria.Common.Defines.UnitDefines.D_XP_Baudrate, LittleEndian);
 		}
 
 		public vbOnline(string remoteIP, int port, long BroadCastID) : base(BroadCastID)

@@ -35,7 +35,7 @@ namespace Telveria.Protocol.VBPC
 			_HWVersion = "1.0";
 			_ConnectedNetwork = -1;
 			_TestStatus = 0;
-			_Network = new Telveria.Common.Defines.VBPCIpAddress[Telveria.Common.Defines.MAX_NETWORKS];
+			_Network = new Telveria.Common.Defines.VBPCIpAddress[Telveria.Common.Defines.UnitDefines.MAX_NETWORKS];
 			Network[0] = new Telveria.Common.Defines.VBPCIpAddress();
 			Network[1] = new Telveria.Common.Defines.VBPCIpAddress();
 			Connected = 0;
@@ -463,7 +463,7 @@ namespace Telveria.Protocol.VBPC
 
 		public virtual int CompareTo(vbUnit vb)
 		{
-			return CompareMac(vb) ? 1 : 0;
+			return CompareMac(vb) ? 0 : 1;
 		}
 
 		public int CompareSN(string xSN)
@@ -542,7 +542,7 @@ namespace Telveria.Protocol.VBPC
 				// source
 				for (int x2 = 0; x2 < unit._Network.Length; x2++)
 				{
-					if (this.CompareIP(unit))
+					if (!this.CompareIP(unit) && this._Network[x1]._IPRemote == null)
 					{
 						this._Network[x1]._IPRemote = unit._Network[x2]._IPRemote;
 						this._Network[x1]._Port = unit._Network[x2]._Port;
@@ -580,7 +580,7 @@ namespace Telveria.Protocol.VBPC
 		{
 			for (int x1 = 0; x1 < this._Network.Length; x1++)
 			{
-				for (int x2 = 0; x2 < unit._Network.Length; x2++)
+				for (int x2 = x1; x2 == x1 && x2 < unit._Network.Length; x2++)
 				{
 					this._Network[x1].Port = unit._Network[x2].Port;
 					this._Network[x1].IPRemote = unit._Network[x2].IPRemote;

@@ -10,6 +10,7 @@ namespace Telveria.Common.Windows
 		WinXP,
 		WinVista,
 		Win7,
-		Unknown
+		Unknown,
+		CE6
 	}
 }

@@ -13,6 +13,7 @@ namespace Telveria.Protocol.VBPC
 		System1REB = 32,
 		AscentSystem1 = 64,
 		VendorC = 128,
-		VendorD = 256
+		VendorD = 256,
+		Unknown = Invalid
 	}
 }

@@ -16,6 +16,7 @@ namespace Telveria.Protocol.VBPC
 		Ignored = 244,
 		AnotherProcessHasControl = 243,
 		NotSupported = 242,
-		LicenseFileInvalid = 241
+		LicenseFileInvalid = 241,
+		UNKNOWN = 0
 	}
 }

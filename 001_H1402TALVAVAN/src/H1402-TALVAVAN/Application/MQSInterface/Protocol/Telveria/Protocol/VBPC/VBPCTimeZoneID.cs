@@ -77,6 +77,8 @@ namespace Telveria.Protocol.VBPC
 		W_Europe,
 		WestAsia,
 		WestPacific,
-		Yakutsk
+		Yakutsk,
+		EST = Eastern,
+		Hawaii = Hawaiian
 	}
 }

@@ -100,6 +100,7 @@ namespace Telveria.Protocol.VBPC
 		vbXUnlockFeatureResponse,
 		Error = 128,
 		Response = 256,
-		END = 257
+		END = 257,
+		Acknowledge = 129
 	}
 }

@@ -6,6 +6,7 @@ namespace Telveria.Protocol.VBPC
 	{
 		NONE = 0,
 		Telveria = 1,
-		Aldano = 2
+		Aldano = 2,
+		Automation = 4
 	}
 }

@@ -47,6 +47,10 @@ namespace Telveria.Protocol.VBPC
 		FolderStatsOld,
 		BiasVoltage,
 		FolderStats = 255,
-		END = 256
+		END = 256,
+		Unit = 257,
+		DMI99 = 99,
+		DMI401 = 401,
+		DMI402 = 402
 	}
 }

@@ -11,6 +11,7 @@ namespace Telveria.Protocol.VBPC
 		HideBalance = 8,
 		HideRemoteComms = 16,
 		RemoteCommsLZip = 16384,
-		HidevbServerSettings = 32768
+		HidevbServerSettings = 32768,
+		mmAll = Standard
 	}
 }

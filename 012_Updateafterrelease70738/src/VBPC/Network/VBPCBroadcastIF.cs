@@ -1,0 +1,374 @@
+namespace Telveria.Protocol.VBPC.Network
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Net;
+	using System.Net.Sockets;
+	using System.Threading;
+
+	using Telveria.Common.IO;
+	using Telveria.Common.Network;
+	using Telveria.Protocol.VBPC.Header;
+
+	/// <summary>
+	/// A request to be told when the unit of a serial number is found, changes or is lost
+	/// </summary>
+	public class vbXLocate
+	{
+		private readonly string _SerialNumberIP;
+		private readonly VBPCBroadcastIF.BroadcastLocateUnit _Callback;
+
+		internal vbXLocate(string serialNumberIP, VBPCBroadcastIF.BroadcastLocateUnit callback)
+		{
+			_SerialNumberIP = serialNumberIP;
+			_Callback = callback;
+		}
+
+		/// <summary>the serial number (or address) looked for</summary>
+		public string SerialNumberIP
+		{
+			get { return _SerialNumberIP; }
+		}
+
+		internal void Call(vbUnit unit)
+		{
+			try
+			{
+				_Callback(unit, this);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		public override string ToString()
+		{
+			return "Locate " + _SerialNumberIP;
+		}
+	}
+
+	/// <summary>
+	/// Finds the vbX units on the network: sends a VBPC BroadCastInfo request by UDP broadcast every few
+	/// seconds and keeps the units that answer (a BroadCastInfoResponse holding their device properties),
+	/// until they stop answering. The request goes to the address in the environment variable VBPC_BROADCAST
+	/// ("host" or "host:port") when set, else to the broadcast address.
+	/// </summary>
+	public static class VBPCBroadcastIF
+	{
+		public delegate void BroadcastChange();
+		public delegate void BroadcastLocateUnit(vbUnit unit, vbXLocate locate);
+
+		/// <summary>the list of units changed</summary>
+		public static event BroadcastChange OnBroadCastChange;
+
+		/// <summary>UDP port the vbX answers broadcasts on</summary>
+		public const int DefaultPort = 7788;
+		/// <summary>time between two broadcasts (ms)</summary>
+		public const int PollInterval = 2000;
+		/// <summary>a unit that has not answered for this long is lost (ms)</summary>
+		public const int LostAfter = 3 * PollInterval;
+
+		private class Entry
+		{
+			public vbUnit Unit;
+			public DateTime LastSeen;
+		}
+
+		private static readonly object _SyncRoot = new object();
+		private static readonly Dictionary<string, Entry> _Units = new Dictionary<string, Entry>();
+		private static readonly List<vbXLocate> _Locates = new List<vbXLocate>();
+		private static readonly AutoResetEvent _CheckNow = new AutoResetEvent(false);
+		private static IPEndPoint _Target;
+		private static Thread _Thread;
+		private static UdpClient _Udp;
+
+		/// <summary>where the broadcast request goes</summary>
+		public static IPEndPoint BroadcastEndPoint
+		{
+			get
+			{
+				if (_Target == null)
+				{
+					IPEndPoint target = new IPEndPoint(IPAddress.Broadcast, DefaultPort);
+					string setting = Environment.GetEnvironmentVariable("VBPC_BROADCAST");
+					if (!string.IsNullOrEmpty(setting))
+					{
+						string[] parts = setting.Split(':');
+						target = new IPEndPoint(Dns.GetHostAddresses(parts[0])[0], parts.Length > 1 ? Convert.ToInt32(parts[1]) : DefaultPort);
+					}
+					_Target = target;
+				}
+				return _Target;
+			}
+			set { _Target = value; }
+		}
+
+		#region lists
+		public static vbUnit[] vbUnitList
+		{
+			get { return Units<vbUnit>(); }
+		}
+
+		public static vbX[] vbXList
+		{
+			get { return Units<vbX>(); }
+		}
+
+		public static vbOnline[] vbOnlineList
+		{
+			get { return Units<vbOnline>(); }
+		}
+
+		public static RangerStation[] RangerStationList
+		{
+			get { return Units<RangerStation>(); }
+		}
+
+		public static Ranger[] RangerList
+		{
+			get { return Units<Ranger>(); }
+		}
+
+		private static T[] Units<T>() where T : vbUnit
+		{
+			Start();
+			List<T> list = new List<T>();
+			lock (_SyncRoot)
+			{
+				foreach (Entry entry in _Units.Values)
+					if (entry.Unit is T) list.Add((T)entry.Unit);
+			}
+			list.Sort(delegate(T a, T b) { return string.Compare(a.SN, b.SN); });
+			return list.ToArray();
+		}
+		#endregion
+
+		#region lookup
+		/// <summary>the unit of that serial number: a known one, else the one that answers a new broadcast (null if none does)</summary>
+		public static vbUnit Get(string sn)
+		{
+			Start();
+			DateTime end = DateTime.Now.AddMilliseconds(PollInterval);
+			lock (_SyncRoot)
+			{
+				bool asked = false;
+				while (true)
+				{
+					Entry entry;
+					if (sn != null && _Units.TryGetValue(sn, out entry)) return entry.Unit;
+					TimeSpan left = end - DateTime.Now;
+					if (left <= TimeSpan.Zero) return null;
+					if (!asked)
+					{
+						_CheckNow.Set();
+						asked = true;
+					}
+					Monitor.Wait(_SyncRoot, left);
+				}
+			}
+		}
+
+		/// <summary>calls back when the unit of that serial number is found (at once if known), changes or is lost (unit null)</summary>
+		public static vbXLocate Locate(string sn, BroadcastLocateUnit callback)
+		{
+			Start();
+			vbXLocate locate = new vbXLocate(sn, callback);
+			vbUnit known = null;
+			lock (_SyncRoot)
+			{
+				_Locates.Add(locate);
+				Entry entry;
+				if (sn != null && _Units.TryGetValue(sn, out entry)) known = entry.Unit;
+			}
+			if (known != null) locate.Call(known);
+			else _CheckNow.Set();
+			return locate;
+		}
+
+		public static void LocateRemove(vbXLocate locate)
+		{
+			lock (_SyncRoot) _Locates.Remove(locate);
+		}
+
+		/// <summary>broadcasts now rather than at the next interval</summary>
+		public static void PreformvbUnitCheck()
+		{
+			Start();
+			_CheckNow.Set();
+		}
+		#endregion
+
+		#region broadcast
+		private static void Start()
+		{
+			lock (_SyncRoot)
+			{
+				if (_Thread != null) return;
+				_Udp = new UdpClient(0);
+				_Udp.EnableBroadcast = true;
+				_Udp.Client.ReceiveTimeout = 200;
+				_Thread = new Thread(Run);
+				_Thread.Name = "VBPCBroadcastIF";
+				_Thread.IsBackground = true;
+				_Thread.Start();
+			}
+		}
+
+		private static void Run()
+		{
+			byte[] request = EncodeRequest();
+			DateTime next = DateTime.MinValue;
+			while (true)
+			{
+				try
+				{
+					if (DateTime.Now >= next || _CheckNow.WaitOne(0))
+					{
+						_Udp.Send(request, request.Length, BroadcastEndPoint);
+						next = DateTime.Now.AddMilliseconds(PollInterval);
+						CheckLost();
+					}
+
+					IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+					byte[] reply = null;
+					try
+					{
+						reply = _Udp.Receive(ref from);
+					}
+					catch (SocketException)
+					{
+					}
+					if (reply != null) Answer(reply, from);
+				}
+				catch (Exception)
+				{
+					Thread.Sleep(PollInterval);
+				}
+			}
+		}
+
+		// the BroadCastInfo request as sent on the wire
+		private static byte[] EncodeRequest()
+		{
+			NetTransportData wire = new NetTransportData();
+			VBPCBroadCastInfo request = new VBPCBroadCastInfo();
+			request.Transport = wire;
+			Packet.EncodeResponse(request, new VBPCTransportInformation());
+			return wire.Data;
+		}
+
+		/// <summary>the device properties a BroadCastInfoResponse carries (null if the bytes are not one)</summary>
+		public static VBPCGetDeviceResponse DecodeAnswer(byte[] reply)
+		{
+			string error;
+			VBPCPacket packet = Packet.ReadPacket(new NetTransportData(reply), new VBPCTransportInformation(), 0, null, out error);
+			if (packet == null || packet.PacketType != VBPCType.BroadCastInfoResponse) return null;
+			VBPCGetDeviceResponse device = new VBPCGetDeviceResponse();
+			device.decode(packet.Data, VBPC.VBPCVersion);
+			return device;
+		}
+
+		private static void Answer(byte[] reply, IPEndPoint from)
+		{
+			VBPCGetDeviceResponse device = DecodeAnswer(reply);
+			if (device == null) return;
+
+			string sn = device.Serial.ToString();
+			int port = device.IPAddress.Count > 0 ? device.IPAddress[0].Port : 0;
+			vbUnit unit;
+			bool changed;
+			List<vbXLocate> calls = new List<vbXLocate>();
+			lock (_SyncRoot)
+			{
+				Entry entry;
+				changed = !_Units.TryGetValue(sn, out entry);
+				if (changed)
+				{
+					entry = new Entry();
+					entry.Unit = new VbDevice(device, from.Address.ToString(), port, UserSettings.BroadCastID);
+					_Units[sn] = entry;
+				}
+				else
+				{
+					vbX vb = (vbX)entry.Unit;
+					changed = vb.IP != from.Address.ToString() || vb.Port != port || vb.vbName != device.vbName;
+					vb.update(device);
+					vb.Network[0].IPRemote = from.Address.ToString();
+					vb.Network[0].Port = port;
+				}
+				entry.LastSeen = DateTime.Now;
+				unit = entry.Unit;
+				if (changed) foreach (vbXLocate locate in _Locates) if (locate.SerialNumberIP == sn) calls.Add(locate);
+				Monitor.PulseAll(_SyncRoot);
+			}
+			if (changed) Changed(unit, calls);
+		}
+
+		private static void CheckLost()
+		{
+			List<vbXLocate> calls = new List<vbXLocate>();
+			bool lost = false;
+			lock (_SyncRoot)
+			{
+				foreach (string sn in new List<string>(_Units.Keys))
+				{
+					if ((DateTime.Now - _Units[sn].LastSeen).TotalMilliseconds < LostAfter) continue;
+					_Units.Remove(sn);
+					lost = true;
+					foreach (vbXLocate locate in _Locates) if (locate.SerialNumberIP == sn) calls.Add(locate);
+				}
+			}
+			if (lost) Changed(null, calls);
+		}
+
+		private static void Changed(vbUnit unit, List<vbXLocate> calls)
+		{
+			foreach (vbXLocate locate in calls) locate.Call(unit);
+			BroadcastChange handler = OnBroadCastChange;
+			if (handler != null)
+			{
+				try
+				{
+					handler();
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+		#endregion
+
+		#region serial
+		/// <summary>
+		/// looks for vbOnline units on this PC's serial ports: each port that opens at 115200 baud is listed
+		/// as a vbOnline on that port (identified once the unit answers VBus); true if any port opened
+		/// </summary>
+		public static bool StartvbOnlineSerial()
+		{
+			bool any = false;
+			foreach (string port in System.IO.Ports.SerialPort.GetPortNames())
+			{
+				lock (_SyncRoot) if (_Units.ContainsKey(port)) continue;
+				try
+				{
+					using (System.IO.Ports.SerialPort serial = new System.IO.Ports.SerialPort(port, 115200))
+					{
+						serial.Open();
+					}
+				}
+				catch (Exception)
+				{
+					continue;
+				}
+				Entry entry = new Entry();
+				entry.Unit = new vbOnline(port, UserSettings.BroadCastID);
+				entry.LastSeen = DateTime.MaxValue;
+				lock (_SyncRoot) _Units[port] = entry;
+				any = true;
+			}
+			if (any) Changed(null, new List<vbXLocate>());
+			return any;
+		}
+		#endregion
+	}
+}

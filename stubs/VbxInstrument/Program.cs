@@ -1,0 +1,46 @@
+// Stand-in for a vbX handheld instrument (the device the VBPC protocol talks to), which can't be had here.
+// It answers VBPC over TCP through the project's own classes (Telveria.Protocol.VBPC: framing, key exchange,
+// entities) and the BroadCastInfo request of VBPCBroadcastIF by UDP. Its state (name, network, clock,
+// vbServer, language, menu mode, firmware, database XML) lives in memory for the run.
+//   mono VbxInstrument.exe [--sn N] [--name NAME] [--port TCP] [--udp PORT] [--user U --password P]
+// prints "vbX U<sn> VBPC tcp <port> udp <port>" once it listens, and runs until its standard input closes.
+using System;
+using System.Threading;
+using Telveria.Protocol.VBPC.Network;
+
+namespace VbxInstrument
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            Instrument unit = new Instrument();
+            int tcp = 0, udp = VBPCBroadcastIF.DefaultPort;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--sn": unit.Device.Serial = Convert.ToUInt32(args[i + 1]); break;
+                    case "--name": unit.Device.vbName = args[i + 1]; break;
+                    case "--port": tcp = Convert.ToInt32(args[i + 1]); break;
+                    case "--udp": udp = Convert.ToInt32(args[i + 1]); break;
+                    case "--user": unit.UserName = args[i + 1]; break;
+                    case "--password": unit.Password = args[i + 1]; break;
+                    default:
+                        Console.Error.WriteLine("unknown option " + args[i]);
+                        return 1;
+                }
+            }
+
+            unit.Start(tcp, udp);
+            Console.WriteLine("vbX U{0} VBPC tcp {1} udp {2}", unit.Device.Serial, unit.TcpPort, unit.UdpPort);
+            Console.Out.Flush();
+
+            while (Console.In.ReadLine() != null)
+            {
+            }
+            unit.Stop();
+            return 0;
+        }
+    }
+}
