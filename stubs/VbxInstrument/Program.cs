@@ -3,7 +3,7 @@
 // entities) and the BroadCastInfo request of VBPCBroadcastIF by UDP. Its state (name, network, clock,
 // vbServer, language, menu mode, firmware, database XML) lives in memory for the run.
 //   mono VbxInstrument.exe [--sn N] [--name NAME] [--port TCP] [--udp PORT] [--user U --password P]
-// prints "vbX U<sn> VBPC tcp <port> udp <port>" once it listens, and runs until its standard input closes.
+// prints "vbX U<sn> VBPC tcp <port> udp <port>" once it listens, and runs until it is stopped.
 using System;
 using System.Threading;
 using Telveria.Protocol.VBPC.Network;
@@ -36,10 +36,7 @@ namespace VbxInstrument
             Console.WriteLine("vbX U{0} VBPC tcp {1} udp {2}", unit.Device.Serial, unit.TcpPort, unit.UdpPort);
             Console.Out.Flush();
 
-            while (Console.In.ReadLine() != null)
-            {
-            }
-            unit.Stop();
+            Thread.Sleep(Timeout.Infinite);
             return 0;
         }
     }

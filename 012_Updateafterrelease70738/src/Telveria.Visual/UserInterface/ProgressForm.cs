@@ -194,7 +194,7 @@ namespace Telveria.Common.UI
 
         private void BtnOnButton(object sender, System.EventArgs e) {
             this.DestroyButton();
-            this._buttonEvent(sender, e);
+            this._buttonEvent();
         }
         #endregion "Custom Extentions"
 

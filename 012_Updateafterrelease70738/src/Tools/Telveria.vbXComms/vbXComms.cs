@@ -45,15 +45,33 @@ namespace Telveria.Protocol.ComIF
 
 		private bool locationExceptionShown = false;
 
+		private bool cancelled = false;
+		private VBPCConnectionType connectionType = VBPCConnectionType.Ascent;
+		private static readonly Dictionary<string, string> portLocks = new Dictionary<string, string>();
+
+		// the connection; made by setup
+		private VBPCIF Ref
+		{
+			get
+			{
+				if (setUpRef == null) throw new InvalidOperationException("vbXComms: call setup first");
+				return setUpRef;
+			}
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(Telveria.Protocol.VBPC.Network.VBPCIF xvb)
 		{
+			setUpRef = xvb;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool IsVistaOrHigher(string e)
 		{
-			return true;
+			// e: the OS version as "major.minor"; Vista is 6.0
+			Version version;
+			if (e == null || !System.Version.TryParse(e, out version)) version = Environment.OSVersion.Version;
+			return version.Major >= 6;
 		}
 
 		/// <summary>
@@ -65,6 +83,14 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(string tempPath, bool showCommLog, bool ascentWithSystem1BaseIntergration)
 		{
+			tempStoragePath = tempPath;
+			tempZipFolder = Path.Combine(tempPath, "zip");
+			Directory.CreateDirectory(tempStoragePath);
+			Directory.CreateDirectory(tempZipFolder);
+			Telveria.Global.IO.TempFile.Setup(tempStoragePath);
+			connectionType = ascentWithSystem1BaseIntergration ? VBPCConnectionType.AscentSystem1 : VBPCConnectionType.Ascent;
+			if (setUpRef == null) setUpRef = new VBPCIF();
+			setUpRef.ConnectionType = connectionType;
 		}
 
 		/// <summary>
@@ -73,6 +99,9 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void shutdown()
 		{
+			ProcessBoxHide();
+			if (setUpRef != null) setUpRef.Dispose();
+			setUpRef = null;
 		}
 
 		/// <summary>
@@ -82,7 +111,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string Version()
 		{
-			return null;
+			return Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		}
 
 		/// <summary>
@@ -93,7 +122,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Connection(string SN)
 		{
-			return true;
+			return Ref.connect(SN);
 		}
 
 		/// <summary>
@@ -103,7 +132,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Disconnect()
 		{
-			return true;
+			Ref.disconnect();
+			return !Ref.isConnected;
 		}
 
 		/// <summary>
@@ -113,7 +143,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Login()
 		{
-			return true;
+			return Ref.Login();
 		}
 
 		/// <summary>
@@ -123,7 +153,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Initialize()
 		{
-			return true;
+			return Ref.Initialize();
 		}
 
 		/// <summary>
@@ -132,6 +162,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Logout()
 		{
+			Ref.Logout();
 		}
 
 		/// <summary>
@@ -141,7 +172,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string LastError()
 		{
-			return null;
+			return Ref.LastError;
 		}
 
 		/// <summary>
@@ -150,7 +181,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool isConnected()
 		{
-			return true;
+			return Ref.isConnected;
 		}
 
 		/// <summary>
@@ -159,7 +190,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool isLoggedIn()
 		{
-			return true;
+			return Ref.isLoggedIn;
 		}
 
 		/// <summary>
@@ -169,7 +200,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbXIF getvbX()
 		{
-			return null;
+			VbDevice device = Ref.ConnectedVB as VbDevice;
+			if (device == null) return null;
+			vbXIF vbx = new vbXIF();
+			vbx.setup(device);
+			return vbx;
 		}
 
 		/// <summary>
@@ -178,7 +213,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCGetDeviceResponseIF GetDeviceProperties()
 		{
-			return null;
+			VBPCGetDeviceResponse device = Ref.GetDeviceProperties();
+			if (device == null) return null;
+			VBPCGetDeviceResponseIF result = new VBPCGetDeviceResponseIF();
+			result.setup(device);
+			return result;
 		}
 
 		/// <summary>
@@ -187,7 +226,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCGetMeasurementResponseIF GetVBMeasCaps()
 		{
-			return null;
+			VBPCGetMeasurementResponse measure = Ref.GetMeasurement();
+			if (measure == null) return null;
+			VBPCGetMeasurementResponseIF result = new VBPCGetMeasurementResponseIF();
+			result.setup(measure);
+			return result;
 		}
 
 		/// <summary>
@@ -196,7 +239,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCGetHardwareResponseIF GetHardwareMeasCaps()
 		{
-			return null;
+			VBPCGetHardwareResponse hardware = Ref.GetHardware();
+			if (hardware == null) return null;
+			VBPCGetHardwareResponseIF result = new VBPCGetHardwareResponseIF();
+			result.setup(hardware);
+			return result;
 		}
 
 		/// <summary>
@@ -207,7 +254,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SendXMLToVB(string FileName)
 		{
-			return true;
+			return Ref.SendXML(File.ReadAllText(FileName));
 		}
 
 		/// <summary>
@@ -219,7 +266,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetEntity(byte EntityID, uint EntityKey)
 		{
-			return null;
+			return Ref.GetEntity((EntityCode)EntityID, EntityKey, null);
 		}
 
 		/// <summary>
@@ -232,13 +279,24 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCGetStreamDataResponseIF WriteLtwfToFile(string folderName, string streamName)
 		{
-			return null;
+			return WriteLtwfToFileUpdate(folderName, null, streamName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCGetStreamDataResponseIF WriteLtwfToFileUpdate(string folderName, string folderGuid, string streamName)
 		{
-			return null;
+			VBPCGetStreamDataResponse stream = Ref.GetStreamData(folderName, folderGuid, streamName);
+			if (stream == null) return null;
+
+			// the folder's files are written under the temp storage, replacing those of an earlier transfer
+			string folder = Path.Combine(tempStoragePath, MyXmlNode.LabelToXML(folderName));
+			if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			Directory.CreateDirectory(folder);
+			string name = Path.GetFileNameWithoutExtension(streamName);
+			VBPCGetStreamDataResponseIF result = new VBPCGetStreamDataResponseIF();
+			result.setup(stream);
+			result.WriteFiles(Path.Combine(folder, name));
+			return result;
 		}
 
 		/// <summary>
@@ -250,7 +308,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetFolderData(int[] FolderIDs)
 		{
-			return null;
+			return Ref.GetGroup(GroupCode.Folder, FolderIDs);
 		}
 
 		/// <summary>
@@ -263,7 +321,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetFolders(bool AllFolders, uint FolderID)
 		{
-			return null;
+			return Ref.GetEntity(EntityCode.Folder, FolderID, AllFolders ? new EntityCode[] { EntityCode.Folder } : null);
 		}
 
 		/// <summary>
@@ -274,7 +332,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] VBUSWrapper(byte[] VBUSRequest)
 		{
-			return null;
+			return Ref.VBUSWrapper(VBUSRequest);
 		}
 
 		/// <summary>
@@ -284,7 +342,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] VBUSGetDataCommand()
 		{
-			return null;
+			return Ref.GetStatData();
 		}
 
 		/// <summary>
@@ -295,7 +353,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SwitchCode(int CodeID)
 		{
-			return true;
+			// the DSP restarts on the code of that ID
+			return Ref.ExtendedCommand(vbXExtendedCmd.RebootDSP, BitConverter.GetBytes(CodeID)) != null;
 		}
 
 		/// <summary>
@@ -305,7 +364,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public VBPCVBUSDSPStatusResponseIF VBUSDSPStatus()
 		{
-			return null;
+			VBPCVBUSDSPStatusResponse status = Ref.VBUSDSPStatus();
+			if (status == null) return null;
+			VBPCVBUSDSPStatusResponseIF result = new VBPCVBUSDSPStatusResponseIF();
+			result.setup(status);
+			return result;
 		}
 
 		/// <summary>
@@ -316,7 +379,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SendKeyPressToVB(byte ButtonId)
 		{
-			return true;
+			return Ref.KeyPress((vb_Button_ID)ButtonId);
 		}
 
 		/// <summary>
@@ -326,7 +389,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] GetScreenshot()
 		{
-			return null;
+			return Ref.ScreenShot();
 		}
 
 		/// <summary>
@@ -336,7 +399,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SyncDateTime()
 		{
-			return true;
+			return Ref.SyncTime();
 		}
 		
 		/// <summary>
@@ -345,6 +408,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ProcessBoxShow()
 		{
+			ShowProcessMessage("Communicating with the vbX", false, 0);
 		}
 
 		/// <summary>
@@ -353,6 +417,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ProcessBoxHide()
 		{
+			HideProcessMessage();
 		}
 
 		/// <summary>
@@ -361,7 +426,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int CountvbX()
 		{
-			return 0;
+			preformvbUnitCheck();
+			return vbX_Devices.Length;
 		}
 
 		/// <summary>
@@ -370,7 +436,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbXIF GetvbX(int pos)
 		{
-			return null;
+			if (vbX_Devices == null) preformvbUnitCheck();
+			if (pos < 0 || pos >= vbX_Devices.Length) return null;
+			vbXIF result = new vbXIF();
+			result.setup(vbX_Devices[pos]);
+			return result;
 		}
 
 		/// <summary>
@@ -379,7 +449,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int CountvbOnline()
 		{
-			return 0;
+			preformvbUnitCheck();
+			return vbOnline_Devices.Length;
 		}
 
 		/// <summary>
@@ -388,7 +459,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbOnlineIF GetvbOnline(int pos)
 		{
-			return null;
+			if (vbOnline_Devices == null) preformvbUnitCheck();
+			if (pos < 0 || pos >= vbOnline_Devices.Length) return null;
+			vbOnlineIF result = new vbOnlineIF();
+			result.setup(vbOnline_Devices[pos]);
+			return result;
 		}
 
 		/// <summary>
@@ -397,7 +472,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int Countvb()
 		{
-			return 0;
+			preformvbUnitCheck();
+			return comPorts.Length;
 		}
 
 		/// <summary>
@@ -406,7 +482,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbUnitIF Getvb(int pos)
 		{
-			return null;
+			if (comPorts == null) preformvbUnitCheck();
+			if (pos < 0 || pos >= comPorts.Length) return null;
+			vbUnitIF result = new vbUnitIF();
+			result.setup(comPorts[pos]);
+			return result;
 		}
 
 		/// <summary>
@@ -415,7 +495,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbXIF GetvbXSN(string SN)
 		{
-			return null;
+			VbDevice device = VBPCBroadcastIF.Get(SN) as VbDevice;
+			if (device == null) return null;
+			vbXIF result = new vbXIF();
+			result.setup(device);
+			return result;
 		}
 
 		/// <summary>
@@ -424,7 +508,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public vbOnlineIF GetvbOnlineSN(string SN)
 		{
-			return null;
+			vbOnline device = VBPCBroadcastIF.Get(SN) as vbOnline;
+			if (device == null) return null;
+			vbOnlineIF result = new vbOnlineIF();
+			result.setup(device);
+			return result;
 		}
 
 		/// <summary>
@@ -433,7 +521,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int CountRangerStation()
 		{
-			return 0;
+			preformvbUnitCheck();
+			return rangerStation_Devices.Length;
 		}
 
 		/// <summary>
@@ -442,7 +531,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RangerStationIF GetRangerStation(int pos)
 		{
-			return null;
+			if (rangerStation_Devices == null) preformvbUnitCheck();
+			if (pos < 0 || pos >= rangerStation_Devices.Length) return null;
+			RangerStationIF result = new RangerStationIF();
+			result.setup(rangerStation_Devices[pos]);
+			return result;
 		}
 
 		/// <summary>
@@ -451,7 +544,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int CountRanger()
 		{
-			return 0;
+			preformvbUnitCheck();
+			return ranger_Devices.Length;
 		}
 
 		/// <summary>
@@ -460,7 +554,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RangerIF GetRanger(int pos)
 		{
-			return null;
+			if (ranger_Devices == null) preformvbUnitCheck();
+			if (pos < 0 || pos >= ranger_Devices.Length) return null;
+			RangerIF result = new RangerIF();
+			result.setup(ranger_Devices[pos]);
+			return result;
 		}
 
 		/// <summary>
@@ -469,7 +567,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RangerStationIF GetRangerStation(string SN)
 		{
-			return null;
+			RangerStation device = VBPCBroadcastIF.Get(SN) as RangerStation;
+			if (device == null) return null;
+			RangerStationIF result = new RangerStationIF();
+			result.setup(device);
+			return result;
 		}
 
 		/// <summary>
@@ -478,7 +580,11 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RangerIF GetRanger(string SN)
 		{
-			return null;
+			Ranger device = VBPCBroadcastIF.Get(SN) as Ranger;
+			if (device == null) return null;
+			RangerIF result = new RangerIF();
+			result.setup(device);
+			return result;
 		}
 
 		/// <summary>
@@ -490,7 +596,22 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool comPortLock(string portID, string WhoHasItLocked, int mSecTimeWait)
 		{
-			return true;
+			DateTime end = DateTime.Now.AddMilliseconds(mSecTimeWait);
+			lock (portLocks)
+			{
+				while (true)
+				{
+					string who;
+					if (!portLocks.TryGetValue(portID, out who) || who == WhoHasItLocked)
+					{
+						portLocks[portID] = WhoHasItLocked;
+						return true;
+					}
+					TimeSpan left = end - DateTime.Now;
+					if (left <= TimeSpan.Zero) return false;
+					System.Threading.Monitor.Wait(portLocks, left);
+				}
+			}
 		}
 
 		/// <summary>
@@ -501,7 +622,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool comPortLock(string portID, string WhoHasItLocked)
 		{
-			return true;
+			return comPortLock(portID, WhoHasItLocked, 0);
 		}
 	
 
@@ -512,7 +633,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string comPortLockWhoHas(String portID)
 		{
-			return null;
+			string who;
+			lock (portLocks) return portLocks.TryGetValue(portID, out who) ? who : null;
 		}
 
 		/// <summary>
@@ -521,51 +643,113 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool comPortRelease(string portID)
 		{
-			return true;
+			lock (portLocks)
+			{
+				bool released = portLocks.Remove(portID);
+				System.Threading.Monitor.PulseAll(portLocks);
+				return released;
+			}
 		}
 
 		/// <summary>
 		/// enumerates all inetrfces for system resources
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void preformvbUnitCheck() { }
+		public void preformvbUnitCheck()
+		{
+			VBPCBroadcastIF.PreformvbUnitCheck();
+			comPorts = VBPCBroadcastIF.vbUnitList;
+			vbX_Devices = Array.ConvertAll(VBPCBroadcastIF.vbXList, delegate(vbX unit) { return unit as VbDevice; });
+			vbOnline_Devices = VBPCBroadcastIF.vbOnlineList;
+			rangerStation_Devices = VBPCBroadcastIF.RangerStationList;
+			ranger_Devices = VBPCBroadcastIF.RangerList;
+		}
 
 		#region HELPERS
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetVbXStaticIP()
 		{
-			return null;
+			// <StaticIP><Adaptor><Name/><IP/><NetMask/><Gateway/><DHCP/></Adaptor>...</StaticIP>
+			vbUnit unit = Ref.ConnectedVB;
+			if (unit == null) return null;
+			XmlIni ini = new XmlIni(null, "StaticIP");
+			foreach (Telveria.Common.Defines.VBPCIpAddress ip in unit.Network)
+			{
+				MyXmlNode adaptor = ini.Add(new MyXmlNode("Adaptor"));
+				adaptor.Add("Name", ip.AdaptorName);
+				adaptor.Add("IP", ip.IPAddress);
+				adaptor.Add("NetMask", Telveria.Common.Defines.VBPCIpAddress.ConvertIpAddress(ip.NetMask));
+				adaptor.Add("Gateway", Telveria.Common.Defines.VBPCIpAddress.ConvertIpAddress(ip.Gateway));
+				adaptor.Add("DHCP", ip.Dhcp ? "1" : "0");
+			}
+			return ini.XmlString(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetVbXStaticIP(string xml)
 		{
+			vbX unit = Ref.ConnectedVB as vbX;
+			if (unit == null) return;
+			XmlIni ini = new XmlIni(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)), "StaticIP");
+			List<Telveria.Common.Defines.VBPCIpAddress> list = new List<Telveria.Common.Defines.VBPCIpAddress>();
+			foreach (MyXmlNode adaptor in ini.GetNodes("Adaptor"))
+			{
+				// Name, IP, NetMask, Gateway, DHCP
+				List<string> values = GetNodesValues(adaptor);
+				Telveria.Common.Defines.VBPCIpAddress ip = new Telveria.Common.Defines.VBPCIpAddress();
+				ip.AdaptorName = values[0];
+				ip.IPAddress = values[1];
+				ip.NetMask = Telveria.Common.Defines.VBPCIpAddress.ConvertIpAddress(values[2]);
+				ip.Gateway = Telveria.Common.Defines.VBPCIpAddress.ConvertIpAddress(values[3]);
+				ip.Dhcp = values[4] == "1";
+				list.Add(ip);
+			}
+			if (!Ref.isLoggedIn) Ref.Login();
+			Ref.SetProperties(unit.vbName, list.ToArray());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private List<string> GetNodesValues(MyXmlNode e)
 		{
-			return null;
+			return e.Nodes.ConvertAll(delegate(MyXmlNode node) { return node.Value; });
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string zip(string basePath)
 		{
-			return null;
+			return zip(basePath, "*.*", true);
 		}
 
 		/// <returns>absolute path to zip file or null if failed</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string zip(string basePath, string wildmatch)
 		{
-			return null;
+			return zip(basePath, wildmatch, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string zip(string basePath, string wildmatch, bool subfolders)
 		{
-			return null;
+			try
+			{
+				string zipName = Path.Combine(tempZipFolder, Path.GetFileName(basePath.TrimEnd(Path.DirectorySeparatorChar)) + ".zip");
+				if (File.Exists(zipName)) File.Delete(zipName);
+				using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+				{
+					foreach (string file in Directory.GetFiles(basePath, wildmatch, subfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
+					{
+						string folder = Path.GetDirectoryName(file.Substring(basePath.TrimEnd(Path.DirectorySeparatorChar).Length + 1));
+						zip.AddFile(file, folder);
+					}
+					zip.Save(zipName);
+				}
+				return zipName;
+			}
+			catch (Exception)
+			{
+				return null;
+			}
 		}
 
 		/// <summary>
@@ -576,7 +760,13 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string unzipFile(string zipFile, string selectedFile)
 		{
-			return null;
+			using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(zipFile))
+			{
+				Ionic.Zip.ZipEntry entry = zip[selectedFile];
+				if (entry == null) return null;
+				entry.Extract(tempStoragePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+				return Path.Combine(tempStoragePath, entry.FileName);
+			}
 		}
 
 		/// <summary>
@@ -588,7 +778,16 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int unzip(string zipFile, string basePath)
 		{
-			return 0;
+			using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(zipFile))
+			{
+				int count = 0;
+				foreach (Ionic.Zip.ZipEntry entry in zip)
+				{
+					entry.Extract(basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+					if (!entry.IsDirectory) count++;
+				}
+				return count;
+			}
 		}
 
 		/// <summary>
@@ -597,7 +796,8 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool ValidateXml(string fileName)
 		{
-			return true;
+			string problem;
+			return global::Protocol.vbMerino.XML.vb7XmlValidator.IsValid(fileName, out problem);
 		}
 
 		/// <summary>
@@ -606,13 +806,13 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string AscentXmlVersion(string AscentVersion)
 		{
-			return null;
+			return global::Protocol.vbMerino.XML.vbXXMLConverter.getAscentVersionSupport(AscentVersion);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string vbXxmlVersionInformation()
 		{
-			return null;
+			return global::Protocol.vbMerino.XML.vbXXMLConverter.xmlVersionInformation();
 		}
 
 		/// <summary>
@@ -626,7 +826,8 @@ namespace Telveria.Protocol.ComIF
 
 			// Version not available so return false and then user transfers xml to PDT
 			// to set PDT proper OID and xml version information
-			return false;
+			if (fromVersion == null || toVersion == null) return false;
+			return global::Protocol.vbMerino.XML.vbXXMLConverter.VBXXMLConvert(fromVersion, toVersion, xmlFileName, out errMessage);
 		}
 
 		/// <summary>
@@ -636,7 +837,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetVb7XmlFileVersion(string fileName)
 		{
-			return null;
+			return global::Protocol.vbMerino.XML.vbXXMLConverter.GetvbXXmlFileVersion(fileName);
 		}
 
 		/// <summary>
@@ -646,7 +847,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetXmlGeneratedBy(string fileName)
 		{
-			return null;
+			return global::Protocol.vbMerino.XML.vbXXMLConverter.GetXmlGeneratedBy(fileName);
 		}
 
 		/// <summary>
@@ -655,7 +856,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool AddCRCToXmlFile(string fileName)
 		{
-			return true;
+			return global::Protocol.vbMerino.XML.vb7XmlValidator.AddCRCToFile(fileName);
 		}
 
 		/// <summary>
@@ -664,22 +865,34 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool CRCCheckOfXMLFile(string fileName)
 		{
-			return true;
+			return global::Protocol.vbMerino.XML.vb7XmlValidator.XMLFileCRCCheck(fileName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ShowProcessMessage(string msg, bool showCancel, int max)
 		{
+			cancelled = false;
+			ContinuousProgress.Message(msg);
+			if (max > 0)
+			{
+				ContinuousProgress.SetProcessBar(msg);
+				ContinuousProgress.Maximum = max;
+			}
+			if (showCancel) ContinuousProgress.EnableButton("Cancel", true, CancelProgressMessage);
+			processBox = msg;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void HideProcessMessage()
 		{
+			if (processBox != null) ContinuousProgress.MessageClose();
+			processBox = null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CancelProgressMessage()
 		{
+			cancelled = true;
 		}
 
 		public bool Cancelled
@@ -687,17 +900,19 @@ namespace Telveria.Protocol.ComIF
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get 
 			{
-				return true;
+				return cancelled;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set 
 			{
+				cancelled = value;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetValue(int value)
 		{
+			ContinuousProgress.Value = value;
 		}
 
 		#endregion
@@ -717,40 +932,41 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(Ranger xRangerInfo)
 		{
+			myRangerDevice = xRangerInfo;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Connected () { return 0; }
+		public int Connected () { return myRangerDevice.Connected; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Vendor () { return null; }
+		public string Vendor () { return myRangerDevice.Vendor; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string SN () { return null; }
+		public string SN () { return myRangerDevice.SN; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string FirmVersion () { return null; }
+		public string FirmVersion () { return myRangerDevice.FirmVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string VersionDate () { return null; }
+		public string VersionDate () { return myRangerDevice.VersionDate; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string HWVersion () { return null; }
+		public string HWVersion () { return myRangerDevice.HWVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int PacketVersion () { return 0; }
+		public int PacketVersion () { return (int)myRangerDevice.PacketVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int VBUSVersion () { return 0; }
+		public int VBUSVersion () { return myRangerDevice.VBUSVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VBPCIpAddressIF[] Network () { return null; }
+		public VBPCIpAddressIF[] Network () { return VBPCIpAddressIF.Wrap(myRangerDevice.Network); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int ConnectedNetwork () { return 0; }
+		public int ConnectedNetwork () { return myRangerDevice.ConnectedNetwork; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string IP () { return null; }
+		public string IP () { return myRangerDevice.IP; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Port () { return 0; }
+		public int Port () { return myRangerDevice.Port; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Module () { return null; }
+		public string Module () { return myRangerDevice.Module; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte TestStatus () { return 0; }
+		public byte TestStatus () { return myRangerDevice.TestStatus; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string LinkToStation () { return null; }
+		public string LinkToStation () { return myRangerDevice.LinkToStation; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int ZigbeeNetworkAddress () { return 0; }
+		public int ZigbeeNetworkAddress () { return myRangerDevice.ZigbeeNetworkAddress; }
 	}
 
 	[ClassInterface(ClassInterfaceType.None), Guid("8421E29B-A4FC-4f7a-9EC1-D2BA2ACA4E19"), ComVisibleAttribute(true)]
@@ -765,36 +981,37 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(RangerStation xRangerStationInfo)
 		{
+			myStationDevice = xRangerStationInfo;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Connected () { return 0; }
+		public int Connected () { return myStationDevice.Connected; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Vendor () { return null; }
+		public string Vendor () { return myStationDevice.Vendor; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string SN () { return null; }
+		public string SN () { return myStationDevice.SN; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string FirmVersion () { return null; }
+		public string FirmVersion () { return myStationDevice.FirmVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string VersionDate () { return null; }
+		public string VersionDate () { return myStationDevice.VersionDate; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string HWVersion () { return null; }
+		public string HWVersion () { return myStationDevice.HWVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int PacketVersion () { return 0; }
+		public int PacketVersion () { return (int)myStationDevice.PacketVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int VBUSVersion () { return 0; }
+		public int VBUSVersion () { return myStationDevice.VBUSVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VBPCIpAddressIF[] Network () { return null; }
+		public VBPCIpAddressIF[] Network () { return VBPCIpAddressIF.Wrap(myStationDevice.Network); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int ConnectedNetwork () { return 0; }
+		public int ConnectedNetwork () { return myStationDevice.ConnectedNetwork; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string IP () { return null; }
+		public string IP () { return myStationDevice.IP; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Port () { return 0; }
+		public int Port () { return myStationDevice.Port; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Module () { return null; }
+		public string Module () { return myStationDevice.Module; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte TestStatus () { return 0; }
+		public byte TestStatus () { return myStationDevice.TestStatus; }
 	}
 
 	[ClassInterface(ClassInterfaceType.None), Guid("5D9DEA22-7634-411b-9034-34793DDA9626"), ComVisibleAttribute(true)]
@@ -809,36 +1026,37 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(vbOnline xvbOnlineInfo)
 		{
+			myVbOnlineDevice = xvbOnlineInfo;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Connected() { return 0; }
+		public int Connected() { return myVbOnlineDevice.Connected; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Vendor () { return null; }
+		public string Vendor () { return myVbOnlineDevice.Vendor; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string SN () { return null; }
+		public string SN () { return myVbOnlineDevice.SN; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string FirmVersion () { return null; }
+		public string FirmVersion () { return myVbOnlineDevice.FirmVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string VersionDate () { return null; }
+		public string VersionDate () { return myVbOnlineDevice.VersionDate; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string HWVersion () { return null; }
+		public string HWVersion () { return myVbOnlineDevice.HWVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int PacketVersion () { return 0; }
+		public int PacketVersion () { return (int)myVbOnlineDevice.PacketVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int VBUSVersion () { return 0; }
+		public int VBUSVersion () { return myVbOnlineDevice.VBUSVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VBPCIpAddressIF[] Network () { return null; }
+		public VBPCIpAddressIF[] Network () { return VBPCIpAddressIF.Wrap(myVbOnlineDevice.Network); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int ConnectedNetwork () { return 0; }
+		public int ConnectedNetwork () { return myVbOnlineDevice.ConnectedNetwork; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string IP () { return null; }
+		public string IP () { return myVbOnlineDevice.IP; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int Port () { return 0; }
+		public int Port () { return myVbOnlineDevice.Port; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Module () { return null; }
+		public string Module () { return myVbOnlineDevice.Module; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte TestStatus () { return 0; }
+		public byte TestStatus () { return myVbOnlineDevice.TestStatus; }
 	}
 	#region vbXGetDeviceResponse
 	[ClassInterface(ClassInterfaceType.None), Guid("434A1903-1F04-47e3-9388-0899A29E69A1"), ProgId("PortableComms.VBPCGetDeviceResponseIF"), ComVisibleAttribute(true)]
@@ -853,34 +1071,35 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setup(VBPCGetDeviceResponse xdevice)
 		{
+			deviceInfo = xdevice;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte VBProtocol () { return (byte) 0; }
+		public byte VBProtocol () { return deviceInfo.VBProtocol; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Vendor () { return null; }
+		public string Vendor () { return deviceInfo.Vendor; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public uint Serial() { return 0; }	
+		public uint Serial() { return deviceInfo.Serial; }	
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string vbName () { return null; }
+		public string vbName () { return deviceInfo.vbName; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Date () { return null; }
+		public string Date () { return deviceInfo.Date.DateTimeShort; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte[] OSVersion () { return null; }
+		public byte[] OSVersion () { return deviceInfo.OSVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte[] SWVersion () { return null; }
+		public byte[] SWVersion () { return deviceInfo.SWVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte DBVersion () { return (byte) 0; }
+		public byte DBVersion () { return deviceInfo.DBVersion; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string VersionDate () { return null; }
+		public string VersionDate () { return deviceInfo.VersionDate; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public byte HWVersion () { return (byte) 0; }	
+		public byte HWVersion () { return deviceInfo.HWVersion; }	
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ushort VBUSVersion () { return 0; }	
+		public ushort VBUSVersion () { return deviceInfo.VBUSVersion; }	
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public int CountIPAddress () { return 0; }
+		public int CountIPAddress () { return deviceInfo.IPAddress.Count; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VBPCIpAddressIF getIPAddress (int pos) { return null; }
+		public VBPCIpAddressIF getIPAddress (int pos) { return VBPCIpAddressIF.Wrap(deviceInfo.IPAddress[pos]); }
 	}
 	#endregion
 	#endregion

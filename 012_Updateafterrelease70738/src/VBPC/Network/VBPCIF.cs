@@ -37,6 +37,7 @@ namespace Telveria.Protocol.VBPC.Network
 		private string _password = "";
 		private string _LastError;
 		private Control _eventControl;
+		private VBPCConnectionType _ConnectionType = VBPCConnectionType.Ascent;
 		#endregion
 
 		public VBPCIF()
@@ -177,6 +178,13 @@ namespace Telveria.Protocol.VBPC.Network
 			get { return _device; }
 		}
 
+		/// <summary>the program the unit is told it talks to at login</summary>
+		public VBPCConnectionType ConnectionType
+		{
+			get { return _ConnectionType; }
+			set { _ConnectionType = value; }
+		}
+
 		/// <summary>the events are raised on the thread of this control</summary>
 		public void CreateEvumClass(Control control)
 		{
@@ -203,7 +211,7 @@ namespace Telveria.Protocol.VBPC.Network
 			VBPCLogin login = new VBPCLogin();
 			login.Username = _userName;
 			login.Password = _password;
-			login.ConnectionType = VBPCConnectionType.Ascent;
+			login.ConnectionType = _ConnectionType;
 			login.Encrypt = true;
 			_loggedIn = this.Command<VBPCLoginResponse>(login, VBPCType.LoginResponse) != null;
 			return _loggedIn;

@@ -22,7 +22,7 @@ using Telveria.Common.Printing;
 using System.Security.Cryptography;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.InteropServices.ComTypes;
-using Telveria.VBus;
+//using Telveria.VBus; (declaring that namespace would hide the VBus class of 005 DeviceTasks: unused here)
 using Telveria.Global;
 
 
@@ -495,26 +495,27 @@ namespace Telveria.Protocol.ComIF
 
         public void setup(Telveria.Protocol.VBPC.VBPCVBUSDSPStatusResponse xdevice)
         {
+            response = xdevice;
         }
 
         public bool DSPSettledReady()
         {
-            return true;
+            return response.DSPSettledReady;
         }
 
         public bool DSPMeasurementReady()
         {
-            return true;
+            return response.DSPMeasurementReady;
         }
 
         public bool DSPAverageReady()
         {
-            return true;
+            return response.DSPAverageReady;
         }
 
         public Telveria.Protocol.VBPC.VBPCDSPStatus VBUSStatus()
         {
-            return default(Telveria.Protocol.VBPC.VBPCDSPStatus);
+            return response.VBUSStatus;
         }
 
         #endregion

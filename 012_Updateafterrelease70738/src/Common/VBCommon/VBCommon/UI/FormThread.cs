@@ -6,27 +6,50 @@ namespace Telveria.Common.UI
 {
 	public class FormThread : ThreadSingleJob
 	{
-		private Form m_mainForm;
+		// set by the constructor after the base has started the thread
+		private volatile Form m_mainForm;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FormThread(Form form)
 		{
+			m_mainForm = form;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool Process()
 		{
+			// runs the form on this thread until it closes
+			while (m_mainForm == null) System.Threading.Thread.Sleep(10);
+			Application.Run(m_mainForm);
 			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void Finished()
 		{
+			m_mainForm.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void Finialize()
 		{
+			Form form = m_mainForm;
+			if (form != null && form.IsHandleCreated)
+			{
+				try
+				{
+					form.Invoke(new MethodInvoker(form.Close));
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		/// <summary>the form run</summary>
+		public Form Form
+		{
+			get { return m_mainForm; }
 		}
 	}
 }
