@@ -800,7 +800,7 @@ namespace Telveria.Protocol.vbServer
                 {
                     sb.Append("<Device>");
                     sb.Append(device);
-                    sb.Append("</device>\r\n");
+                    sb.Append("</Device>\r\n");
                 }
                 rawdata = new SlipStream("vbserver-xml");
 

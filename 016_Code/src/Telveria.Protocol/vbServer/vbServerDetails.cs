@@ -121,7 +121,7 @@ namespace Telveria.Protocol.vbServer
 				_IPAddress = value;
 			}
 		}
-		public int Port
+		public vbServerPort Port
 		{
 			get
 			{
@@ -209,7 +209,7 @@ namespace Telveria.Protocol.vbServer
 				_ProxyIPAddress = value;
 			}
 		}
-		public int ProxyPort
+		public vbServerPort ProxyPort
 		{
 			get
 			{

@@ -8,6 +8,8 @@ using Telveria.Common.IO;
 using Telveria.Common;
 using System.Net; //IPAddress
 using System.Net.Sockets; //AddressFamily
+using Servers = Telveria.Protocol.vbServer;
+using Defines = Telveria.Common.Defines;
 
 namespace Telveria.Protocol.vbServer.IF
 {
@@ -481,7 +483,7 @@ namespace Telveria.Protocol.vbServer.IF
 
                                             if (j == 8) //we got a response...
                                             {
-                                                if((toSend[1] == 90) || (toSend[1] == 0x5a) || (toSend[1] == 91))
+                                                if((toSend[1] == 90) || (toSend[1] == 0x5a))
                                                     comms = true;
                                             }
                                         }

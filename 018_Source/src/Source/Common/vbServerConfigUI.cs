@@ -44,9 +44,9 @@ namespace Telveria.Protocol.vbServer
 
         public static void DeletevbServer(string name)
         {
-            vbServerDetails v = new vbServerDetails(vbServerConfig.GetNode(name));
-            if(v != null)
-                vbServerConfig.vbServerDelete(v);
+            Common.INI.MyXmlNode node = vbServerConfig.GetNode(name);
+            if(node != null)
+                vbServerConfig.vbServerDelete(new vbServerDetails(node));
         }
 
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Telveria.Common.INI;
 using Telveria.Protocol.vbServer;
+using TrafficType = Telveria.Protocol.vbServer.vbServerTrafficType;
 
 namespace vbServer.SeverCode.TrafficMonitoring
 {
@@ -308,11 +309,11 @@ namespace vbServer.SeverCode.TrafficMonitoring
                 switch (_Type)
                 {
                     case TrafficType.Today:
-                        if (ntime.DayOfYear != _StartingDate.DayOfYear) saveChange = true;
+                        if (ntime.Date != _StartingDate.Date) saveChange = true;
                         break;
 
                     case TrafficType.ThisMonth:
-                        if (ntime.Month != _StartingDate.Month) saveChange = true;
+                        if (ntime.Month != _StartingDate.Month || ntime.Year != _StartingDate.Year) saveChange = true;
                         break;
 
                     case TrafficType.ThisYear:

@@ -177,6 +177,12 @@ namespace Telveria.Protocol.vbServer
         LogInfo             = 0x0D00,
         AxisInfo            = 0x0E00,
         TrafficInfo         = 0x0F00,
+
+        vbSERVER_TYPE_FOLDERLIST = FolderList,
+        vbSERVER_TYPE_SITELIST = SiteList,
+        vbSERVER_TYPE_FOLDERSEND = FolderSend,
+        vbSERVER_TYPE_RECORDLIST = RecordList,
+        vbSERVER_TYPE_RECORDRECEIVE = RecordReceive,
     }
 
     /// <summary>
@@ -188,6 +194,8 @@ namespace Telveria.Protocol.vbServer
         None            = 0x0000,
         FormatA         = 0x0001,
         FormatB         = 0x0002,
+
+        vbSERVER_FORMAT_XML = FormatB,
     }
 
     /// <summary>

@@ -545,17 +545,12 @@ namespace Telveria.Protocol.vbServer
         public void Write(byte[] buffer, int offset, int count)
         {
             baseStream.Write(buffer, offset, count);
-            if (buffer.Length == count)
-                fullData.Add(buffer);
-            else
+            byte[] temp = new byte[count];
+            for (int i = 0; i < count; i++)
             {
-                byte[] temp = new byte[count];
-                for (int i = 0; i < count; i++)
-                {
-                    temp[i] = buffer[i];
-                }
-                fullData.Add(temp);
+                temp[i] = buffer[offset + i];
             }
+            fullData.Add(temp);
         }
 
         public void resend()
