@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using Telveria.Common.IO;
 using Telveria.Common.Print;
@@ -9,6 +11,19 @@ namespace Telveria.Tests.Common
 {
     public class PrintingTests
     {
+        [DllImport("libdl.so.2")]
+        static extern IntPtr dlopen(string file, int mode);
+
+        /// <summary>
+        /// xunit runs shadow copies of the assemblies, and Mono looks for a DllImport's library beside the copy:
+        /// load the native stand-ins from beside the originals (RTLD_NOW | RTLD_GLOBAL), as a program finds them
+        /// </summary>
+        static PrintingTests()
+        {
+            foreach (string library in new[] { "libCoreDll.so", "libPrintCE.so" })
+                dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, library), 0x102);
+        }
+
         /// <summary>The page images of a PDF written by the PrintCE stand-in</summary>
         static Bitmap Page(byte[] pdf, int index)
         {
