@@ -4,7 +4,8 @@
 // the object raises meanwhile.
 //   mono AscentHost.exe <ProgId-or-class> <Method> [args...] [-- <Method> [args...]]...
 // A ref or by-value parameter takes the next argument, an out parameter none; arrays are
-// comma-separated. Properties are called through their accessors (get_Name, set_Name).
+// comma-separated. Properties are called through their accessors (get_Name, set_Name); a dotted
+// name (A.B.Method) calls Method on what A, then B, return.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,6 +64,28 @@ namespace AscentHost
 
         private static bool Call(object instance, string name, string[] values)
         {
+            // a dotted name calls on an object the host reaches through others, each step a getter or a
+            // method without arguments: InterfaceInfo.DatabaseSettings.set_Item, OpenReportManager.CreateReport
+            string[] path = name.Split('.');
+            name = path[path.Length - 1];
+            for (int i = 0; i < path.Length - 1 && instance != null; i++)
+            {
+                MethodInfo step = FindMethod(instance.GetType(), path[i], 0) ?? FindMethod(instance.GetType(), "get_" + path[i], 0);
+                if (step == null)
+                {
+                    Console.WriteLine(path[i] + ": no such method or property");
+                    return false;
+                }
+                try
+                {
+                    instance = step.Invoke(instance, null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    Console.WriteLine(path[i] + " threw " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                    return false;
+                }
+            }
             MethodInfo method = FindMethod(instance.GetType(), name, values.Length);
             if (method == null)
             {
@@ -93,11 +116,11 @@ namespace AscentHost
             return true;
         }
 
-        // the public method, or the COM interface method the class implements, taking that many arguments
+        // the public method, or the interface method the class implements (COM interfaces first), taking that many arguments
         private static MethodInfo FindMethod(Type type, string name, int count)
         {
             IEnumerable<MethodInfo> methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .Concat(type.GetInterfaces().SelectMany(i => i.GetMethods()));
+                .Concat(type.GetInterfaces().OrderByDescending(i => i.IsDefined(typeof(ComVisibleAttribute), false)).SelectMany(i => i.GetMethods()));
             return methods.FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase)
                 && m.GetParameters().Count(p => !p.IsOut) == count);
         }
