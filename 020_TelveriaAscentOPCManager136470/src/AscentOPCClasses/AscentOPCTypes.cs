@@ -19,7 +19,7 @@ namespace Telveria.AscentOPC.DAL
         OPC = 10,
         SDI = 11,
         CumulativePulseCount = 12,
-        Acceleration = 13
+        Acceleration = 14
     }
 
     /// <summary>

@@ -2,10 +2,6 @@ using Telveria.Ascent.DBDAL.Common.Model;
 using System;
 using System.Collections.Generic;
 
-namespace Telveria.Ascent.DBDAL.Common.DataEntities.Topology
-{
-}
-
 namespace QuaveTo.Models
 {
     /// <summary>

@@ -18,6 +18,7 @@ using OPC;
 using OPCDA;
 using OPCDA.NET;
 using Microsoft.Win32;
+using SEMasterSlaveType = Telveria.Ascent.DBDAL.Common.Model.AscMasterSlaveType;
 
 
 namespace Telveria.OPCClient.UI

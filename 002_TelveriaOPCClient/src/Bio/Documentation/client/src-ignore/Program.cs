@@ -11,10 +11,13 @@ namespace Telveria.OPCClient
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		static void Main()
+		static void Main(string[] args)
 		{
-			string databaseLocation = @"C:\Documents and Settings\All Users\Documents\ASCENT_DATABASE.FDB";
-			string DBConnectionString = "User=SYSDBA;Password=PASSWORD_PLACEHOLDER;" +
+			// the database: the first argument, else the environment's ASCENT_DATABASE, else Ascent's own
+			string databaseLocation = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("ASCENT_DATABASE");
+			if (string.IsNullOrEmpty(databaseLocation))
+				databaseLocation = @"C:\Documents and Settings\All Users\Documents\ASCENT_DATABASE.FDB";
+			string DBConnectionString = "User=SYSDBA;Password=masterkey;" +
 				"Database=" + databaseLocation + ";" + 
 				"DataSource=localhost;"+	
 				"Port=3050;" +
