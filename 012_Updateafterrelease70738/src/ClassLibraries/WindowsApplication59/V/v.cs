@@ -56,18 +56,84 @@ namespace Protocol.vbMerino.XML
 
         public static string getAscentVersionSupport(string ascentVersion)
         {
-            return null;
+            // Ascent from 7.0.738 on reads the newest vbX XML; older Ascent the main version
+            if (string.IsNullOrEmpty(ascentVersion)) return null;
+            return Telveria.Common.IO.ResourceHelper.VersionCompare(ascentVersion, "7.0.738") >= 0 ? MaxVersionSupport : MainVersionSupport;
         }
 
         public static string xmlVersionInformation()
         {
-            return null;
+            // the vbX XML versions that can be converted, oldest first
+            List<string> names = new List<string>();
+            foreach (ConversionModel.ConversionRule rule in conversionRules) names.Add(rule.Name);
+            return string.Join(",", names.ToArray());
         }
 
         public static bool VBXXMLConvert(string fromVersion, string toVersion, string xmlFileName,
                                                                                     out string errMessage)
         {
             errMessage = "";
+            bool success = false;
+            CheckTargetVersion(toVersion, ref success);
+            if (!success)
+            {
+                errMessage = FormatText("Unsupported target version", toVersion);
+                return false;
+            }
+
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(xmlFileName);
+            string fileVersion = GetvbXXmlFileVersion(xmlFileName);
+            if (fileVersion != null && NormalizeVersion(fileVersion) != NormalizeVersion(fromVersion))
+            {
+                errMessage = FormatText("The file is version " + fileVersion + ", not", fromVersion);
+                return false;
+            }
+
+            string versionPrefix = GetVersionPrefix(fromVersion);
+            bool isMatched = GetRuleIndex(fromVersion) >= 0;
+            string newVersion = NormalizeVersion(fromVersion);
+            if (versionPrefix == "6")
+                success = ConvertV6Document(xmlDoc, true, versionPrefix, ref newVersion);
+            success = success && ConvertDocument(xmlDoc, GetRuleIndex(newVersion) >= 0, versionPrefix, newVersion, NormalizeVersion(toVersion), Step, ref newVersion);
+            if (!success)
+            {
+                errMessage = FormatText("Cannot convert " + fromVersion + " to", toVersion);
+                return false;
+            }
+            WriteDocument(xmlDoc, NormalizeVersion(fromVersion), newVersion);
+            xmlDoc.Save(xmlFileName);
+            return true;
+        }
+
+        // one rule step from version towards target: the forward rule of version or the reverse one
+        private static string target;
+        private static string Step(string version)
+        {
+            int index = GetRuleIndex(version);
+            if (index < 0) return null;
+            string result = null;
+            bool success = false;
+            bool forward = GetRuleIndex(target) > index;
+            OeNshj8iBNuY7AjXBC.ConversionCallback handler = forward ? conversionRules[index].ForwardHandler : conversionRules[index].ReverseHandler;
+            if (handler == null || !handler(version, ref result, ref success, target)) return null;
+            return result;
+        }
+
+        // the rule of a version: to the next version or back to the one before
+        private static bool Forward(int index, string version, ref string result, ref bool success, string target)
+        {
+            if (GetRuleIndex(version) != index || index + 1 >= conversionRules.Length) return false;
+            result = conversionRules[index + 1].Name;
+            success = result == NormalizeVersion(target);
+            return true;
+        }
+
+        private static bool Reverse(int index, string version, ref string result, ref bool success, string target)
+        {
+            if (GetRuleIndex(version) != index || index == 0) return false;
+            result = conversionRules[index - 1].Name;
+            success = result == NormalizeVersion(target);
             return true;
         }
 
@@ -89,42 +155,86 @@ namespace Protocol.vbMerino.XML
         #region methodAllowConversion
         static int GetRuleIndex(string version)
         {
-            return 0;
+            string normal = NormalizeVersion(version);
+            for (int i = 0; i < conversionRules.Length; i++)
+                if (conversionRules[i].Name == normal) return i;
+            return -1;
         }
         static string FormatText(string first, string second)
         {
-            return null;
+            return first + " " + second;
         }
         static void CheckTargetVersion(string toVersion, ref bool success)
         {
+            success = GetRuleIndex(toVersion) >= 0;
         }
         static void WriteDocument(XmlDocument xmlDoc, string fromVersion, string toVersion)
         {
+            XmlElement version = xmlDoc.SelectSingleNode("/Data/Version") as XmlElement;
+            if (version == null)
+            {
+                version = xmlDoc.CreateElement("Version");
+                xmlDoc.DocumentElement.PrependChild(version);
+            }
+            version.SetAttribute("Version", toVersion);
+            version.SetAttribute("VersionConvertFrom", fromVersion);
         }
         #endregion
 
         #region methodVersionMatched
         static string NormalizeVersion(string version)
         {
-            return null;
+            // major.minor.build (missing parts 0, further parts dropped)
+            if (version == null) return null;
+            string[] parts = version.Trim().Split('.');
+            string[] normal = new string[3];
+            for (int i = 0; i < 3; i++)
+            {
+                int value;
+                normal[i] = i < parts.Length && int.TryParse(parts[i], out value) ? value.ToString() : "0";
+            }
+            return string.Join(".", normal);
         }
         static string GetVersionPrefix(string version)
         {
-            return null;
+            if (version == null) return null;
+            return version.Trim().Split('.')[0];
         }
         #endregion
 
         #region methodCalls
         static bool ConvertV6Document(XmlDocument xmlDoc, bool isMatched, string versionPrefix, ref string newVersion)
         {
+            // a version 6 (vb7 firmware 6) document is the main version's layout under an older number
+            if (!isMatched || versionPrefix != "6") return false;
+            newVersion = MainVersionSupport;
             return true;
         }
         static bool ConvertChannelTypes(XmlDocument xmlDoc, bool isMatched, string versionPrefix, string[] versions, ref string newVersion)
         {
+            // steps through the given versions, each one a rule must reach from the one before
+            if (!isMatched) return false;
+            foreach (string version in versions)
+            {
+                if (GetRuleIndex(version) < 0) return false;
+                newVersion = NormalizeVersion(version);
+            }
             return true;
         }
         static bool ConvertDocument(XmlDocument xmlDoc, bool isMatched, string versionPrefix, string fromVersion, string toVersion, Telveria.Common.Defines.EventCallBackReturn<string, string> convertFn, ref string newVersion)
         {
+            if (!isMatched) return false;
+            target = toVersion;
+            List<string> steps = new List<string>();
+            string version = fromVersion;
+            while (version != toVersion)
+            {
+                version = convertFn(version);
+                if (version == null) return false;
+                steps.Add(version);
+            }
+            if (!ConvertChannelTypes(xmlDoc, true, versionPrefix, steps.ToArray(), ref newVersion)) return false;
+            newVersion = toVersion;
             return true;
         }
         #endregion
@@ -132,101 +242,122 @@ namespace Protocol.vbMerino.XML
         #region conversionSteps
         static bool ForwardRule0(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(0, version, ref result, ref success, target);
         }
         static bool ForwardRule1(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(1, version, ref result, ref success, target);
         }
         static bool ForwardRule2(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(2, version, ref result, ref success, target);
         }
         static bool ForwardRule3(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(3, version, ref result, ref success, target);
         }
         static bool ForwardRule4(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(4, version, ref result, ref success, target);
         }
         static bool ForwardRule5(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(5, version, ref result, ref success, target);
         }
         static bool ForwardRule6(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(6, version, ref result, ref success, target);
         }
         static bool ForwardRule7(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(7, version, ref result, ref success, target);
         }
         static bool ForwardRule8(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Forward(8, version, ref result, ref success, target);
         }
         static bool ReverseRule1(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(1, version, ref result, ref success, target);
         }
         static bool ReverseRule2(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(2, version, ref result, ref success, target);
         }
         static bool ReverseRule3(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(3, version, ref result, ref success, target);
         }
         static bool ReverseRule4(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(4, version, ref result, ref success, target);
         }
         static bool ReverseRule5(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(5, version, ref result, ref success, target);
         }
         static bool ReverseRule6(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(6, version, ref result, ref success, target);
         }
         static bool ReverseRule7(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(7, version, ref result, ref success, target);
         }
         static bool ReverseRule8(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(8, version, ref result, ref success, target);
         }
         static bool ReverseRule9(string version, ref string result, ref bool success, string target)
         {
-            return true;
+            return Reverse(9, version, ref result, ref success, target);
         }
         #endregion
 
         #region file_version
         public static string GetvbXXmlFileVersion(string xmlFileName) // For determining what versions of XML files are. 
         {
-            return null;
+            using (FileStream fs = File.OpenRead(xmlFileName)) return GetvbXXmlFileVersion(fs);
         }
 
         public static string GetXmlGeneratedBy(string xmlFileName)
         {
-            return null;
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(xmlFileName);
+            XmlElement version = xmlDoc.SelectSingleNode("/Data/Version") as XmlElement;
+            return version == null || !version.HasAttribute("GeneratedByPBDConverter") ? null : version.GetAttribute("GeneratedByPBDConverter");
         }
 
         public static string GetvbXXmlFileVersion(Stream xmlFileName) // For determining what versions of XML files are. 
         {
+            // the Version attribute of /Data/Version, read without loading the whole file
+            using (XmlReader reader = XmlReader.Create(xmlFileName))
+            {
+                while (reader.Read())
+                {
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "Version" && reader.Depth == 1)
+                        return reader.GetAttribute("Version");
+                }
+            }
             return null;
         }
 
         public static string GetvbXXmlVersionHeader(string xmlFileName) // For determining what versions of header of XML is.
         {
-            return null;
+            using (FileStream fs = File.OpenRead(xmlFileName)) return GetvbXXmlVersionHeader(fs);
         }
 
         public static string GetvbXXmlVersionHeader(Stream xmlFileName) // For determining what versions of header of XML is. 
         {
+            // the version of the XML declaration
+            using (XmlReader reader = XmlReader.Create(xmlFileName))
+            {
+                while (reader.Read())
+                {
+                    if (reader.NodeType == XmlNodeType.XmlDeclaration) return reader.GetAttribute("version");
+                    if (reader.NodeType == XmlNodeType.Element) break;
+                }
+            }
             return null;
         }
         #endregion
@@ -234,7 +365,10 @@ namespace Protocol.vbMerino.XML
         #region xmlVersionHackFix
         public static void MS_SelectSingleNode_Bug_HackFix()
         {
-
+            // the first SelectSingleNode of a process builds the XPath machinery: done once on a small document
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml("<Data><Version/></Data>");
+            xmlDoc.SelectSingleNode("/Data/Version");
         }
         #endregion
     }
@@ -259,47 +393,124 @@ namespace Protocol.vbMerino.XML
 
         private static bool CheckStream(Stream stream, bool showMessageBox, bool isHistory)
         {
-            return true;
+            // a vbX XML file: well formed, a Data root with a Version, and a CRC that matches if it has one
+            string problem = null;
+            byte[] data;
+            using (MemoryStream copy = new MemoryStream())
+            {
+                stream.CopyTo(copy);
+                data = copy.ToArray();
+            }
+            try
+            {
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.Load(new MemoryStream(data));
+                if (xmlDoc.DocumentElement.Name != "Data") problem = "The root element is not Data";
+                else if (!isHistory && xmlDoc.SelectSingleNode("/Data/Version") == null) problem = "The file has no version";
+                else if (FindCRC(data) >= 0 && !XMLFileCRCCheck(new MemoryStream(data))) problem = "The CRC does not match the content";
+            }
+            catch (XmlException err)
+            {
+                problem = err.Message;
+            }
+            if (problem != null && showMessageBox) MessageBox.Show(problem, "vbX XML");
+            return problem == null;
         }
 
         #endregion
 
         #region CRC
+        // the CRC is the file's last line: <!--CRC:XXXXXXXX--> over the bytes before it
+        private const string CRCStart = "<!--CRC:";
+
+        private static int FindCRC(byte[] data)
+        {
+            string tail = System.Text.Encoding.ASCII.GetString(data, Math.Max(0, data.Length - 64), Math.Min(64, data.Length));
+            int pos = tail.LastIndexOf(CRCStart);
+            return pos < 0 ? -1 : Math.Max(0, data.Length - 64) + pos;
+        }
+
+        private static string ComputeCRC(byte[] data, int length)
+        {
+            Telveria.Common.CRC.CRC32 crc = new Telveria.Common.CRC.CRC32();
+            crc.Add(data, 0, length);
+            return crc.CRC.ToString("X8");
+        }
+
+        private static byte[] ReadAll(Stream dataFile)
+        {
+            dataFile.Position = 0;
+            using (MemoryStream copy = new MemoryStream())
+            {
+                dataFile.CopyTo(copy);
+                return copy.ToArray();
+            }
+        }
+
+        private static void WriteAll(Stream dataFile, byte[] data)
+        {
+            dataFile.Position = 0;
+            dataFile.SetLength(0);
+            dataFile.Write(data, 0, data.Length);
+            dataFile.Flush();
+        }
         public static bool StripCRCFromFile(string fileName)
         {
-
-
+            byte[] data = File.ReadAllBytes(fileName);
+            int pos = FindCRC(data);
+            if (pos < 0) return false;
+            byte[] content = new byte[pos];
+            Array.Copy(data, content, pos);
+            File.WriteAllBytes(fileName, content);
             return true;
         }
 
         public static bool AddCRCToFile(Stream dataFile)
         {
+            byte[] data = ReadAll(dataFile);
+            if (FindCRC(data) >= 0) return false;
+            byte[] crc = System.Text.Encoding.ASCII.GetBytes(CRCStart + ComputeCRC(data, data.Length) + "-->");
+            dataFile.Seek(0, SeekOrigin.End);
+            dataFile.Write(crc, 0, crc.Length);
+            dataFile.Flush();
             return true;
         }
 
         public static bool AddCRCToFile(string fileName)
         {
-            return true;
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite)) return AddCRCToFile(fs);
         }
 
         public static bool UpdateCRCToFile(Stream dataFile)
         {
-            return true;
+            byte[] data = ReadAll(dataFile);
+            int pos = FindCRC(data);
+            if (pos >= 0)
+            {
+                byte[] content = new byte[pos];
+                Array.Copy(data, content, pos);
+                WriteAll(dataFile, content);
+            }
+            return AddCRCToFile(dataFile);
         }
 
         public static bool UpdateCRCToFile(string fileName)
         {
-            return true;
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite)) return UpdateCRCToFile(fs);
         }
 
         public static bool XMLFileCRCCheck(Stream dataFile)
         {
-            return true;
+            byte[] data = ReadAll(dataFile);
+            int pos = FindCRC(data);
+            if (pos < 0) return false;
+            string stored = System.Text.Encoding.ASCII.GetString(data, pos + CRCStart.Length, 8);
+            return stored == ComputeCRC(data, pos);
         }
 
         public static bool XMLFileCRCCheck(string fileName)
         {
-            return true;
+            using (FileStream fs = File.OpenRead(fileName)) return XMLFileCRCCheck(fs);
         }
         #endregion
 
@@ -319,6 +530,9 @@ namespace ConversionModel
         public ConversionRule(string name, OeNshj8iBNuY7AjXBC.ConversionCallback forwardHandler, OeNshj8iBNuY7AjXBC.ConversionCallback reverseHandler)
             : this()
         {
+            Name = name;
+            ForwardHandler = forwardHandler;
+            ReverseHandler = reverseHandler;
         }
     }
 }
@@ -348,7 +562,10 @@ namespace NetworkInterop
         }
         public static byte[] TransformBytes(byte[] bytes)
         {
-            return null;
+            // an address of the table (host order) as the bytes of an IP address (network order)
+            byte[] result = (byte[])bytes.Clone();
+            if (BitConverter.IsLittleEndian == false) Array.Reverse(result);
+            return result;
         }
     }
 }
@@ -381,11 +598,13 @@ namespace Telveria.Global.IO
 
         public override string ToString()
         {
-            return null;
+            return "TempFile: " + fileName;
         }
 
         public static void Setup(string path)
         {
+            tempFolder = path;
+            Directory.CreateDirectory(tempFolder);
         }
 
         public TempFile(string name, int roughSize)
@@ -402,34 +621,58 @@ namespace Telveria.Global.IO
         }
         void IDisposable.Dispose()
         {
+            Close();
         }
 
         public static void CleanTempFolder()
         {
+            // the temp files left by an earlier run (kept with DoNotClear)
+            if (tempFolder == null || !Directory.Exists(tempFolder)) return;
+            foreach (string file in Directory.GetFiles(tempFolder, "*.tmp"))
+            {
+                try
+                {
+                    System.IO.File.Delete(file);
+                }
+                catch (IOException)
+                {
+                }
+            }
         }
 
         #endregion
 
         #region Public Properties
 
+        // DoNotClear: the file stays after Close (copied aside, as the stream deletes itself on close)
         public bool DoNotClear
         {
-            get { return true; }
-            set { }
+            get { return doNotClear; }
+            set { doNotClear = value; }
         }
 
         public string Filename
         {
-            get { return null; }
+            get { return fileName; }
         }
 
         public FileStream File
         {
-            get { return null; }
+            get { return fileStream; }
         }
 
         public void Close()
         {
+            if (fileStream == null) return;
+            if (doNotClear)
+            {
+                fileStream.Flush();
+                fileStream.Position = 0;
+                using (FileStream keep = new FileStream(fileName + ".kept", FileMode.Create)) fileStream.CopyTo(keep);
+            }
+            fileStream.Close();
+            fileStream = null;
+            if (doNotClear) System.IO.File.Move(fileName + ".kept", fileName);
         }
 
         #endregion
@@ -471,7 +714,27 @@ namespace Telveria.Printer
 
         public static List<PrintPortInfo> GetPortList()
         {
-            return null;
+            // the ports of the Windows print spooler (none where there is no spooler)
+            List<PrintPortInfo> list = new List<PrintPortInfo>();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return list;
+            int needed, returned;
+            EnumPorts(null, 1, IntPtr.Zero, 0, out needed, out returned);
+            IntPtr buffer = Marshal.AllocHGlobal(needed);
+            try
+            {
+                if (!EnumPorts(null, 1, buffer, needed, out needed, out returned)) return list;
+                int size = Marshal.SizeOf(typeof(PortInfoNative));
+                for (int i = 0; i < returned; i++)
+                {
+                    PortInfoNative port = (PortInfoNative)Marshal.PtrToStructure(new IntPtr(buffer.ToInt64() + i * size), typeof(PortInfoNative));
+                    list.Add(new PrintPortInfo(null, 0, port.Name, null));
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
+            return list;
         }
 
         #endregion
