@@ -14,7 +14,6 @@ using Telveria.Common.IO;
 using Telveria.Common.Network;
 using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VBPC.Header;
-using Telveria.Protocol.VBPC.Network;
 
 namespace VbxInstrument
 {

@@ -6,16 +6,18 @@
 // prints "vbX U<sn> VBPC tcp <port> udp <port>" once it listens, and runs until it is stopped.
 using System;
 using System.Threading;
-using Telveria.Protocol.VBPC.Network;
 
 namespace VbxInstrument
 {
     static class Program
     {
+        // the UDP port of the broadcast (VBPCBroadcastIF.DefaultPort)
+        const int BroadcastPort = 7788;
+
         static int Main(string[] args)
         {
             Instrument unit = new Instrument();
-            int tcp = 0, udp = VBPCBroadcastIF.DefaultPort;
+            int tcp = 0, udp = BroadcastPort;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])

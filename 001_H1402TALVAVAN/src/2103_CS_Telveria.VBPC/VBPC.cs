@@ -6,7 +6,7 @@ using Telveria.Common.Model.Acquisition;//for vbAcqXM
 //using vbAcqXM = Telveria.Common.Model.Acquisition.vbAcqXM; (no such class in the code: the alias is unused)
 using Telveria.Protocol.VBPC.Presentation;
 using Telveria.Common.Presentation;
-using Telveria.Protocol.VBPC.Application;
+//using Telveria.Protocol.VBPC.Application; (no such namespace: declaring it would hide System.Windows.Forms.Application from the other VBPC classes)
 using Telveria.Common.Defines;
 
 namespace Telveria.Protocol.VBPC

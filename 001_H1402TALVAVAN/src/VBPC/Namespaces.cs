@@ -3,5 +3,4 @@ namespace Telveria.Common.Utility { }
 namespace Telveria.Common.Model.Acquisition { }
 namespace Telveria.Common.Presentation { }
 namespace Telveria.Protocol.VBPC.Presentation { }
-namespace Telveria.Protocol.VBPC.Application { }
 namespace Telveria.Common.LumberLog { }

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Telveria.Common.UI;
+using Telveria.Common.Windows;
+using Xunit;
+
+namespace Telveria.Tests.VBPC
+{
+    public class ProgressUITests
+    {
+        static T WaitForForm<T>() where T : Form
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form != null && form.IsHandleCreated) return form;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " not shown");
+        }
+
+        // job 6: the progress popup of the long tasks, and the message and form threads
+        [Fact]
+        public void ProgressPopup_ShowsTheMessageAndCloses()
+        {
+            ContinuousProgress.Message("Sending the route");
+            ProgressForm form = WaitForForm<ProgressForm>();
+            Label description = form.Controls.Find("lblDescription", true).OfType<Label>().Single();
+            for (int i = 0; i < 50 && description.Text != "Sending the route"; i++) Thread.Sleep(100);
+            Assert.Equal("Sending the route", description.Text);
+            ContinuousProgress.MessageClose();
+            for (int i = 0; i < 50 && Application.OpenForms.OfType<ProgressForm>().Any(); i++) Thread.Sleep(100);
+            Assert.Empty(Application.OpenForms.OfType<ProgressForm>());
+
+            string shown = null;
+            Thread closer = new Thread(() =>
+            {
+                FormMessage message = WaitForForm<FormMessage>();
+                shown = message.Message;
+                message.Invoke(new MethodInvoker(message.Close));
+            });
+            closer.Start();
+            FormMessage.Show("vbX", "The route was sent.");
+            closer.Join(10000);
+            Assert.Equal("The route was sent.", shown);
+
+            Form own = new Form();
+            own.Text = "own thread";
+            FormThread thread = new FormThread(own);
+            WaitForForm<Form>();
+            thread.Dispose();
+            for (int i = 0; i < 50 && !own.IsDisposed; i++) Thread.Sleep(100);
+            Assert.True(own.IsDisposed);
+        }
+
+        // job 11: the OS is told apart; keeping the system awake needs Windows' kernel32
+        [Fact]
+        public void OSInfo_AndDisableIdle_OnThisSystem()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Assert.Equal(OSType.Unknown, OSInfo.getOSInfo());
+                Assert.ThrowsAny<Exception>(() => new DisableIdle());
+            }
+            else
+            {
+                Assert.NotEqual(OSType.Unknown, OSInfo.getOSInfo());
+                using (new DisableIdle()) { }
+            }
+        }
+    }
+}

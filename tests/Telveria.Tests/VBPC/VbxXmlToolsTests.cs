@@ -1,0 +1,44 @@
+using System.IO;
+using Protocol.vbMerino.XML;
+using Telveria.Global.IO;
+using Xunit;
+
+namespace Telveria.Tests.VBPC
+{
+    public class VbxXmlToolsTests
+    {
+        // job 10: a vbX XML export converted along the version rules, its CRC added and checked, its temp file
+        [Fact]
+        public void XmlFile_ConvertsBetweenVersionsAndCarriesItsCRC()
+        {
+            string folder = ProgramRunner.TempFolder("vbxxml");
+            string file = Path.Combine(folder, "route.xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><Data><Version Version=\"10.1.0\" SN=\"4711\" GeneratedByPBDConverter=\"PBD 2.1\"/><Global/></Data>");
+
+            string error;
+            Assert.True(vbXXMLConverter.VBXXMLConvert("10.1", "13.4.0", file, out error), error);
+            Assert.Equal("13.4.0", vbXXMLConverter.GetvbXXmlFileVersion(file));
+            Assert.Equal("PBD 2.1", vbXXMLConverter.GetXmlGeneratedBy(file));
+            Assert.False(vbXXMLConverter.VBXXMLConvert("10.1.0", "12.0.0", file, out error));
+            Assert.Contains("13.4.0", error);
+            Assert.False(vbXXMLConverter.VBXXMLConvert("13.4.0", "14.0.0", file, out error));
+
+            Assert.True(vb7XmlValidator.AddCRCToFile(file));
+            Assert.True(vb7XmlValidator.XMLFileCRCCheck(file));
+            string problem;
+            Assert.True(vb7XmlValidator.IsValid(file, out problem));
+            File.WriteAllText(file, File.ReadAllText(file).Replace("4711", "4712"));
+            Assert.False(vb7XmlValidator.XMLFileCRCCheck(file));
+            Assert.True(vb7XmlValidator.UpdateCRCToFile(file));
+            Assert.True(vb7XmlValidator.XMLFileCRCCheck(file));
+
+            TempFile.Setup(folder);
+            TempFile temp = new TempFile("stream", 100);
+            temp.File.WriteByte(7);
+            string name = temp.Filename;
+            Assert.True(File.Exists(name));
+            temp.Close();
+            Assert.False(File.Exists(name));
+        }
+    }
+}
