@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Xml;
 using Telveria.Common.Defines;
@@ -38,7 +39,7 @@ namespace VbxInstrument
         public XmlDocument Database = new XmlDocument();
         public List<VBPCUnlockFeature> Features = new List<VBPCUnlockFeature>();
 
-        TcpListener _Tcp;
+        TcpListener _Tcp, _Usb;
         UdpClient _Udp;
         bool _Running;
 
@@ -75,6 +76,62 @@ namespace VbxInstrument
 
         public int TcpPort { get { return ((IPEndPoint)_Tcp.LocalEndpoint).Port; } }
         public int UdpPort { get { return ((IPEndPoint)_Udp.Client.LocalEndPoint).Port; } }
+        public int UsbPort { get { return ((IPEndPoint)_Usb.LocalEndpoint).Port; } }
+
+        /// <summary>
+        /// the USB side: LTCP-Tiny command lines, each a packet in hex ended by CR; the answer line echoes the
+        /// command, then "c@" and the answer packet in hex, ended by CR and the prompt '>'
+        /// </summary>
+        public void StartUsb(int port)
+        {
+            _Usb = new TcpListener(IPAddress.Loopback, port);
+            _Usb.Start();
+            Background(delegate
+            {
+                while (_Running)
+                {
+                    Socket socket;
+                    try
+                    {
+                        socket = _Usb.AcceptSocket();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    Background(delegate { UsbLoop(socket); });
+                }
+            });
+        }
+
+        void UsbLoop(Socket socket)
+        {
+            Session session = new Session(this, new NetTransportData());
+            StringBuilder line = new StringBuilder();
+            byte[] buffer = new byte[1];
+            try
+            {
+                while (socket.Receive(buffer) == 1)
+                {
+                    if (buffer[0] != '\r')
+                    {
+                        line.Append((char)buffer[0]);
+                        continue;
+                    }
+                    string command = line.ToString();
+                    line.Length = 0;
+                    if (command.Length == 0) continue;
+                    byte[] packet = new byte[command.Length / 2];
+                    for (int i = 0; i < packet.Length; i++) packet[i] = Convert.ToByte(command.Substring(i * 2, 2), 16);
+                    byte[] answer = session.Answer(packet);
+                    socket.Send(Encoding.ASCII.GetBytes(command + "c@" + BitConverter.ToString(answer).Replace("-", "") + "\r>"));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            socket.Close();
+        }
 
         public void Start(int tcpPort, int udpPort)
         {

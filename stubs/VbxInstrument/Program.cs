@@ -2,8 +2,9 @@
 // It answers VBPC over TCP through the project's own classes (Telveria.Protocol.VBPC: framing, key exchange,
 // entities) and the BroadCastInfo request of VBPCBroadcastIF by UDP. Its state (name, network, clock,
 // vbServer, language, menu mode, firmware, database XML) lives in memory for the run.
-//   mono VbxInstrument.exe [--sn N] [--name NAME] [--port TCP] [--udp PORT] [--user U --password P]
-// prints "vbX U<sn> VBPC tcp <port> udp <port>" once it listens, and runs until it is stopped.
+//   mono VbxInstrument.exe [--sn N] [--name NAME] [--port TCP] [--udp PORT] [--usb PORT] [--user U --password P]
+// prints "vbX U<sn> VBPC tcp <port> udp <port>" (and " usb <port>") once it listens, and runs until it is stopped.
+// --usb: the USB side of the unit, as stubs/USBIO's USBConnection reaches it (LTCP-Tiny command lines).
 using System;
 using System.Threading;
 
@@ -17,7 +18,7 @@ namespace VbxInstrument
         static int Main(string[] args)
         {
             Instrument unit = new Instrument();
-            int tcp = 0, udp = BroadcastPort;
+            int tcp = 0, udp = BroadcastPort, usb = -1;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -26,6 +27,7 @@ namespace VbxInstrument
                     case "--name": unit.Device.vbName = args[i + 1]; break;
                     case "--port": tcp = Convert.ToInt32(args[i + 1]); break;
                     case "--udp": udp = Convert.ToInt32(args[i + 1]); break;
+                    case "--usb": usb = Convert.ToInt32(args[i + 1]); break;
                     case "--user": unit.UserName = args[i + 1]; break;
                     case "--password": unit.Password = args[i + 1]; break;
                     default:
@@ -35,7 +37,8 @@ namespace VbxInstrument
             }
 
             unit.Start(tcp, udp);
-            Console.WriteLine("vbX U{0} VBPC tcp {1} udp {2}", unit.Device.Serial, unit.TcpPort, unit.UdpPort);
+            if (usb >= 0) unit.StartUsb(usb);
+            Console.WriteLine("vbX U{0} VBPC tcp {1} udp {2}{3}", unit.Device.Serial, unit.TcpPort, unit.UdpPort, usb >= 0 ? " usb " + unit.UsbPort : "");
             Console.Out.Flush();
 
             Thread.Sleep(Timeout.Infinite);

@@ -11,6 +11,7 @@ using Telveria.Common.Encoding;
 using Telveria.Common.IO;
 using Telveria.Common.Network;
 using Telveria.Protocol.VBPC;
+using Telveria.Protocol.VBPC.Header;
 
 namespace VbxInstrument
 {
@@ -55,6 +56,25 @@ namespace VbxInstrument
         }
 
         MyDualCrypt.MyPPCrypt _NextKey;
+
+        /// <summary>the answer packet to one VBPC packet (a VBPCError packet if it is none)</summary>
+        public byte[] Answer(byte[] packet)
+        {
+            string error;
+            VBPCPacket command = Packet.ReadPacket(new NetTransportData(packet), new VBPCTransportInformation(), 0, null, out error);
+            VBPCEntity answer;
+            VBPCEntity entity = command == null ? null : VBPCEntity.CreateEntity(command.PacketType);
+            if (entity == null) answer = Error(VBPCErrorCodes.NotSupported, error ?? "Unknown packet");
+            else
+            {
+                entity.decode(command.Data, VBPC.VBPCVersion);
+                lock (_Unit.SyncRoot) answer = Handle(entity) ?? Error(VBPCErrorCodes.Ignored, "No answer");
+            }
+            NetTransportData wire = new NetTransportData();
+            answer.Transport = wire;
+            Packet.EncodeResponse(answer, new VBPCTransportInformation());
+            return wire.Data;
+        }
 
         static VBPCError Error(VBPCErrorCodes code, string text)
         {

@@ -9,7 +9,7 @@ namespace Telveria.Tests.VBPC
     public sealed class VbxStandIn : IDisposable
     {
         readonly Process _Process;
-        public readonly int TcpPort, UdpPort;
+        public readonly int TcpPort, UdpPort, UsbPort;
 
         public VbxStandIn(string arguments)
         {
@@ -17,10 +17,11 @@ namespace Telveria.Tests.VBPC
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             _Process = Process.Start(info);
-            // "vbX U<sn> VBPC tcp <port> udp <port>"
+            // "vbX U<sn> VBPC tcp <port> udp <port>[ usb <port>]"
             string[] words = _Process.StandardOutput.ReadLine().Split(' ');
             TcpPort = Convert.ToInt32(words[4]);
             UdpPort = Convert.ToInt32(words[6]);
+            if (words.Length > 8) UsbPort = Convert.ToInt32(words[8]);
         }
 
         public NetTransport Connect()

@@ -54,7 +54,7 @@ namespace Telveria.USBComms
         }
         override public int Available
         {
-            get { return 0; }
+            get { return m_Received.Count; }
         }
         override public bool SendData( byte[] vBusData )
         {
@@ -84,19 +84,29 @@ namespace Telveria.USBComms
         }
         override public int GetByte()
         {
-            this.ReadDataPacket();
-            return 0;
+            if( m_Received.Count == 0 )
+                this.ReadDataPacket();
+            if( m_Received.Count == 0 )
+                return -2;
+            byte b = m_Received[0];
+            m_Received.RemoveAt(0);
+            return b;
         }
         override public int ReadData( byte[] data , int offset , int size )
         {
-            this.ReadDataPacket();
-            return 0;
+            if( m_Received.Count == 0 )
+                this.ReadDataPacket();
+            int count = Math.Min( size , m_Received.Count );
+            m_Received.CopyTo( 0 , data , offset , count );
+            m_Received.RemoveRange( 0 , count );
+            return count;
         }
         override public void Flush()
         {
         }
         override public void Close()
         {
+            m_usb.Close();
         }
         #endregion
         #region private methods.
@@ -178,6 +188,50 @@ namespace Telveria.USBComms
             PacketBuffer ba = new PacketBuffer( sLastReceivedLine );
             return ba;
         }
+        /// <summary>
+        /// Sends the packet as a command line: its bytes in hex, then the terminator.
+        /// </summary>
+        private void SendDataPacket()
+        {
+            m_TinySendStatus = LTCPTinySendStatus.BuiltTCP;
+            byte[] line = System.Text.Encoding.ASCII.GetBytes( PacketBuffer.ToHex( m_PacketToSend ) + SEND_TERMINATOR );
+            int written;
+            m_TinySendStatus = LTCPTinySendStatus.SentPacket;
+            m_usb.Write( line , line.Length , out written );
+            m_TinySendStatus = LTCPTinySendStatus.NONE;
+        }
+        /// <summary>
+        /// Waits (up to the receive time out) for the answer line of the device and queues its packet,
+        /// with the 4 byte length in front again, for GetByte and ReadData.
+        /// </summary>
+        private void ReadDataPacket()
+        {
+            m_TinyReceiveStatus = LTCPTinyReceiveStatus.Preamble;
+            DateTime end = DateTime.Now.AddMilliseconds( _ReceiveTimeout );
+            do
+            {
+                m_startIndex = 0 ;
+                PacketBuffer packet = this.ReceiveCommandLine();
+                if( sLastReceivedLine != "Error" && sLastReceivedLine != "" )
+                {
+                    m_TinyReceiveStatus = LTCPTinyReceiveStatus.Body;
+                    byte[] data = packet.Data;
+                    m_Received.Add( (byte)( data.Length >> 24 ) );
+                    m_Received.Add( (byte)( data.Length >> 16 ) );
+                    m_Received.Add( (byte)( data.Length >> 8 ) );
+                    m_Received.Add( (byte)data.Length );
+                    m_Received.AddRange( data );
+                    break;
+                }
+            }
+            while( DateTime.Now < end && m_usb.IsOpen );
+            m_TinyReceiveStatus = LTCPTinyReceiveStatus.NONE;
+        }
+        /// <summary>bytes waiting from the device (at most a read buffer)</summary>
+        private int BYTES_TO_READ
+        {
+            get { return Math.Min( 512 , m_usb.BytesToRead ) ; }
+        }
         #endregion
         #region private fields.
         private const string RCV_PREFIX = "c@";
@@ -193,6 +247,7 @@ namespace Telveria.USBComms
         private byte[] m_PacketToSend;
         private LTCPTinySendStatus m_TinySendStatus;
         private LTCPTinyReceiveStatus m_TinyReceiveStatus;
+        private readonly System.Collections.Generic.List<byte> m_Received = new System.Collections.Generic.List<byte>();
         #endregion
     }
 }

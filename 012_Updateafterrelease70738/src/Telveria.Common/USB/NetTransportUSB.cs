@@ -62,7 +62,7 @@ namespace Telveria.USBComms
     {
       get
       {
-        return 0;
+        return TargetTransport.Available;
       }
     }
 
@@ -104,20 +104,22 @@ namespace Telveria.USBComms
 
     public override int GetByte()
     {
-      return 0;
+      return TargetTransport.GetByte();
     }
 
     public override int ReadData(byte[] data, int offset, int size)
     {
-      return 0;
+      return TargetTransport.ReadData(data, offset, size);
     }
 
     public override void Flush()
     {
+      TargetTransport.Flush();
     }
 
     public override void Close()
     {
+      TargetTransport.Close();
     }
     #endregion
 
