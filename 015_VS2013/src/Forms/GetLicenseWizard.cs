@@ -182,9 +182,9 @@ namespace RensaTra
                         else
                             label1.Text = parts[2];
 
-                        if (parts.Length < 7)
+                        if (parts.Length == 6)
                             llbByClicked.Text = parts[5];
-                        else
+                        else if (parts.Length > 6)
                             llbByClicked.Text = parts[5]+"\n"+parts[6];
 
                         newsSeen = true;

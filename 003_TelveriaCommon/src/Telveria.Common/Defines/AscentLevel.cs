@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace Telveria.Common.Defines
 {
     public enum AscentLevel

@@ -263,6 +263,7 @@ namespace Telveria.CLK
 
             string result = "";
             result = sr.ReadToEnd();
+            webRes.Close();
 
             System.Xml.XmlDocument rXml = new System.Xml.XmlDocument();
             rXml.XmlResolver = null;

@@ -964,8 +964,8 @@ namespace Telveria.CLK
                 sb.AppendLine("");
 
                 sb.AppendLine("Support All vb: " + SupportAllVB);
-                sb.AppendLine("           vbs: " + vbSNList.Count);
-                sb.AppendLine("      Features: " + FeatureList.Count);
+                sb.AppendLine("           vbs: " + (IsLoaded ? vbSNList.Count : 0));
+                sb.AppendLine("      Features: " + (IsLoaded ? FeatureList.Count : 0));
 
                 return sb.ToString();
             }

@@ -385,7 +385,7 @@ namespace Telveria.ODB.Utilities
         {
             int len = 0;
             byte[] value = HexEncoding.GetBytes(PassWrodToBeDecoded, out len); 
-            return value.ToString();
+            return Encoding.Unicode.GetString(value);
         }
     }
 }
