@@ -94,8 +94,10 @@ namespace Telveria.Tests.Licence
                         form.Show();
                         Application.DoEvents();
                         Assert.Equal("Return the dongle to Telveria\nNorthwind\nUnit 4", Find<Label>(form, "label1").Text);
+                        Assert.Equal("&Next >", Find<Button>(form, "nextButton").Text);
                         Find<Button>(form, "nextButton").PerformClick();
                         Assert.Equal("wizardPage2", Find<Wizard>(form, "dongleTradeInWiz").SelectedPage.Name);
+                        Assert.Equal("&Finish", Find<Button>(form, "nextButton").Text);
                         Find<Button>(form, "cancelButton").PerformClick();
                         Assert.Equal(DialogResult.Cancel, form.DialogResult);
                         Assert.False(form.Visible);

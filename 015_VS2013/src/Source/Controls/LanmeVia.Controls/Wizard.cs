@@ -185,10 +185,15 @@ namespace LanmeVia.Controls
 			if (old >= 0)
 				pages[old].Visible = false;
 			selectedIndex = index;
-			backButton.Enabled = index > 0;
-			nextButton.Text = index == pages.Count - 1 ? "&Finish" : "&Next >";
+			UpdateButtons();
 			if (old >= 0 && AfterSwitchPages != null)
 				AfterSwitchPages(this, new AfterSwitchPagesEventArgs(old, index));
+		}
+
+		private void UpdateButtons()
+		{
+			backButton.Enabled = selectedIndex > 0;
+			nextButton.Text = selectedIndex == pages.Count - 1 ? "&Finish" : "&Next >";
 		}
 
 		private void LayoutPage(WizardPage page)
@@ -206,6 +211,7 @@ namespace LanmeVia.Controls
 				page.Visible = false;
 				if (selectedIndex < 0)
 					SwitchTo(0);
+				UpdateButtons();
 			}
 		}
 
