@@ -11,17 +11,9 @@ namespace Telveria.Tests.Common
 {
     public class PrintingTests
     {
-        [DllImport("libdl.so.2")]
-        static extern IntPtr dlopen(string file, int mode);
-
-        /// <summary>
-        /// xunit runs shadow copies of the assemblies, and Mono looks for a DllImport's library beside the copy:
-        /// load the native stand-ins from beside the originals (RTLD_NOW | RTLD_GLOBAL), as a program finds them
-        /// </summary>
         static PrintingTests()
         {
-            foreach (string library in new[] { "libCoreDll.so", "libPrintCE.so" })
-                dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, library), 0x102);
+            NativeStandIns.Load();
         }
 
         /// <summary>The page images of a PDF written by the PrintCE stand-in</summary>

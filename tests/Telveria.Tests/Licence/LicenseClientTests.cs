@@ -13,6 +13,11 @@ namespace Telveria.Tests.Licence
     // 019 LicenseClientIF: the local licence (nsf.xml) and the licence web service (the stand-in refuses)
     public class LicenseClientTests
     {
+        static LicenseClientTests()
+        {
+            NativeStandIns.Load();
+        }
+
         private static LicenseOb Licence(string hid, DateTime expiry, ApplicationType application)
         {
             LicenseOb licence = new LicenseOb();
