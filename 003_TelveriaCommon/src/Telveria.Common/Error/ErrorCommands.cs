@@ -50,13 +50,13 @@ namespace Telveria.Common.Error
         }
 
         /// <summary>
-        /// The errors kept since the last call, one a line (empty if none); clears them
+        /// The errors kept since the last call, one a line (null if none, as 002's Program tests); clears them
         /// </summary>
         public string LastErrorString()
         {
             lock (_LastError)
             {
-                string text = string.Join("\r\n", _LastError.ToArray());
+                string text = _LastError.Count == 0 ? null : string.Join("\r\n", _LastError.ToArray());
                 _LastError.Clear();
                 return text;
             }
