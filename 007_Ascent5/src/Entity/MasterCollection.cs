@@ -122,14 +122,14 @@ namespace Telveria.MasterEntity
 
                 if (entityAdded)
                 {
-                    reportNode = reportNode.Add(entity.GetType().Name, null);
+                    reportNode = reportNode.Add(entity.GetType().Name);
                     reportNode.Add("Name", entity.DESCRIPTION);
                     reportNode.Add("Master", MasterCollectionBuilder.buildHashKey(masterEntity));
                     reportNode.Add("Status", "Add");
                 }
                 else
                 {
-                    reportNode = reportNode.Add(entity.GetType().Name, null);
+                    reportNode = reportNode.Add(entity.GetType().Name);
                     reportNode.Add("Name", masterEntity.DESCRIPTION);
                     reportNode.Add("Master", MasterCollectionBuilder.buildHashKey(masterEntity));
                     reportNode.Add("Status", "Merged");
@@ -156,7 +156,7 @@ namespace Telveria.MasterEntity
             else
             {
                 entity = (COLLECTION_CRITERIA)HashLocate(masterEntity);
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", entity.DESCRIPTION);
                 reportNode.Add("Status", "Match");
             }
@@ -205,7 +205,7 @@ namespace Telveria.MasterEntity
             else
             {
                 entity = (COLLECTION_SCHEDULE)HashLocate(masterEntity);
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", entity.DESCRIPTION);
                 reportNode.Add("Status", "Match");
             }
@@ -253,7 +253,7 @@ namespace Telveria.MasterEntity
             else
             {
                 entity = (COLLECTION_INTERVAL)HashLocate(masterEntity);
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", entity.CRON);
                 reportNode.Add("Status", "Match");
             }

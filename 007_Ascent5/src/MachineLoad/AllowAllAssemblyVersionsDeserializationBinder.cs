@@ -14,6 +14,11 @@ namespace Telveria.MasterEntity
 
             Assembly ExecutingAssembly = Assembly.GetExecutingAssembly();
 
+            // The product's Telveria.* assemblies (Telveria.Ascent.DAL, Telveria.MasterEntity...) are all built
+            // into this library: their names, also inside generic type arguments, stand for it
+            assemblyName = Regex.Replace(assemblyName, @"^Telveria[\w.]*(,.*)?$", ExecutingAssembly.FullName);
+            typeName = Regex.Replace(typeName, @", Telveria[\w.]*(, (Version|Culture|PublicKeyToken)=[^,\]]*)*", ", " + ExecutingAssembly.FullName);
+
             typeToDeserialize = ExecutingAssembly.GetType(typeName);
 
             if (typeToDeserialize == null)

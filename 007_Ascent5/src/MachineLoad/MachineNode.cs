@@ -68,7 +68,7 @@ namespace Telveria.MasterEntity.ComIF
 							_shaftRotation = null;
 						else
 	                        _shaftRotation = (ShaftRotation)temp;
-						_AssetID = reader.GetString(5);
+						_AssetID = reader.IsDBNull(5) ? null : reader.GetString(5);
 					}
 				}
 			}

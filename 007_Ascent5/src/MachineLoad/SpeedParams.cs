@@ -225,9 +225,9 @@ namespace Telveria.MasterEntity.ComIF
 						object obj = reader.GetValue(0);
 						if (obj != DBNull.Value)
 							if (_seSpeedCollection == "")
-								_seSpeedCollection = "0, ";
+								_seSpeedCollection = obj + ", ";
 							else
-								_seSpeedCollection += "0, ";
+								_seSpeedCollection += obj + ", ";
 					}
 
 				_seSpeedCollection = _seSpeedCollection.Trim();

@@ -7,6 +7,7 @@ using Telveria.Common.Log;
 using System.Linq.Expressions;
 using Telveria.Common.INI;
 using System.Data.Objects;
+using MasterSlaveTypeEnum = Telveria.MasterEntity.MEMasterSlaveType;
 
 namespace Telveria.MasterEntity
 {

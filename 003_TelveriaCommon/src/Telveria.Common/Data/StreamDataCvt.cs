@@ -76,11 +76,23 @@ namespace Telveria.Common.Data {
             List<Type> types = new List<Type>();
             foreach (Assembly asm in asmList) {
                 foreach (Type type in asm.GetTypes()) {
-                    if (type.IsClass && !type.IsAbstract && typeof(T).IsAssignableFrom(type))
+                    if (!type.IsInterface && !type.IsAbstract && IsA(type, typeof(T)))
                         types.Add(type);
                 }
             }
             return types;
+        }
+
+        // A class that is a baseType, through the base types and interfaces: IsClass and IsAssignableFrom lay the class
+        // out, which under Mono fails for the library's WPF classes (no WPF here) and leaves the class broken for every
+        // later GetTypes (EF's too)
+        private static bool IsA(Type type, Type baseType) {
+            for (Type t = type; t != null; t = t.BaseType)
+                if (t == typeof(ValueType))
+                    return false;
+                else if (t == baseType)
+                    return true;
+            return baseType.IsInterface && Array.IndexOf(type.GetInterfaces(), baseType) >= 0;
         }
 
         /// <summary>

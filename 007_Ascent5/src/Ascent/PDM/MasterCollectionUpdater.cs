@@ -598,7 +598,7 @@ namespace Telveria.MasterEntity
         }
         private void Delete(VBPROFILE entity, MyXmlNode reportNode)
         {
-            Log.LLog.Info(this, "Delete vbProfile.Name = \"" + entity.NAME + "\"");
+            Telveria.Common.Log.LLog.Info(this, "Delete vbProfile.Name = \"" + entity.NAME + "\"");
 
             reportNode = ReportDelete(reportNode, entity);
             _DeletedItems.Add(entity);

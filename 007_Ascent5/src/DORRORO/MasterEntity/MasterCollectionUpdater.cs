@@ -23,7 +23,7 @@ namespace Telveria.MasterEntity
 			{
 				REF_UNIT_TYPE refUnitType = Locate(masterEntity.REF_UNIT_TYPE, reportNode);
 				
-				string key1 = refUnitType.RU_TYPE_CODE;
+				int key1 = refUnitType.RU_TYPE_CODE;
 				string key2 = masterEntity.NAME;
 				
 				List<ENG_UNIT_TYPE> entityList = (from x in _DALIF.DAL.ENG_UNIT_TYPE where x.REF_UNIT_TYPE.RU_TYPE_CODE == key1 && x.NAME == key2 select x).ToList();

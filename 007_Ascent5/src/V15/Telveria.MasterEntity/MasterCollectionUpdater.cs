@@ -287,7 +287,7 @@ namespace Telveria.MasterEntity
                     locatedMeasLocation = Update(locatedMeasPoint, locatedMeasLocation, masterMeasLocation, reportNode);
                 }
                 string key1 = "S" + masterEntity.MASTER_ID;
-                short key2 = locatedMeasLocation.MEAS_LOC_SITE;
+                int key2 = locatedMeasLocation.MEAS_LOC_SITE;
                 int key3 = locatedMeasLocation.MEAS_LOC_ID;
                 locatedEntity = _DALIF.DAL.SCHEDULE_ENTRY.Where(x => x.MASTER_ID == key1 && x.MEAS_LOCATION.MEAS_LOC_SITE == key2 && x.MEAS_LOCATION.MEAS_LOC_ID == key3).FirstOrDefault();
                 locatedEntity = Update(locatedMeasLocation, locatedEntity, masterEntity, reportNode);

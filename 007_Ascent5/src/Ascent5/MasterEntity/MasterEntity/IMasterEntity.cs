@@ -92,7 +92,14 @@ namespace Telveria.MasterEntity
     {
         None = 0,
         Master,
-        Slave
+        Slave,
+        SLAVE = Slave
+    }
+
+    // MASTER_SLAVE_TYPE of a child entity that its template no longer holds: CleanUp deletes such rows (2) when unreferenced
+    public enum MASTER_SLAVE_TYPES
+    {
+        DELETE_FREE = 2
     }
 
     public enum MESlaveStatusType

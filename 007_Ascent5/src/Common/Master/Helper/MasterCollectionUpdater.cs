@@ -244,7 +244,7 @@ namespace Telveria.MasterEntity
                 return;
             }
 
-            reportNode = reportNode.Add(entity.GetType().Name, null);
+            reportNode = reportNode.Add(entity.GetType().Name);
             reportNode.Add("Name", EntityName(entity));
             reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
             reportNode.Add("Status", "Ignore - Not allowed to delete used by others");
@@ -388,7 +388,7 @@ namespace Telveria.MasterEntity
                 return;
             }
 
-            reportNode = reportNode.Add(entity.GetType().Name, null);
+            reportNode = reportNode.Add(entity.GetType().Name);
             reportNode.Add("Name", EntityName(entity));
             reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
             reportNode.Add("Status", "Ignore - Not allowed to delete used by others");

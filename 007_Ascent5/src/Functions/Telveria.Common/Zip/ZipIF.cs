@@ -99,6 +99,36 @@ namespace Telveria.Common.Zip
       }
 
       /// <summary>
+      /// Create or Open a MyLZip File without encryption
+      /// </summary>
+      /// <param name="stream">Stream to MyLZip file</param>
+      /// <param name="mode">Filemode</param>
+      public ZipIF(Stream stream, FileMode mode) : this(stream, mode, null)
+      {
+      }
+
+      /// <summary>
+      /// Extract one file of a zip file to a temporary file
+      /// </summary>
+      /// <param name="path">Path to the zip file</param>
+      /// <param name="filename">File we need to find</param>
+      /// <returns>Path of the temporary file, null if the zip file does not hold it</returns>
+      public static string unzipFile(string path, string filename)
+      {
+         using (ZipIF zip = new ZipIF(path, FileMode.Open, null))
+         {
+            string tempFile = Path.GetTempFileName();
+            bool found;
+            using (FileStream stream = new FileStream(tempFile, FileMode.Create))
+               found = zip.Get(filename, stream);
+            if (found)
+               return tempFile;
+            File.Delete(tempFile);
+         }
+         return null;
+      }
+
+      /// <summary>
       /// Dispose
       /// </summary>
       public void Dispose()

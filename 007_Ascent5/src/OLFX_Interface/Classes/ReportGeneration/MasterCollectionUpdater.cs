@@ -140,12 +140,12 @@ namespace Telveria.MasterEntity
 			}
 			
 			if (NewEntity) {
-	            reportNode = reportNode.Add(entity.GetType().Name, null);
+	            reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", entity.DESCRIPTION);
                 reportNode.Add("Master", MasterCollectionBuilder.buildHashKey(masterEntity));
 				reportNode.Add("Status","Add");
 			} else {
-	            reportNode = reportNode.Add(entity.GetType().Name, null);
+	            reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", masterEntity.DESCRIPTION);
                 reportNode.Add("Master", MasterCollectionBuilder.buildHashKey(masterEntity));
                 reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));

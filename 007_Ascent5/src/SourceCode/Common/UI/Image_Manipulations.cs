@@ -8,7 +8,7 @@ namespace Telveria.Common.UI
 	/// <summary>
 	/// This project has been written to manipulate images using c#.
 	/// </summary>
-	public class BitmapExtentions
+	public static class BitmapExtentions
 	{
 		public static Image MakeGrayScale (byte[] data)
 		{
@@ -118,7 +118,7 @@ namespace Telveria.Common.UI
 		/// <param name="img">the image to save</param>
 		/// <param name="format">the format to save the image in</param>
 		/// <returns>the saved image data</returns>
-		public static byte[] GetImageData (Image img, ImageFormat format)
+		public static byte[] GetImageData (this Image img, ImageFormat format)
 		{
 			using (MemoryStream outputStream = new MemoryStream())
 			{
@@ -158,7 +158,7 @@ namespace Telveria.Common.UI
 			return MakeThumbnail(orgImage, thumbSize, thumbSize, true);
 		}
 
-		public static Image MakeThumbnail (byte[] orgImage,
+		public static Image MakeThumbnail (this byte[] orgImage,
 		                                   int width,
 		                                   int height)
 		{

@@ -49,7 +49,7 @@ namespace Telveria.MasterEntity
             }
             else
             {
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", EntityName(entity));
                 reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
                 reportNode.Add("Status", "Ignore - Not allowed to delete used by others");
@@ -248,7 +248,7 @@ namespace Telveria.MasterEntity
             }
             else
             {
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", EntityName(entity));
                 reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
                 reportNode.Add("Status", "Ignore - Not allowed to delete used by others");
@@ -327,7 +327,7 @@ namespace Telveria.MasterEntity
             }
             else
             {
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", EntityName(entity));
                 reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
                 reportNode.Add("Status", "Ignore - Not allowed to delete used by others");
@@ -364,7 +364,7 @@ namespace Telveria.MasterEntity
             }
             else
             {
-                reportNode = reportNode.Add(entity.GetType().Name, null);
+                reportNode = reportNode.Add(entity.GetType().Name);
                 reportNode.Add("Name", EntityName(entity));
                 reportNode.Add("Child", MasterCollectionBuilder.buildHashKey(entity));
                 reportNode.Add("Status", "Ignore - Not allowed to delete used by others");

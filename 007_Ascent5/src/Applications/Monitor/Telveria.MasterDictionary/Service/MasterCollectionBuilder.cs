@@ -7,12 +7,19 @@ using Telveria.Ascent.DAL;
 using Telveria.MasterEntity;
 using Telveria.Common.Log;
 using System.Data.Objects.DataClasses;
+using EMasterSlaveType = Telveria.MasterEntity.MEMasterSlaveType;
 
 namespace Telveria.MasterEntity
 {
     public class MasterCollectionBuilder
     {
         public const string MasterCollectionServiceVersion = "1.0.0";
+
+        // MASTER_SLAVE_TYPE given to the copies made from a template (MasterCollectionUpdater)
+        public enum InstanceType
+        {
+            MASTER = 1
+        }
 
         private AscentDALIF _DALIF;
         private Hashtable _EntityCheckTable;

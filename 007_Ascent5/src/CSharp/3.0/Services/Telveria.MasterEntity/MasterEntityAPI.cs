@@ -1652,7 +1652,7 @@ namespace Telveria.MasterEntity
 						if(!machineFolders[i].MACHINE.IsLoaded) {
 							machineFolders[i].MACHINE.Load();
 						}
-						slaveMachines = machineFolders[i].MACHINE.ToList();
+						slaveMachines = (slaveMachines ?? new List<MACHINE>()).Concat(machineFolders[i].MACHINE).ToList();
 					}
 
 					if (slaveMachines == null) {
