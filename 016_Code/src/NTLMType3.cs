@@ -490,15 +490,15 @@ namespace Telveria.Protocol.NTLM
                 {
                     byte[] data1 = new byte[7];
                     byte[] data2 = new byte[7];
-                    password = password.ToUpper();
-                    int length = password.Length;
+                    string lmPassword = password.ToUpper();
+                    int length = lmPassword.Length;
                     if (length < 15)
                     {
                         int num = 0;
                         for (int index = 0; index < 7; ++index)
-                            data1[index] = num >= length ? (byte)0 : System.Convert.ToByte(password[num++]);
+                            data1[index] = num >= length ? (byte)0 : System.Convert.ToByte(lmPassword[num++]);
                         for (int index = 0; index < 7; ++index)
-                            data2[index] = num >= length ? (byte)0 : System.Convert.ToByte(password[num++]);
+                            data2[index] = num >= length ? (byte)0 : System.Convert.ToByte(lmPassword[num++]);
                     }
                     byte[] key1 = NTLMType3.adjustBytes(data1, false);
                     byte[] key2 = NTLMType3.adjustBytes(data2, false);

@@ -122,7 +122,7 @@ namespace vbServerStandIn
             return sent;
         }
 
-        private static readonly Regex Tag = new Regex(@"^<(?<tag>\w+)>(?<value>.*)</\k<tag>>$", RegexOptions.IgnoreCase);
+        private static readonly Regex Tag = new Regex(@"^<(?<tag>\w+)>(?<value>.*)</\k<tag>>$");
 
         // one POST in, one "200" answer out
         private static bool HttpRequest(vbServerSession session, vbNetworkStream stream)
@@ -154,9 +154,14 @@ namespace vbServerStandIn
                 int end = Array.IndexOf(content, (byte)'\n', pos);
                 if (end < 0)
                     return false;
-                Match m = Tag.Match(Encoding.UTF8.GetString(content, pos, end - pos).TrimEnd('\r'));
-                if (m.Success)
-                    head[m.Groups["tag"].Value] = m.Groups["value"].Value;
+                string line = Encoding.UTF8.GetString(content, pos, end - pos).TrimEnd('\r');
+                Match m = Tag.Match(line);
+                if (!m.Success)
+                {
+                    Answers.Log(session, "Warn", "HTTP", "Not understood: " + line);
+                    return false;
+                }
+                head[m.Groups["tag"].Value] = m.Groups["value"].Value;
                 pos = end + 1;
             }
             vbServerFormat format = head["Protocol"] == "FAB9" ? vbServerFormat.FormatB : vbServerFormat.FormatA;

@@ -698,7 +698,7 @@ namespace Telveria.Protocol.vbServer
                             int offset = 0;
                             if (serverFormat == vbServerFormat.FormatB)
                             {
-                                header = new byte[3 + 1 + 1 + 1 + 4];
+                                header = new byte[2 + 1 + 1 + 1 + 4];
                                 header[offset++] = vbServerPreambleFormatB[0];
                                 header[offset++] = vbServerPreambleFormatB[1];
                                 header[offset++] = 0;
