@@ -122,7 +122,7 @@ namespace Telveria.Common.UI.vbX
         /// <summary>
         /// Event that is called when the mouse is single clicked over the control
         /// </summary>
-        public event EventCallBack<MouseEventArgs> OnMouseClick;
+        public event EventCallBack<vbXControler, MouseEventArgs> OnMouseClick;
         private void OnMouseClickUp(MouseEventArgs e)
         {
             if (OnMouseClick != null) {
@@ -133,7 +133,7 @@ namespace Telveria.Common.UI.vbX
         /// <summary>
         /// Event that is called when the mouse is double clicked over the control
         /// </summary>
-        public event EventCallBack<MouseEventArgs> OnMouseDoubleClick;
+        public event EventCallBack<vbXControler, MouseEventArgs> OnMouseDoubleClick;
         private void OnMouseClickDoubleClick(MouseEventArgs e)
         {
             if (OnMouseDoubleClick != null) {
@@ -269,6 +269,7 @@ namespace Telveria.Common.UI.vbX
         #endregion "Properties"
 
         public vbXControler(VBPCIF connection, bool useScreenInfo) {
+            InitializeComponent();
             this.Load += delegate(object sender, EventArgs e) {
                 this.PanelDevice.Parent = this;
                 this.PanelDevice.Dock = DockStyle.Fill;

@@ -37,6 +37,7 @@ namespace Telveria.Protocol.VBPC.Network
 		private string _password = "";
 		private string _LastError;
 		private Control _eventControl;
+		private string _screenXml;
 		private VBPCConnectionType _ConnectionType = VBPCConnectionType.Ascent;
 		#endregion
 
@@ -277,12 +278,21 @@ namespace Telveria.Protocol.VBPC.Network
 			return this.Command<VBPCKeyPressResponse>(press, VBPCType.KeyPressResponse) != null;
 		}
 
-		/// <summary>the screen the unit shows</summary>
+		/// <summary>the screen the unit shows (and its page XML, CurrentScreenXml)</summary>
 		public VBPCCurrentScreenResponse GetCurrentScreen()
 		{
 			VBPCCurrentScreenResponse screen = this.Command<VBPCCurrentScreenResponse>(new VBPCCurrentScreen(), VBPCType.CurrentScreenResponse);
-			if (screen != null) this.Raise(GetCurrentScreenResponse, screen);
+			if (screen == null) return null;
+			VBPCCurrentScreenInfoResponse info = this.Command<VBPCCurrentScreenInfoResponse>(new VBPCCurrentScreenInfo(), VBPCType.CurrentScreenInfoResponse);
+			if (info != null) _screenXml = System.Text.Encoding.UTF8.GetString(info.getData());
+			this.Raise(GetCurrentScreenResponse, screen);
 			return screen;
+		}
+
+		/// <summary>the XML of the screen last read: page, console status, memory</summary>
+		public string CurrentScreenXml
+		{
+			get { return _screenXml; }
 		}
 
 		/// <summary>sets the unit's clock to this PC's time and time zone</summary>

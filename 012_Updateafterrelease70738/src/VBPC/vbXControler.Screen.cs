@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Telveria.Protocol.VBPC;
+
+namespace Telveria.Common.UI.vbX
+{
+    /// <summary>
+    /// The screen and keypad drawing of the viewer
+    /// </summary>
+    public partial class vbXControler
+    {
+        private readonly List<vb_Button_ID> _litButtons = new List<vb_Button_ID>();
+        private Point _pressPoint = Point.Empty;
+
+        /// <summary>turns the light of a key on or off, and redraws the keypad</summary>
+        private void SetLightState(vb_Button_ID button, bool on)
+        {
+            bool changed = on ? !_litButtons.Contains(button) : _litButtons.Contains(button);
+            if (on && changed) _litButtons.Add(button);
+            if (!on) _litButtons.Remove(button);
+            if (changed && this.IsHandleCreated) this.BeginInvoke(new MethodInvoker(ResetLightImage));
+        }
+
+        /// <summary>marks where the keypad was pressed</summary>
+        private void MarkPressPoint(int x, int y, int width, int height)
+        {
+            _pressPoint = new Point(x, y);
+            using (Graphics g = Graphics.FromImage(this.pictureBoxDevice.BackgroundImage))
+            using (Brush mark = new SolidBrush(Color.Red))
+            {
+                g.FillEllipse(mark, x - width / 2, y - height / 2, width, height);
+            }
+            this.pictureBoxDevice.Invalidate();
+        }
+
+        /// <summary>draws the unit's picture: each key's image, lit keys framed</summary>
+        private void ResetLightImage()
+        {
+            Size size = this.PanelDevice.Size.Width > 0 ? this.PanelDevice.Size : new Size(320, 500);
+            this.pictureBoxDevice.Size = size;
+            Bitmap device = new Bitmap(320, 500);
+            using (Graphics g = Graphics.FromImage(device))
+            using (Pen light = new Pen(Color.Yellow, 3))
+            {
+                g.Clear(Color.DimGray);
+                foreach (KeyValuePair<vb_Button_ID, Rectangle> key in VBPCEngine.KEYS)
+                {
+                    Image image = OnAnyImageDisplayCallback(key.Key.ToString()) ?? IconButtons.GetImage(key.Key);
+                    if (image != null) g.DrawImage(image, key.Value);
+                    else g.FillRectangle(Brushes.Gainsboro, key.Value);
+                    if (_litButtons.Contains(key.Key)) g.DrawRectangle(light, key.Value);
+                }
+            }
+            Image old = this.pictureBoxDevice.BackgroundImage;
+            this.pictureBoxDevice.BackgroundImage = device;
+            if (old != null) old.Dispose();
+        }
+
+        /// <summary>the connection read the screen: shows its image, lights and memory</summary>
+        private void Connection_UpdateScreenEvent(VBPCCurrentScreenResponse screen)
+        {
+            if (_connection == null) return;
+            _deviceXML = _connection.CurrentScreenXml;
+            byte[] shot = _connection.ScreenShot();
+            if (shot != null)
+            {
+                Image old = this.PanelText.BackgroundImage;
+                this.PanelText.BackgroundImage = Image.FromStream(new MemoryStream(shot));
+                if (old != null) old.Dispose();
+            }
+            if (_useScreenInfo) UpdateLights();
+
+            vbXMemory memory = this.Memory;
+            this.GroupBoxMem.Visible = _showMemory && memory.PhysicalTotal > 0;
+            this.label2.Text = memory.PhysicalAvailable / 1024 + " kB";
+            this.label4.Text = memory.VirtualAvailable / 1024 + " kB";
+            this.label6.Text = memory.MemoryLoad + " %";
+
+            if (_screenShotToClipBoard)
+            {
+                _screenShotToClipBoard = false;
+                CopyToClipBoard();
+            }
+        }
+
+        /// <summary>puts the picture with the screen set into it on the clipboard</summary>
+        private void CopyToClipBoard(PictureBox picture)
+        {
+            using (Bitmap copy = new Bitmap(picture.Width, picture.Height))
+            {
+                this.PanelDevice.DrawToBitmap(copy, new Rectangle(0, 0, copy.Width, copy.Height));
+                Clipboard.SetImage(copy);
+            }
+        }
+    }
+}
+
+namespace Telveria.Common.UI.vbX
+{
+    /// <summary>an image for a key (by its name) that the host of the viewer supplies; null for the default</summary>
+    public delegate System.Drawing.Image EventGetImageCallBack(string path);
+}
