@@ -38,6 +38,11 @@ namespace Telveria.Tests.VBPC
 
                 string firmware = Path.Combine(ProgramRunner.TempFolder("proflash"), "vbx_13_5_0.mpf");
                 File.WriteAllBytes(firmware, new byte[200000]);
+                // VBus tunnelled in VBUSWrapper commands: the stand-in has no measurement module to answer it
+                NetTransportVBusVBPC vbus = new NetTransportVBusVBPC(client);
+                Assert.False(vbus.SendData(new byte[] { 0xFA, 0xB2, 0x01, 0x01 }));
+                Assert.Contains("No measurement module", vbus.LastError);
+
                 VBPCCommandList commands = new VBPCCommandList(client);
                 commands.Proflash2(firmware, "13.5.0");
                 commands.BackupDatabase();
