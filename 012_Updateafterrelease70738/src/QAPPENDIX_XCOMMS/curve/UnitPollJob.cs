@@ -15,9 +15,13 @@ namespace PollingJobs
             _port = port;
         }
 
+        /// <summary>poll interval (ms)</summary>
+        private const int PollInterval = 2000;
+
+        /// <summary>true once the unit has answered a poll</summary>
         public bool IsReady()
         {
-            return true;
+            return _unit != null;
         }
 
         public vbUnit CurrentUnit()
@@ -25,9 +29,25 @@ namespace PollingJobs
             return _unit;
         }
 
+        /// <summary>
+        /// one poll: connects to the unit at the address, reads its device properties and keeps the unit they
+        /// describe (null while it does not answer); then waits for the next poll
+        /// </summary>
         public override bool ProcessPhase()
         {
-            return true;
+            if (Stop) return true;
+            Telveria.Protocol.VBPC.Network.VBPCIF connection = new Telveria.Protocol.VBPC.Network.VBPCIF();
+            try
+            {
+                _unit = connection.connect(null, _address, _port.ToString(), null, null, null) ? connection.ConnectedVB : null;
+                if (_unit == null) LastError(connection.LastError);
+            }
+            finally
+            {
+                connection.Dispose();
+            }
+            Wait(PollInterval);
+            return false;
         }
     }
 }
