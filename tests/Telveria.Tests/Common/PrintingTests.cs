@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using Telveria.Common.IO;
 using Telveria.Common.Print;
@@ -9,6 +11,11 @@ namespace Telveria.Tests.Common
 {
     public class PrintingTests
     {
+        static PrintingTests()
+        {
+            NativeStandIns.Load();
+        }
+
         /// <summary>The page images of a PDF written by the PrintCE stand-in</summary>
         static Bitmap Page(byte[] pdf, int index)
         {
