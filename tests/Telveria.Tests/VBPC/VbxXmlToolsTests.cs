@@ -1,5 +1,9 @@
 using System.IO;
+using System.Linq;
 using Protocol.vbMerino.XML;
+using Telveria.Common.INI;
+using Telveria.Common.XML;
+using Telveria.Protocol.vbXXMLData;
 using Telveria.Global.IO;
 using Xunit;
 
@@ -39,6 +43,28 @@ namespace Telveria.Tests.VBPC
             Assert.True(File.Exists(name));
             temp.Close();
             Assert.False(File.Exists(name));
+        }
+    
+        // job 10: the tree of a vbX XML export: version, tables with their field layout, folders
+        [Fact]
+        public void XmlData_ReadsTheExportTree()
+        {
+            string xml = "<Data><Version Version=\"13.4.0\" SN=\"4711\"/><Global><Table Name=\"SiteConfigura\"><MetaData>"
+                + "<Field FieldName=\"SiteId\" Position=\"0\" Type=\"TYPE_STRING\"/><Field FieldName=\"DateTimeFormat\" Position=\"1\" Type=\"TYPE_INT32\"/>"
+                + "</MetaData><Row><NonEmptyFields><Field Position=\"0\">XM</Field><Field Position=\"1\">1</Field></NonEmptyFields></Row></Table></Global>"
+                + "<Folder FolderID=\"3\" FolderName=\"Pumps\"/><Folder FolderID=\"4\" FolderName=\"Fans\"/></Data>";
+            XmlIni ini = new XmlIni(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)));
+            XmlData data = (XmlData)XMLBase<vbXXMLID>.Create(ini["Data"]);
+
+            Assert.Equal("13.4.0", data.Version.Version);
+            Assert.Equal("4711", data.Version.SN);
+            vbXXMLTable table = data["SiteConfigura"];
+            Assert.Single(table.RowList);
+            string type;
+            Assert.Equal("1", table.MetaData.GetInfo("DateTimeFormat", out type));
+            Assert.Equal("TYPE_INT32", type);
+            Assert.Equal("-3", table.MetaData.GetPos("Missing"));
+            Assert.Equal(new[] { "Pumps", "Fans" }, data.FolderList.Select(f => f.FolderName).ToArray());
         }
     }
 }

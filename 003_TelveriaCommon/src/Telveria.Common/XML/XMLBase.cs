@@ -19,7 +19,7 @@ namespace Telveria.Common.XML
         /// <summary>
         /// Идентификатор xml-бъекта
         /// </summary>
-        private readonly T _ID;
+        private T _ID;
         /// <summary>
         /// Список типов для динамического создания xml-данных
         /// </summary>
@@ -33,9 +33,9 @@ namespace Telveria.Common.XML
         /// </summary>
         protected List<XMLBase<T>> _vbXTree = new List<XMLBase<T>>();
         /// <summary>
-        /// Конструктор по умолчанию запрещен
+        /// Конструктор по умолчанию: для классов без своего конструктора (012 vbXXMLData), которым Create задаёт узел и идентификатор
         /// </summary>
-        private XMLBase() { }
+        public XMLBase() { }
         /// <summary>
         /// Стандартный контруктор с XML-контентом в виде <see cref="MyXmlNode"/>
         /// </summary>
@@ -161,12 +161,30 @@ namespace Telveria.Common.XML
                     Type cl = _TypeList[kk];
                     retvalue = ReflectionHelper.Create<XMLBase<T>>(cl,
                                     xml);
+                    if (retvalue == null)
+                        retvalue = Adopt(ReflectionHelper.Create<XMLBase<T>>(cl), xml);
                     break;
                 }
+            // a tag no class is made for stays in the tree as a plain node (its texts and attributes are read)
+            if (retvalue == null)
+                retvalue = Adopt(new XMLBase<T>(), xml);
             // загрузка если создан (наследуется)
             if (retvalue != null)
                 retvalue.Load();
             return retvalue;
+        }
+        /// <summary>
+        /// Gives an object made by its default constructor its XML node, and the identifier named as its tag
+        /// </summary>
+        private static XMLBase<T> Adopt(XMLBase<T> obj, MyXmlNode xml)
+        {
+            if (obj == null)
+                return null;
+            obj._Node = xml;
+            if (typeof(T).IsEnum && Enum.IsDefined(typeof(T), xml.Label))
+                obj._ID = (T)Enum.Parse(typeof(T), xml.Label);
+            obj.Setup();
+            return obj;
         }
         #region PUBLIC MEMBERS AND FUNCTIONS
 
@@ -187,6 +205,55 @@ namespace Telveria.Common.XML
         /// Доступ к прямому XML-контенту объекта
         /// </summary>
         public MyXmlNode XMLNode { get { return _Node; } }
+        /// <summary>
+        /// The nested objects of an identifier
+        /// </summary>
+        public List<XMLBase<T>> this[T id]
+        {
+            get { return _vbXTree.FindAll(delegate(XMLBase<T> item) { return Equals(item.ID, id); }); }
+        }
+        /// <summary>
+        /// The value of an attribute; with no such attribute, the nested objects that have an attribute of that
+        /// value (a list holding null when none has)
+        /// </summary>
+        public dynamic this[string name]
+        {
+            get
+            {
+                MyXmlNode attribute = _Node.Attribute[name, false];
+                if (attribute != null)
+                    return attribute.Value;
+                List<XMLBase<T>> list = _vbXTree.FindAll(delegate(XMLBase<T> item) {
+                    foreach (MyXmlNode value in item._Node.Attribute.Nodes)
+                        if (value.Value == name)
+                            return true;
+                    return false;
+                });
+                if (list.Count == 0)
+                    list.Add(null);
+                return list;
+            }
+            set { _Node.Attribute[name, true].Value = Convert.ToString(value); _Node.Changed = true; }
+        }
+        /// <summary>
+        /// The nested objects of an identifier, as their class
+        /// </summary>
+        public List<T1> ToList<T1>(T id) where T1 : XMLBase<T>
+        {
+            return this[id].ConvertAll(delegate(XMLBase<T> item) { return item as T1; });
+        }
+        /// <summary>
+        /// The nested objects
+        /// </summary>
+        public List<XMLBase<T>> Children { get { return _vbXTree; } }
+        /// <summary>
+        /// The nested objects
+        /// </summary>
+        protected List<XMLBase<T>> childList { get { return _vbXTree; } }
+        /// <summary>
+        /// The text of the node
+        /// </summary>
+        public string Tag { get { return _Node.Value; } }
 #endregion 
 
 #region ИДЕНТИФИКАТОР
