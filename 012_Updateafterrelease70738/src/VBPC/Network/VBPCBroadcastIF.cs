@@ -248,7 +248,7 @@ namespace Telveria.Protocol.VBPC.Network
 		}
 
 		// the BroadCastInfo request as sent on the wire
-		private static byte[] EncodeRequest()
+		internal static byte[] EncodeRequest()
 		{
 			NetTransportData wire = new NetTransportData();
 			VBPCBroadCastInfo request = new VBPCBroadCastInfo();
