@@ -555,7 +555,7 @@ namespace Telveria.Common.IO
                     _CurrentSize += (Position - startPosition);
                     int partialWrite = (int)(count - (Position - startPosition));
                     Move(nextMode);
-                    Write(array, count - partialWrite, partialWrite);
+                    Write(array, offset + count - partialWrite, partialWrite);
                 }
             }
         }
