@@ -219,6 +219,27 @@ namespace Telveria.Common.Zip
       }
 
       /// <summary>
+      /// Extract one file of a zip file to a temporary file
+      /// </summary>
+      /// <param name="zipFile">Path to the zip file</param>
+      /// <param name="filename">File we need to find</param>
+      /// <returns>Path of the temporary file, null if the zip file does not hold the file</returns>
+      public static string unzipFile(string zipFile, string filename)
+      {
+         using (ZipIF zip = new ZipIF(zipFile, FileMode.Open, null))
+         {
+            string tempFile = Path.GetTempFileName();
+            using (FileStream stream = new FileStream(tempFile, FileMode.Create))
+            {
+               if (zip.Get(filename, stream))
+                  return tempFile;
+            }
+            File.Delete(tempFile);
+         }
+         return null;
+      }
+
+      /// <summary>
       /// Add file to the MYLZIP file
       /// </summary>
       /// <param name="stream">File to ZIP</param>

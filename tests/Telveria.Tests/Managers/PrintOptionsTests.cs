@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using Telveria.Common.Print;
+using Telveria.Tests.OPC;
+using Xunit;
+
+namespace Telveria.Tests.Managers
+{
+    // job 8: the PrintOptions control, on a form under Xvfb
+    public class PrintOptionsTests
+    {
+        [Fact]
+        public void PrintOptions_fills_the_print_info_from_the_choices()
+        {
+            Dialogs.Run(() =>
+            {
+                PrintOptions options = new PrintOptions();
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(options);
+                    form.Show();
+                    int changes = 0;
+                    options.onChange += () => changes++;
+                    Func<string, Control> control = name => Dialogs.Control<Control>(form, name);
+
+                    // the default printer: the first one, its first paper, port 18, portrait
+                    Assert.Equal(PrintCE.PrinterTypes[0].Display, control("CBPrinterType").Text);
+                    Assert.Equal(18, options.PrintInfo.port);
+                    Assert.True(options.PrintInfo.portrait);
+
+                    ((ComboBox)control("CBPaperType")).SelectedIndex = 1;
+                    DataMap paper = PrintCE.PrinterTypes[0].PaperOptions[1];
+                    Assert.Equal(paper.Width, options.PrintInfo.paper_width);
+                    Assert.Equal(paper.Height, options.PrintInfo.paper_height);
+                    Assert.Equal(paper.DHeight + "\"", control("TBHeight").Text);
+
+                    // the network path is asked for port 14 only
+                    ComboBox port = (ComboBox)control("CBPort");
+                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Index == 14);
+                    Assert.Equal(14, options.PrintInfo.port);
+                    Assert.True(control("TBNetworkPath").Enabled);
+                    control("TBNetworkPath").Text = @"\\server\printer";
+                    Assert.Equal(@"\\server\printer", options.PrintInfo.network_path);
+                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Index == 1);
+                    Assert.False(control("TBNetworkPath").Enabled);
+
+                    ((RadioButton)control("RBLandscape")).Checked = true;
+                    Assert.False(options.PrintInfo.portrait);
+                    Assert.True(changes >= 5);
+                }
+            }, form => false);
+        }
+    }
+}
