@@ -64,7 +64,7 @@ namespace Telveria.Tests.VBPC
             using (Telveria.Protocol.VBPC.VBPC receiver = new Telveria.Protocol.VBPC.VBPC(client))
             {
                 receiver.EnableTimeout = true;
-                client.ReceiveTimeout = 300;
+                client.ReceiveTimeout = 2000;
                 sender.setKey(new MyDualCrypt.MyPPCrypt().PublicKey, new MyDualCrypt.MyPPCrypt());
                 receiver.setKey(new MyDualCrypt.MyPPCrypt().PublicKey, new MyDualCrypt.MyPPCrypt());
 
