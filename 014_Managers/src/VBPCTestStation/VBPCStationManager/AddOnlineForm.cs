@@ -285,10 +285,9 @@ namespace Telveria.vbXManager
                 }
                 try
                 {
-                    string[] vsRow = { "", "", "", "", "" };
-
                     for (int r = 0; r < vbunits.Length; r++)
                     {
+                        string[] vsRow = { "", "", "", "", "" };
                         vsRow[0] = vbunits[r].SN;
                         if ((TargetSN != null) && (String.Compare(TargetSN, vbunits[r].SN, true) == 0))
                         {

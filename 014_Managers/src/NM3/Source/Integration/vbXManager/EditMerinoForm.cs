@@ -870,7 +870,7 @@ namespace Telveria.vbXManager
                     }
                     try
                     {
-                        if (!RegExHelper.IsValidIPAddress(ProxyServer) && vbServerProxyPortValue <= 0)
+                        if (!RegExHelper.IsValidIPAddress(ProxyServer) || vbServerProxyPortValue <= 0)
                         {
                             DisplayMessage(MessageBoxIcon.Stop,
                                 Telveria.vbXManager.UI.Language.Language.vbServerProxyAddressInvalid
@@ -2132,6 +2132,7 @@ namespace Telveria.vbXManager
 
                 while ((bytesRead = fs.Read(buffer, index, 1024 - index)) > 0)
                 {
+                    bytesRead += index;
                     index = 0;
 
                     while (index < bytesRead)
@@ -2178,7 +2179,7 @@ namespace Telveria.vbXManager
                     if (lastHeaderOffset != -1 && lastHeaderOffset != 0)
                     {
                         index = 0;
-                        while (lastHeaderOffset < 1024)
+                        while (lastHeaderOffset < bytesRead)
                         {
                             buffer[index++] = buffer[lastHeaderOffset++];
                         }
