@@ -108,27 +108,6 @@ namespace Telveria.Common.Zip
       }
 
       /// <summary>
-      /// Extract one file of a zip file to a temporary file
-      /// </summary>
-      /// <param name="path">Path to the zip file</param>
-      /// <param name="filename">File we need to find</param>
-      /// <returns>Path of the temporary file, null if the zip file does not hold it</returns>
-      public static string unzipFile(string path, string filename)
-      {
-         using (ZipIF zip = new ZipIF(path, FileMode.Open, null))
-         {
-            string tempFile = Path.GetTempFileName();
-            bool found;
-            using (FileStream stream = new FileStream(tempFile, FileMode.Create))
-               found = zip.Get(filename, stream);
-            if (found)
-               return tempFile;
-            File.Delete(tempFile);
-         }
-         return null;
-      }
-
-      /// <summary>
       /// Dispose
       /// </summary>
       public void Dispose()
@@ -244,6 +223,27 @@ namespace Telveria.Common.Zip
          {
             if (Get(stream))
                return stream.ToArray();
+         }
+         return null;
+      }
+
+      /// <summary>
+      /// Extract one file of a zip file to a temporary file
+      /// </summary>
+      /// <param name="zipFile">Path to the zip file</param>
+      /// <param name="filename">File we need to find</param>
+      /// <returns>Path of the temporary file, null if the zip file does not hold the file</returns>
+      public static string unzipFile(string zipFile, string filename)
+      {
+         using (ZipIF zip = new ZipIF(zipFile, FileMode.Open, null))
+         {
+            string tempFile = Path.GetTempFileName();
+            using (FileStream stream = new FileStream(tempFile, FileMode.Create))
+            {
+               if (zip.Get(filename, stream))
+                  return tempFile;
+            }
+            File.Delete(tempFile);
          }
          return null;
       }
