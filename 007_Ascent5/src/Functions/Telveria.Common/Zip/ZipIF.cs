@@ -99,6 +99,15 @@ namespace Telveria.Common.Zip
       }
 
       /// <summary>
+      /// Create or Open a MyLZip File without encryption
+      /// </summary>
+      /// <param name="stream">Stream to MyLZip file</param>
+      /// <param name="mode">Filemode</param>
+      public ZipIF(Stream stream, FileMode mode) : this(stream, mode, null)
+      {
+      }
+
+      /// <summary>
       /// Dispose
       /// </summary>
       public void Dispose()
