@@ -99,6 +99,15 @@ namespace Telveria.Common.Zip
       }
 
       /// <summary>
+      /// Create or Open a MyLZip File without encryption
+      /// </summary>
+      /// <param name="stream">Stream to MyLZip file</param>
+      /// <param name="mode">Filemode</param>
+      public ZipIF(Stream stream, FileMode mode) : this(stream, mode, null)
+      {
+      }
+
+      /// <summary>
       /// Dispose
       /// </summary>
       public void Dispose()
@@ -214,6 +223,27 @@ namespace Telveria.Common.Zip
          {
             if (Get(stream))
                return stream.ToArray();
+         }
+         return null;
+      }
+
+      /// <summary>
+      /// Extract one file of a zip file to a temporary file
+      /// </summary>
+      /// <param name="zipFile">Path to the zip file</param>
+      /// <param name="filename">File we need to find</param>
+      /// <returns>Path of the temporary file, null if the zip file does not hold the file</returns>
+      public static string unzipFile(string zipFile, string filename)
+      {
+         using (ZipIF zip = new ZipIF(zipFile, FileMode.Open, null))
+         {
+            string tempFile = Path.GetTempFileName();
+            using (FileStream stream = new FileStream(tempFile, FileMode.Create))
+            {
+               if (zip.Get(filename, stream))
+                  return tempFile;
+            }
+            File.Delete(tempFile);
          }
          return null;
       }
