@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -57,6 +58,9 @@ namespace Telveria.Tests.Licence
         public static string UserFolder(string name, Action<string> body)
         {
             string home = ProgramRunner.TempFolder(name);
+            // Mono's configuration system takes the user's folders when it is first used: start it before
+            // the folder moves, or the later tests' configuration (the DAL's provider) is not found
+            ConfigurationManager.GetSection("system.data");
             string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
             try
