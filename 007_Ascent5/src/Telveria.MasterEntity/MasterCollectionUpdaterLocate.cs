@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Telveria.Ascent.DAL;
 using Telveria.Common.INI;
@@ -6,8 +7,8 @@ using Telveria.Common.INI;
 namespace Telveria.MasterEntity
 {
     /// <summary>
-    /// The lookups of the template's shared entities (unit types, bearings, criteria, schedules, ModBus)
-    /// in the target database: found by their names or "S" + master id, else made as copies of the master.
+    /// The lookups of what the template's entities refer to (unit types, bearings, criteria, schedules, ModBus)
+    /// in the target database: found by their names or "S" + master id, else made as copies of the master's.
     /// </summary>
     public partial class MasterCollectionUpdater
     {
@@ -201,6 +202,10 @@ namespace Telveria.MasterEntity
             return entity;
         }
 
+        /// <summary>
+        /// A schedule entry owns its WOHV criteria (deleting the entry deletes them): the child's entry keeps the copy
+        /// an earlier merge gave it, else gets a new one
+        /// </summary>
         private WOHV_CRITERIA Locate(WOHV_CRITERIA masterEntity, MyXmlNode reportNode)
         {
             if (masterEntity == null)
@@ -214,20 +219,27 @@ namespace Telveria.MasterEntity
 
             if (entity == null)
             {
-                string key1 = masterEntity.DESCRIPTION;
-                var key2 = masterEntity.TRIGGER_LEVEL;
+                foreach (SCHEDULE_ENTRY masterScheduleEntry in masterEntity.SCHEDULE_ENTRY)
+                {
+                    SCHEDULE_ENTRY scheduleEntry = (SCHEDULE_ENTRY)HashLocate(masterScheduleEntry);
+                    if (scheduleEntry != null && (scheduleEntry.EntityState == EntityState.Unchanged || scheduleEntry.EntityState == EntityState.Modified))
+                    {
+                        if (!scheduleEntry.WOHV_CRITERIAReference.IsLoaded)
+                            scheduleEntry.WOHV_CRITERIAReference.Load();
+                        if (scheduleEntry.WOHV_CRITERIA != null)
+                            entity = scheduleEntry.WOHV_CRITERIA;
+                    }
+                }
 
-                List<WOHV_CRITERIA> entityList = (from x in _DALIF.DAL.WOHV_CRITERIA where x.DESCRIPTION == key1 select x).ToList();
-                entity = entityList.FirstOrDefault(x => x.TRIGGER_LEVEL == key2);
                 if (entity == null)
                 {
                     entity = new WOHV_CRITERIA();
                     entity.WOHV_CRITERIA_ID = _DALIF.GenID(entity);
-                    entity.DESCRIPTION = masterEntity.DESCRIPTION;
-                    entity.TRIGGER_LEVEL = masterEntity.TRIGGER_LEVEL;
-                    _UpdatedItems.Add(entity);
                     added = true;
                 }
+                entity.DESCRIPTION = masterEntity.DESCRIPTION;
+                entity.TRIGGER_LEVEL = masterEntity.TRIGGER_LEVEL;
+                _UpdatedItems.Add(entity);
 
                 HashLocateAdd(masterEntity, entity);
             }
