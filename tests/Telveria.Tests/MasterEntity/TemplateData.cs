@@ -51,7 +51,7 @@ namespace Telveria.Tests.MasterEntity
         /// <summary>The connection string the Ascent host hands the MasterEntity classes.</summary>
         public static string HostConnection(string path)
         {
-            return "Database=" + path + ";User=" + TestDatabase.User + ";Password=" + TestDatabase.Password;
+            return "DataSource=" + TestDatabase.Host + ";Database=" + path + ";User=" + TestDatabase.User + ";Password=" + TestDatabase.Password;
         }
 
         public static object Scalar(string path, string sql)

@@ -137,6 +137,28 @@ namespace Telveria.Tests.MasterEntity
             Assert.Equal("Pump", back.Machine.Single().NAME);
         }
 
+        // job 5, the part that runs without WPF: a point of the RPM upgrade read and written back on the host's
+        // connection (MachineNode, SpeedParams and the dialog hold WPF types, which Mono can't load)
+        [Fact]
+        public void RPM_upgrade_point_reads_and_commits_its_diameter_and_multiplier()
+        {
+            string path = TemplateData.Create("merpm");
+            using (FirebirdSql.Data.FirebirdClient.FbConnection connection = new FirebirdSql.Data.FirebirdClient.FbConnection(TemplateData.HostConnection(path)))
+            {
+                connection.Open();
+                Telveria.MasterEntity.ComIF.Point point = new Telveria.MasterEntity.ComIF.Point(connection,
+                    new Telveria.MasterEntity.ComIF.PointID { VBPROFILE_SITE = 1, VBPROFILE_ID = 100, MACHINE_NUMBER = 100, POINT_NUMBER = 100 });
+                Assert.Equal("DE", point.NAME);
+                Assert.Null(point.DIAMETER_METRES);
+                Assert.Equal(1.0, point.POINT_MULTIPLIER);
+                point.DIAMETER_METRES = 0.25;
+                point.POINT_MULTIPLIER = 2.5;
+                point.Commit();
+            }
+            Assert.Equal(0.25, TemplateData.Scalar(path, "SELECT DIAMETER_METRES FROM POINT WHERE POINT_NUMBER = 100"));
+            Assert.Equal(2.5, TemplateData.Scalar(path, "SELECT TACH_MULTIPLIER FROM POINT WHERE POINT_NUMBER = 100"));
+        }
+
         /// <summary>Names the library's types as the product's separate assemblies did.</summary>
         private class ProductAssemblyNames : SerializationBinder
         {

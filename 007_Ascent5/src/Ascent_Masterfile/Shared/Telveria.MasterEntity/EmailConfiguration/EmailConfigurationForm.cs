@@ -278,6 +278,7 @@ namespace Telveria.MasterEntity.EmailConfiguration
             smtpSettings.Password = this.TBPassword.Text;
             smtpSettings.WindowsAuthentication = this.CBWindowsAuthentication.Checked;
 
+            smtpSettings.ProxyEnable = this.CBProxyEnabled.Checked;
             smtpSettings.ProxyServerAddress = this.TBProxyName.Text;
 
             try
@@ -301,7 +302,7 @@ namespace Telveria.MasterEntity.EmailConfiguration
         {
             EmailSettings emailSettings = new EmailSettings();
 
-            emailSettings.To = this.TBTestEmailAddress.Text;
+            emailSettings.To = this.TBTestEmailAddress.Text.Replace(';', ',');
             emailSettings.Subject = EmailStrings.xTestSubject;
             emailSettings.Body = EmailStrings.xTestBody;
             emailSettings.Attachment = null;
