@@ -1,8 +1,4 @@
-// Namespaces the 014 files name only in using lines (ProflashGUI, Util); nothing in them is used
-namespace Telveria.Common.Utilities
-{
-}
-
+// A namespace Util.cs names only in a using line; nothing in it is used
 namespace Telveria.vbServerProtocol
 {
 }
