@@ -25,20 +25,43 @@ namespace Telveria.Tests.OPC
                 foreach (Form form in OpenForms().Where(f => !done.Contains(f) && f.Visible && f.IsHandleCreated))
                 {
                     bool handled = false;
-                    try { form.Invoke((MethodInvoker)(() => handled = answer(form))); } catch (ObjectDisposedException) { }
+                    if (!OnFormThread(form, () => handled = answer(form)))
+                        continue;
                     if (handled)
                         done.Add(form);
                 }
                 if (DateTime.Now > end)
                 {
                     foreach (Form form in OpenForms())
-                        try { form.Invoke((MethodInvoker)form.Close); } catch { }
+                        OnFormThread(form, form.Close);
                     thread.Join(5000);
                     throw new TimeoutException("dialogs still open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + " " + f.Text)));
                 }
             }
             if (error != null)
                 throw new Exception("the code behind the dialogs threw", error);
+        }
+
+        // runs code on the form's thread; gives up (false) when the form goes or its thread doesn't answer
+        // within 5 s, so that a dialog closing meanwhile can't hang the test
+        private static bool OnFormThread(Form form, MethodInvoker code)
+        {
+            try
+            {
+                IAsyncResult result = form.BeginInvoke(code);
+                if (!result.AsyncWaitHandle.WaitOne(5000))
+                    return false;
+                form.EndInvoke(result);
+                return true;
+            }
+            catch (ObjectDisposedException)
+            {
+                return false;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
         private static Form[] OpenForms()

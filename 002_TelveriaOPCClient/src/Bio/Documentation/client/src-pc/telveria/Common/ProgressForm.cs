@@ -157,12 +157,14 @@ namespace Telveria.Protocol.VBPC
 
 		Thread progressThread;
 		private string _message;
+		private ManualResetEvent _created;
 
 		private void ShowFormMethod()
 		{
 			try
 			{
 				this._progressForm	= new ProgressForm();
+				this._progressForm.HandleCreated += delegate { this._created.Set(); };
 				this._progressForm.SetDescription(this._message);
 
 				this._progressForm.TopMost	= true;
@@ -187,11 +189,14 @@ namespace Telveria.Protocol.VBPC
 
 					this.progressThread = new Thread(new ThreadStart(this.ShowFormMethod));
 					this.progressThread.Name = "ProgressForm: " + message;
+					this._created = new ManualResetEvent(false);
 
                     progressThread.Start();
                     Thread.Sleep(0);
                     Application.DoEvents();
-                    Thread.Sleep(100);
+                    // until the form can be closed: on a busy machine 100 ms is not enough, and a
+                    // CloseForm before the form exists left it open for good
+                    this._created.WaitOne(5000);
 				}
 				else
 				{
