@@ -73,11 +73,11 @@ namespace Telveria.Tests.MasterEntity
             string connection = TemplateData.HostConnection(path);
             string vbt = Path.Combine(ProgramRunner.TempFolder("mecom"), "pump.vbt");
             List<string> messages = new List<string>();
-            string output = null;
+            string output = null, site = null;
             Form import = null;
             Dialogs.Run(() => output = Host("MasterEntity", "Version", "--", "SetTemplate", connection, "1", "100", "100",
                 "--", "ExportTemplate", connection, vbt, "1", "100", "100", "--", "ImportTemplateMachine", connection, vbt, "1", "100", "101",
-                "--", "FreeTemplate", connection, "1", "100", "100"), form =>
+                "--", "FreeTemplate", connection, "1", "100", "100", "--", "ImportTemplateSite", connection, vbt, "1"), form =>
             {
                 if (Dialogs.IsMessageBox(form))
                 {
@@ -95,13 +95,20 @@ namespace Telveria.Tests.MasterEntity
                     Click(form, "BtnOK");
                     return true;
                 }
-                if (form is FormImportTemplate)
+                if (form is FormImportTemplate && messages.Count < 4)
                 {
                     // the machine the template is imported into comes ticked
                     if (!Dialogs.Control<Button>(form, "BtnApply").Enabled || !(bool)Row(form, "Fan").Cells[1].Value)
                         return false;
                     import = form;
                     Click(form, "BtnApply");
+                    return true;
+                }
+                if (form is FormImportTemplate)
+                {
+                    // imported into the site: its folders and machines, none ticked
+                    site = string.Join("|", Grid(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "" + r.Cells[2].Value));
+                    Click(form, "BtnCancel");
                     return true;
                 }
                 return false;
@@ -113,6 +120,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Contains("ExportTemplate returned True\n", output);
             Assert.Contains("FreeTemplate returned True\n", output);
             Assert.True(File.Exists(vbt));
+            Assert.Equal("Site: Plant|   Hall|Pump|Fan [C]", site);
             Assert.Equal(1, Convert.ToInt32(TemplateData.Scalar(path, "SELECT COUNT(*) FROM POINT WHERE MACHINE_NUMBER = 101 AND NAME = 'DE'")));
             Assert.Equal("Pumps", TemplateData.Scalar(path, "SELECT MASTER_NAME FROM MACHINE WHERE MACHINE_NUMBER = 101"));
             Assert.Null(TemplateData.Scalar(path, "SELECT MASTER_ID FROM MACHINE WHERE MACHINE_NUMBER = 100"));
