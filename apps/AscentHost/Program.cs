@@ -55,9 +55,10 @@ namespace AscentHost
         /// <summary>The class the host creates: by ProgId, full name or name, in the Telveria library.</summary>
         public static Type FindClass(string name)
         {
-            // !IsInterface, not IsClass: under Mono IsClass lays the class out, which fails for the library's WPF classes
-            // (no WPF here) and then breaks every later GetTypes of the library (LLog's, EF's)
-            Type[] types = typeof(AscentSecurity.AscentSecurity).Assembly.GetTypes().Where(t => !t.IsInterface && !t.IsAbstract).ToArray();
+            // the classes, told by their base type: under Mono IsClass lays the class out, which fails for the library's
+            // WPF classes (no WPF here) and then breaks every later GetTypes of the library (LLog's, EF's)
+            Type[] types = typeof(AscentSecurity.AscentSecurity).Assembly.GetTypes()
+                .Where(t => !t.IsInterface && !t.IsAbstract && t.BaseType != typeof(ValueType) && t.BaseType != typeof(Enum)).ToArray();
             return types.FirstOrDefault(t => t.GetCustomAttributes(typeof(ProgIdAttribute), false)
                         .Cast<ProgIdAttribute>().Any(p => string.Equals(p.Value, name, StringComparison.OrdinalIgnoreCase)))
                 ?? types.FirstOrDefault(t => t.FullName == name)
