@@ -1,11 +1,11 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -17,18 +17,6 @@ namespace Telveria.Tests.Licence
     /// <summary>The machine around the licence client: its user folder, a hardware id, the stand-in service.</summary>
     public static class LicenceTestHelper
     {
-        [DllImport("libdl.so.2")]
-        static extern IntPtr dlopen(string file, int mode);
-
-        /// <summary>
-        /// xunit runs shadow copies of the assemblies, and Mono looks for a DllImport's library beside the copy:
-        /// load the wininet stand-in from beside the originals (RTLD_NOW | RTLD_GLOBAL), as a program finds it
-        /// </summary>
-        static LicenceTestHelper()
-        {
-            dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwininet.so"), 0x102);
-        }
-
         /// <summary>Runs body on a thread of its own (forms, modal dialogs); fails rather than hang.</summary>
         public static void OnUiThread(Action body)
         {
@@ -57,6 +45,9 @@ namespace Telveria.Tests.Licence
         public static string UserFolder(string name, Action<string> body)
         {
             string home = ProgramRunner.TempFolder(name);
+            // Mono's configuration system takes the user's folders when it is first used: start it before
+            // the folder moves, or the later tests' configuration (the DAL's provider) is not found
+            ConfigurationManager.GetSection("system.data");
             string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
             try
