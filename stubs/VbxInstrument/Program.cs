@@ -5,6 +5,7 @@
 //   mono VbxInstrument.exe [--sn N] [--name NAME] [--port TCP] [--udp PORT] [--usb PORT] [--user U --password P]
 // prints "vbX U<sn> VBPC tcp <port> udp <port>" (and " usb <port>") once it listens, and runs until it is stopped.
 // --usb: the USB side of the unit, as stubs/USBIO's USBConnection reaches it (LTCP-Tiny command lines).
+// --vbus: VBus units besides (VBusUnit.cs), each on a port of its own, printed on a line each after the vbX's.
 using System;
 using System.Threading;
 
@@ -30,6 +31,7 @@ namespace VbxInstrument
                     case "--usb": usb = Convert.ToInt32(args[i + 1]); break;
                     case "--user": unit.UserName = args[i + 1]; break;
                     case "--password": unit.Password = args[i + 1]; break;
+                    case "--vbus": VBusUnit.Option(args[i + 1]); break;
                     default:
                         Console.Error.WriteLine("unknown option " + args[i]);
                         return 1;
@@ -39,6 +41,11 @@ namespace VbxInstrument
             unit.Start(tcp, udp);
             if (usb >= 0) unit.StartUsb(usb);
             Console.WriteLine("vbX U{0} VBPC tcp {1} udp {2}{3}", unit.Device.Serial, unit.TcpPort, unit.UdpPort, usb >= 0 ? " usb " + unit.UsbPort : "");
+            foreach (VBusUnit vbus in VBusUnit.Units)
+            {
+                vbus.Start();
+                Console.WriteLine("{0} U{1} VBus tcp {2}", vbus.Identity.Module, vbus.Identity.Serial, vbus.TcpPort);
+            }
             Console.Out.Flush();
 
             Thread.Sleep(Timeout.Infinite);

@@ -10,7 +10,6 @@ using Telveria.Protocol.VBus;
 using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VNETS;
 using Telveria.Device;
-using Telveria.VBus;
 
 namespace Telveria.Device.BulkTasks
 {
@@ -35,7 +34,7 @@ namespace Telveria.Device.BulkTasks
         //setup
         private void Setup()
         {
-            TaskTitle = "Reset Instrument";
+            TaskTitle = "Abort Recording";
         }
 
         //overrides

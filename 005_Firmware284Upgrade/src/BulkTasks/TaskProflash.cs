@@ -9,7 +9,6 @@ using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VBus;
 using Telveria.Protocol.VNETS;
 using Telveria.Device;
-using Telveria.VBus;
 
 namespace Telveria.Device.BulkTasks
 {

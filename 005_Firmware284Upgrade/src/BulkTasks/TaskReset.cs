@@ -10,7 +10,6 @@ using Telveria.Protocol.VBus;
 using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VNETS;
 using Telveria.Device;
-using Telveria.VBus;
 
 namespace Telveria.Device.BulkTasks
 {
@@ -280,7 +279,7 @@ namespace Telveria.Device.BulkTasks
                     case Telveria.Common.Threading.ThreadPhase.Read:
                         {
                             NetTransport nt = vbxCommsHelperNetTransport.BuildTransportOnline(_Unit);
-                            using (var vb = new Telveria.Protocol.VBus.VBus(nt, sn, _Unit.PacketVersion, _Unit.VBUSVersion))
+                            using (var vb = new Telveria.Protocol.VBus.VBus(nt, sn, (VBusDevice)sn, _Unit.PacketVersion, _Unit.VBUSVersion))
                             {
                                 if (_RetryCount > 1)
                                     Message = "Checking Instrument (" + _RetryCount + ")";

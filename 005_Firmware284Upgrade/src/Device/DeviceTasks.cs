@@ -226,6 +226,7 @@ namespace Telveria.Device
 
             //Ok...let's figure some things out.
             VBusReadDeviceIDResponse devResponse = (VBusReadDeviceIDResponse)response;
+            vMeasCaps = devResponse.ToCSV((ushort)v.VBusVersion);
 
             InstrumentTypeMajor instType = DecodeInstrumentType.DetermineTypeMajor(devResponse.Module);
             InstrumentTypeMinor minorType = DecodeInstrumentType.DetermineTypeMinor(devResponse.Module);
@@ -370,7 +371,7 @@ namespace Telveria.Device
             data.ZenerEnabled = ((int)hardwareCaps.HWEnabled & 0x10) != 0 ? true : false;
             data.WiPortEnabled = ((int)hardwareCaps.HWEnabled & 0x02) != 0 ? true : false;
             data.SDMemoryCardEnabled = ((int)hardwareCaps.HWEnabled & 0x08) != 0 ? true : false;
-            data.SDMemoryCardEnabled = ((int)hardwareCaps.HWEnabled & 0x20) != 0 ? true : false;
+            data.SerialDataInputEnabled = ((int)hardwareCaps.HWEnabled & 0x20) != 0 ? true : false;
             data.RealTimeClockEnabled = ((int)hardwareCaps.HWEnabled & 0x04) != 0 ? true : false;
 
             data.TachChannelsEnabled = hardwareCaps.TachEnabled;
@@ -537,7 +538,7 @@ namespace Telveria.Device
 
             if ((data.MeasDomainSet & DomainSupported.SixPack) != 0)
             {
-                int sixpackStart = fromVB.Max(x => x.DMAX_INDEX);
+                int sixpackStart = data.DMinMax.Count;
                 for (int i = 0; i < data.SixPackDMinMax.Count; i++)
                 {
                     for (int j = 0; j < data.SixPackDMinMax[i].DMin.Count; j++)
@@ -587,7 +588,7 @@ namespace Telveria.Device
 
             if ((data.MeasDomainSet & DomainSupported.SixPack) != 0)
             {
-                int sixpackStart = fromVB.Max(x => x.DMAX_INDEX);
+                int sixpackStart = data.DMinMax.Count;
                 for (int i = 0; i < data.SixPackDMinMax.Count; i++)
                 {
                     fromVB.Add(new DMAX_IN_VB()
@@ -639,7 +640,7 @@ namespace Telveria.Device
 
             if ((data.MeasDomainSet & DomainSupported.SixPack) != 0)
             {
-                int sixpackStart = fromVB.Max(x => x.DMAX_INDEX);
+                int sixpackStart = data.DMinMax.Count;
                 for (int i = 0; i < data.SixPackDMinMax.Count; i++)
                 {
                     for (int j = 0; j < data.SixPackDMinMax[i].DFMax.Count; j++)
@@ -762,7 +763,7 @@ namespace Telveria.Device
                   (a) => a.CHANNEL_NUMBER.GetHashCode());
 
             var indb = _Dal.Execute(() => (from x in _Dal.DAL.ONLINE_CHANNEL
-                                           where x.VB == parent
+                                           where x.VB.VB_SERIAL_NUMBER == parent.VB_SERIAL_NUMBER
                                            select x).ToList());
 
             List<ONLINE_CHANNEL> fromDevice = new List<ONLINE_CHANNEL>();

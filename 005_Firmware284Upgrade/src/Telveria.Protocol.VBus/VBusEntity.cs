@@ -61,9 +61,11 @@ namespace Telveria.Protocol.VBus
             if (_typeMap == null) lock (_typeMapLock)
                 {
                     Dictionary<int, Type> map = new Dictionary<int, Type>();
+                    // the entities of this namespace only: laying out the other classes of the library loads the
+                    // assemblies they use (WPF's, not under Mono)
                     foreach (Type t in typeof(VBusEntity).Assembly.GetTypes())
                     {
-                        if (t.IsAbstract || !typeof(VBusEntity).IsAssignableFrom(t)) continue;
+                        if (t.Namespace != typeof(VBusEntity).Namespace || t.IsAbstract || !typeof(VBusEntity).IsAssignableFrom(t)) continue;
                         object[] attr = t.GetCustomAttributes(typeof(VBusTypeAttribute), false);
                         if (attr.Length > 0) map[Key(((VBusTypeAttribute)attr[0]).Type, ((VBusTypeAttribute)attr[0]).Response)] = t;
                     }

@@ -15,5 +15,6 @@ namespace Telveria.Common.Defines
         NONE = 0x00,
         Demo = 0x01,
         Simulator = 0x02,
+        InlineAscentUpdate = 0x04,
     }
 }

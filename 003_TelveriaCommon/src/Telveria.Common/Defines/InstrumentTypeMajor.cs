@@ -48,7 +48,8 @@ namespace Telveria.Common.Defines
         /// </summary>
         Unknown = 0x7FFFFFFF,
 
-        WISS = 6,
+        // the wireless sensor is the Ranger (the bulk/device tasks compare both with the major type)
+        WISS = vbRanger,
         Bachmann = 7,
 
         // names of the same products used by the bulk tasks

@@ -7,7 +7,6 @@ using Telveria.Ascent.DAL;
 using Telveria.Common;
 using Telveria.Common.Data;
 using Telveria.Common.Network;
-using Telveria.Protocol.vbX;
 using Telveria.Protocol.VBus;
 using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VBus.Header;
@@ -20,12 +19,15 @@ namespace Telveria.vbServerManager
     {
 
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
 
-            String dbPath = @"C:\Documents and Settings\testuser\Desktop\2009 R2\TESTING\ASCENT_DATABASE.FDB";
+            // the database: the first argument, else the environment's ASCENT_DATABASE, else the tester's own
+            String dbPath = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("ASCENT_DATABASE");
+            if (String.IsNullOrEmpty(dbPath))
+                dbPath = @"C:\Documents and Settings\testuser\Desktop\2009 R2\TESTING\ASCENT_DATABASE.FDB";
             String dbStr = "User=SYSDBA;" +
-                        "Password=<password>;" +
+                        "Password=masterkey;" +
                         "Database=" + dbPath + ";" +
                         "DataSource=localhost;" +
                         "Port=3050;" +

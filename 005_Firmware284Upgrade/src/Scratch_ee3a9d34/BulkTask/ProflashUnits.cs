@@ -5,7 +5,6 @@ using Telveria.Protocol.VBus;
 using Telveria.Protocol.VBPC;
 using Telveria.Common;
 using vbPCDL;
-using Telveria.Protocol.vbX;
 using System.IO.Ports;
 using Telveria.Device.Framer;
 using Telveria.Common.Data;

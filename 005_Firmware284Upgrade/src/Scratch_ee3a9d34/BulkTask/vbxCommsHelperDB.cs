@@ -28,7 +28,7 @@ namespace Telveria.Device
             int port = 0;
 
             if (address.Contains(':'))
-                address = RegExHelper.SplitAddressPort(address, ref port);
+                address = RegExHelper.SplitAddressPort(address, out port);
             else if (!address.StartsWith("COM"))
                 return null;
 
@@ -72,7 +72,7 @@ namespace Telveria.Device
                         address = tvb.ADDRESS;
                         port = 0;
                         if (address.Contains(':'))
-                            address = RegExHelper.SplitAddressPort(address, ref port);
+                            address = RegExHelper.SplitAddressPort(address, out port);
                         else if (!address.StartsWith("COM"))
                             return null;
 

@@ -367,6 +367,9 @@ namespace Telveria.Device
                 _TaskList = new List<BulkTask>();
                 _FinishedTaskList = new List<BulkTask>();
                 BulkTask newTask;
+                // a task that finishes before the others are queued must not end the run (JobFinished)
+                lock (_FinishedTaskList)
+                {
                 for (int a = _vbUnitList.Count, i = 0; i < a; i++)
                 {
                     newTask = CreateTask(taskType, _ParentArgs);
@@ -379,6 +382,7 @@ namespace Telveria.Device
                
                 
                 _BulkTaskReport.SetupTable(_TaskList);
+                }
                
                 return true;
             }
@@ -395,8 +399,7 @@ namespace Telveria.Device
             }
 
             FormMultiTask frm = new FormMultiTask(this);
-            frm.ShowDialog();
-            return false;
+            return frm.ShowDialog() == DialogResult.OK;
         }
         void Finish()
         {

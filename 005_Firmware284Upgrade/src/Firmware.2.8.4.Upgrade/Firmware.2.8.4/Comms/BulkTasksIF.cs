@@ -10,6 +10,7 @@ namespace Telveria.Device
     using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using ContinuousProgress = Telveria.Common.UI.ContinuousProgress;
 
     [ComVisible(true), Guid("1DEF6E3E-3A87-411e-B6F9-6AA43967F596"), ProgId("BulkTasks"), ClassInterface(ClassInterfaceType.None)]
     public class BulkTasksIF : ErrorCommands, IBulkTasks

@@ -192,13 +192,13 @@ namespace Telveria.Device
 
             var meascaps = new NameValueCollection();
             meascaps.Add("Meas Domain", data.DomainsSupported.ToCSV());
-            meascaps.Add("FMaxes", data.FSamples.ConvertAll(x => (uint)(x / 2.54)).ToCSV());
+            meascaps.Add("FMaxes", data.FSamples.ConvertAll(x => (uint)(x / 2.56)).ToCSV());
             meascaps.Add("FFT Lines", data.FFTLines.ToCSV());
             foreach (CapLimit x in data.SpectrumLimits)
             {
                 var channelsDescript = mapping.ContainsKey((int)x.Channels) ? mapping[(int)x.Channels] : x.Channels.ToString();
                 meascaps.Add(string.Format("Max {0}-Channel FFT Lines", channelsDescript), x.MaxFFTLines.ToString());
-                meascaps.Add(string.Format("Max {0}-Channel Complex FFT Lines", channelsDescript), x.MaxFFTLines.ToString());
+                meascaps.Add(string.Format("Max {0}-Channel Complex FFT Lines", channelsDescript), x.MaxComplexFFTLines.ToString());
             }
 
             meascaps.Add("Windows Supported Set", data.WindowsSupport.ToCSV());
@@ -224,7 +224,7 @@ namespace Telveria.Device
             meascaps.Add("Process Capabilites", data.ChannelCapabilities.ToCSV());
             meascaps.Add("InputModes", data.ChannelRange.ToCSV());
             meascaps.Add("Max Integrators", data.MaxIntegrate.ToString());
-            meascaps.Add("Min Integrators", data.MaxDiffer.ToString());
+            meascaps.Add("Max Differentiators", data.MaxDiffer.ToString());
 
             foreach (CapLimit x in data.OrderTrackingLimits)
             {

@@ -17,6 +17,7 @@ namespace Telveria.Device.BulkTasks
     using Telveria.Protocol.VBPC;
     using Telveria.Protocol.VBPC.Network;
     using Telveria.Protocol.VBus;
+    using ExtraTypes = Telveria.Common.Defines.InstrumentTypeExtra;
 
     #endregion
 

@@ -219,7 +219,8 @@ namespace Telveria.Device.BulkTasks.UI
                 Monitor.Enter(obj2 = this.processLock);
                 try
                 {
-                    if (this._BulkTaskReport != null)
+                    // until the window is up: the calls made through it (Invoke) are lost before
+                    if (this._BulkTaskReport != null && this._BulkTaskReport.IsHandleCreated)
                     {
                         Thread.Sleep(100);
                         Application.DoEvents();
