@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Telveria.Device;
+using Telveria.Protocol.VBPC.Network;
 using Telveria.Tests.OPC;
 using Xunit;
 
@@ -18,7 +20,7 @@ namespace Telveria.Tests.Devices
         /// <summary>answers the bulk task windows: ticks all units, picks the task, gives the file, reads the report</summary>
         private class User
         {
-            public string Task, File, Message;
+            public string Task, File, VbxFile, Message;
             public List<string> Report = new List<string>();
             // the unit window: units listed and not found, units to untick; the report: cancel at once
             public string Units, Failed, Untick;
@@ -71,7 +73,7 @@ namespace Telveria.Tests.Devices
                             throw new Exception("unexpected window " + form.GetType().Name + ": " + form.Text);
                         // the file dialog: the file name typed in, then Open
                         ComboBox name = AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        name.Text = File;
+                        name.Text = form.Text.Contains("vbX") ? VbxFile : File;
                         Button open = AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
                         form.BeginInvoke((MethodInvoker)open.PerformClick);
                         return true;
@@ -142,20 +144,24 @@ namespace Telveria.Tests.Devices
         }
 
         // job 4: Proflash checks the file and each unit, flashes the vbOnline through VBus, verifies the version and
-        // refreshes the unit's VB row; a unit that already runs that version is left alone
+        // refreshes the unit's VB row, sends the vbX its file through VBPC; a unit that already runs that version is left alone
         [Fact]
         public void Proflash_FlashesVerifiesAndRefreshesEachUnit()
         {
-            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3", "vbOnline:91006:2.8.4"))
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3", "vbOnline:91006:2.8.4", "vbX:9001"))
             {
+                VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, units.UdpPort);
                 string path = TestDatabase.Create("proflash");
                 TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91005, 1, 0, '" + units.Address(91005) + "', 'Pumps');"
                     + "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91006, 1, 0, '" + units.Address(91006) + "', 'Fans')");
-                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "02080400112233") };
+                string vbxFile = Path.Combine(ProgramRunner.TempFolder("proflash"), "vbX_v13.5.0_release.mpf");
+                System.IO.File.WriteAllBytes(vbxFile, new byte[5000]);
+                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "02080400112233"), VbxFile = vbxFile };
 
-                Assert.True(RunBulkTask(path, "91005,91006", user));
+                Assert.True(RunBulkTask(path, "91005,91006,9001", user));
 
-                Assert.Equal(new[] { "91005 Pumps|Proflash|100%|Proflash Complete|True", "91006 Fans|Proflash|100%|Firmware version already installed: 2.8.4|True" }, user.Report.OrderBy(r => r));
+                Assert.Equal(new[] { "9001 vb7|Proflash|100%|Please check your vbX unit.|True", "91005 Pumps|Proflash|100%|Proflash Complete|True",
+                    "91006 Fans|Proflash|100%|Firmware version already installed: 2.8.4|True" }, user.Report.OrderBy(r => r));
                 Assert.Equal("2.08.04,3", DeviceTasksTests.Rows(path, "SELECT PROFLASH_VERSION, ONLINE_HEADER_VERSION FROM VB WHERE VB_SERIAL_NUMBER = 91005"));
                 Assert.Equal("8", DeviceTasksTests.Rows(path, "SELECT DATA_CHANNELS FROM VB_ONLINE_CAPS WHERE VB_SERIAL_NUMBER = 91005"));
             }

@@ -10,21 +10,23 @@ namespace Telveria.Tests.Devices
     {
         readonly Process _Process;
         readonly Dictionary<string, int> _Ports = new Dictionary<string, int>();
+        /// <summary>where the vbX answers the broadcast</summary>
+        public readonly int UdpPort;
 
-        /// <param name="units">--vbus values: "vbOnline:91005:2.8.3", "rangerstation:3001", "ranger:4001"</param>
+        /// <param name="units">--vbus values: "vbOnline:91005:2.8.3", "rangerstation:3001", "ranger:4001"; "vbX:9001" the vbX's serial number</param>
         public VBusStandIn(params string[] units)
         {
             string arguments = "--port 0 --udp 0";
-            foreach (string unit in units) arguments += " --vbus " + unit;
+            foreach (string unit in units) arguments += unit.StartsWith("vbX:") ? " --sn " + unit.Substring(4) : " --vbus " + unit;
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VbxInstrument.exe") + "\" " + arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             _Process = Process.Start(info);
-            _Process.StandardOutput.ReadLine();
-            // "<module> U<sn> VBus tcp <port>" for each unit that listens (not the sensors)
+            // "vbX U<sn> VBPC tcp <port> udp <port>", then "<module> U<sn> VBus tcp <port>" for each unit that listens
+            UdpPort = Convert.ToInt32(_Process.StandardOutput.ReadLine().Split(' ')[6]);
             foreach (string unit in units)
             {
-                if (unit.StartsWith("ranger:")) continue;
+                if (unit.StartsWith("ranger:") || unit.StartsWith("vbX:")) continue;
                 string[] words = _Process.StandardOutput.ReadLine().Split(' ');
                 _Ports[words[1].Substring(1)] = Convert.ToInt32(words[4]);
             }
