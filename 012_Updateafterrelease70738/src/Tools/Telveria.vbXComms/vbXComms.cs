@@ -15,6 +15,7 @@ using Telveria.Protocol.VBPC.Network;
 using Telveria.Common;
 using Telveria.Common.INI;
 using Telveria.Common.UI;
+using ContinuousProgress = Telveria.Common.UI.ContinuousProgress;
 
 using System.Xml.Schema;
 
