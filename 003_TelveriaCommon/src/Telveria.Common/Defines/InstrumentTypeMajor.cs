@@ -62,5 +62,8 @@ namespace Telveria.Common.Defines
         RANGERSTATION = vbRangerStation,
         BASESTATION = vbRanger,
         UNKNOWN = Unknown,
+        // and by 014's AddOnlineForm
+        iFmInstrumentStation = vbRangerStation,
+        iFmInstrumentSA = vbRanger,
     }
 }
