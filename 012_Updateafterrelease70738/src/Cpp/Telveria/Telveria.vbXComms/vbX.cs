@@ -47,6 +47,8 @@ namespace Telveria.Protocol.VBPC
 			}
 			_Network[0].IPRemote = remoteIP;
 			_Network[0].Port = port;
+			// the link the PC reached it on (the manager dialogs list that one's address)
+			_ConnectedNetwork = 0;
 		}
 
 		/// <summary>takes the device properties</summary>
