@@ -1,6 +1,7 @@
 // Stand-in for a vbX handheld instrument: one VBPC connection (see Program.cs).
 // Each command entity gets its response entity; a command that needs a login, or fails, gets a VBPCError.
-// The VBus commands (VBUSWrapper, VBUSGetPacket) answer NotSupported: the measurement module is not stood in.
+// VBUSWrapper passes its VBus packet on to the VBus unit (--vbus) of its serial number, as the vbX's VBus port
+// would; VBUSGetPacket answers NotSupported: the measurement module is not stood in.
 using System;
 using System.IO;
 using System.Text;
@@ -205,6 +206,13 @@ namespace VbxInstrument
                     return status;
                 }
                 case VBPCType.VBUSWrapper:
+                {
+                    byte[] reply = VBusUnit.Relay(((VBPCVBUSWrapper)command).getData());
+                    if (reply == null) return Error(VBPCErrorCodes.NotSupported, "No VBus unit attached");
+                    VBPCVBUSWrapperResponse wrapped = new VBPCVBUSWrapperResponse();
+                    wrapped.setData(reply);
+                    return wrapped;
+                }
                 case VBPCType.VBUSGetPacket:
                     return Error(VBPCErrorCodes.NotSupported, "No measurement module");
             }

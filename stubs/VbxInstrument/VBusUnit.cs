@@ -111,26 +111,57 @@ namespace VbxInstrument
                         request = new VBusPacket();
                         answer = new VBusError(code, error);
                     }
+                    else if (request.Device == uint.MaxValue && request.Command == VBusType.ReadDeviceID
+                        && (request.Serial == 0 || request.Serial == this.Identity.Serial))
+                    {
+                        // a poll of the sensors: each answers with its device ID, then the unit itself
+                        foreach (VBusUnit sensor in this.Sensors)
+                        {
+                            request.Device = sensor.Identity.Serial;
+                            transport.SendData(Response(request, sensor.Identity).Encode());
+                        }
+                        request.Device = 0;
+                        answer = this.Identity;
+                    }
                     else
                     {
                         answer = this.Answer(request);
                     }
-
-                    VBusPacket response = new VBusPacket();
-                    response.PacketType = request.PacketType;
-                    response.VBusVersion = request.VBusVersion;
-                    response.Serial = request.Serial;
-                    response.Device = request.Device;
-                    response.Command = answer.Type == VBusType.Error ? VBusType.Error : request.Command;
-                    response.Response = true;
-                    response.Data = answer.ToBytes();
-                    transport.SendData(response.Encode());
+                    transport.SendData(Response(request, answer).Encode());
                 }
             }
             catch (Exception)
             {
             }
             transport.Close();
+        }
+
+        static VBusPacket Response(VBusPacket request, VBusEntity answer)
+        {
+            VBusPacket response = new VBusPacket();
+            response.PacketType = request.PacketType;
+            response.VBusVersion = request.VBusVersion;
+            response.Serial = request.Serial;
+            response.Device = request.Device;
+            response.Command = answer.Type == VBusType.Error ? VBusType.Error : request.Command;
+            response.Response = true;
+            response.Data = answer.ToBytes();
+            return response;
+        }
+
+        /// <summary>
+        /// the answer to a VBus packet that a vbX passes on through its VBus port (VBUSWrapper): from the unit
+        /// with the packet's serial number; null when no unit is attached
+        /// </summary>
+        public static byte[] Relay(byte[] packet)
+        {
+            vbus_error code;
+            string error;
+            VBusPacket request = VBusPacket.Read(new NetTransportData(packet), 0, out code, out error);
+            if (request == null) return Response(new VBusPacket(), new VBusError(code, error)).Encode();
+            VBusUnit unit = Units.Find(u => request.Serial == 0 || u.Identity.Serial == request.Serial);
+            if (unit == null) return null;
+            lock (unit.SyncRoot) return Response(request, unit.Answer(request)).Encode();
         }
 
         // the unit the packet is for: this one, or the sensor behind it

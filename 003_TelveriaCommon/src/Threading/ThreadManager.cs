@@ -366,6 +366,20 @@ namespace Telveria.Common.Threading {
         /// </summary>
         private bool _Stop;
 
+        protected ThreadJob() {
+        }
+        /// <summary>
+        /// A job first run after interval ms that waits at most maxInterval ms for an answer (the name is its caller's)
+        /// </summary>
+        protected ThreadJob(string name, int interval, int maxInterval) {
+            Wait(interval);
+            MaxInterval = maxInterval;
+        }
+        /// <summary>
+        /// The longest the job waits for an answer (ms)
+        /// </summary>
+        public int MaxInterval { get; private set; }
+
         /// <summary>
         /// Get and set the parent - The currently processing thread control
         /// </summary>

@@ -4,6 +4,8 @@ using System.Net;
 using Telveria.Common.Defines;
 using Telveria.Protocol.VBPC;
 using Telveria.Protocol.VBPC.Network;
+using Telveria.Protocol.VBus;
+using Telveria.Protocol.VBus.Header;
 using Xunit;
 
 namespace Telveria.Tests.VBPC
@@ -14,7 +16,7 @@ namespace Telveria.Tests.VBPC
         [Fact]
         public void Client_FindsTheUnitBySerialNumberAndRunsItsCommands()
         {
-            using (VbxStandIn vbx = new VbxStandIn("--sn 9001 --name Kiln"))
+            using (VbxStandIn vbx = new VbxStandIn("--sn 9001 --name Kiln --vbus vbOnline:91005"))
             {
                 VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, vbx.UdpPort);
                 VBPCIF client = new VBPCIF();
@@ -38,10 +40,12 @@ namespace Telveria.Tests.VBPC
 
                 string firmware = Path.Combine(ProgramRunner.TempFolder("proflash"), "vbx_13_5_0.mpf");
                 File.WriteAllBytes(firmware, new byte[200000]);
-                // VBus tunnelled in VBUSWrapper commands: the stand-in has no measurement module to answer it
-                NetTransportVBusVBPC vbus = new NetTransportVBusVBPC(client);
-                Assert.False(vbus.SendData(new byte[] { 0xFA, 0xB2, 0x01, 0x01 }));
-                Assert.Contains("No measurement module", vbus.LastError);
+                // job 8: VBus tunnelled in VBUSWrapper commands to the vbOnline on the vbX's VBus port
+                VBusError vbusError;
+                VBus vbus = new VBus(new NetTransportVBusVBPC(client), 91005, VBusPacketType.XPort, 1);
+                VBusReadDeviceIDResponse id = (VBusReadDeviceIDResponse)vbus.Send(new VBusReadDeviceID(), VBusType.ReadDeviceID, out vbusError);
+                Assert.True(id != null, vbus.LastError);
+                Assert.Equal(91005u, id.Serial);
 
                 VBPCCommandList commands = new VBPCCommandList(client);
                 commands.Proflash2(firmware, "13.5.0");

@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
+using Telveria.Common.Network;
+using Telveria.Protocol.VBus;
+using Telveria.Protocol.VBus.Header;
 
 namespace Telveria.Protocol.VBPC
 {
@@ -81,6 +86,67 @@ namespace Telveria.Protocol.VBPC
 		public override void update(Telveria.Protocol.VBus.VBusReadDeviceIDResponse deviceID, Telveria.Protocol.VBus.Header.VBusPacketType PacketType, byte VBusVersion)
 		{
 			base.update(deviceID, PacketType, VBusVersion);
+		}
+
+		public readonly object SyncRoot = new object();
+
+		/// <summary>the sensors that answered the last poll, by the order of their answers</summary>
+		public readonly Dictionary<int, List<Ranger>> resp = new Dictionary<int, List<Ranger>>();
+
+		/// <summary>the unit behind this XPort bridge (a Ranger Station), reached through it</summary>
+		private vbUnit _VB;
+		public vbUnit VB
+		{
+			get { return _VB ?? this; }
+			set { _VB = value; if (value != null) value.vbX = this; }
+		}
+
+		/// <summary>the open connection to the XPort bridge while a poll runs</summary>
+		internal NetTransport Link;
+
+		/// <summary>
+		/// reads the answers to the poll of unit SN for up to wait tenths of a second: each sensor's joins resp,
+		/// the unit's own closes the poll (and the connection). The number of answers once all came; -1 while
+		/// some are missing (the unit then waits for a response).
+		/// </summary>
+		public int sendMessage(ushort snLow, ushort snHigh, int wait)
+		{
+			vbUnit unit = VB;
+			uint sn = (uint)(snHigh << 16 | snLow);
+			DateTime deadline = DateTime.Now.AddMilliseconds(wait * 100);
+			unit.State = vbUnit_State.WAIT_FOR_RESPONSE;
+			if (Link == null)
+			{
+				System.Threading.Thread.Sleep(wait * 100);
+				return -1;
+			}
+			while (true)
+			{
+				vbus_error code;
+				string error;
+				int left = (int)(deadline - DateTime.Now).TotalMilliseconds;
+				VBusPacket answer = left > 0 ? VBusPacket.Read(Link, left, out code, out error) : null;
+				if (answer == null) return -1;
+				if (answer.Serial != sn || !answer.Response || answer.Command != VBusType.ReadDeviceID) continue;
+				if (answer.Device == 0)
+				{
+					unit.Order_Calculated_Responses = unit.Order_Processed;
+					unit.State = vbUnit_State.NONE;
+					Link.Close();
+					Link = null;
+					return unit.Order_Processed;
+				}
+				VBusSmartSensor sensor = new VBusSmartSensor();
+				sensor.decode(new BinaryReader(new MemoryStream(answer.Data)));
+				RangerStation station = unit as RangerStation ?? new RangerStation(unit);
+				lock (resp)
+				{
+					if (!resp.ContainsKey(unit.Order_Processed)) resp[unit.Order_Processed] = new List<Ranger>();
+					resp[unit.Order_Processed].Add(new Ranger(sensor, station, BroadCastID));
+				}
+				unit.Order_Processed++;
+				unit.Order_Calculated_Responses = unit.Order_Processed + 1;
+			}
 		}
 	}
 }

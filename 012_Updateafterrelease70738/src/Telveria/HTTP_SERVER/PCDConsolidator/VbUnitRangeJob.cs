@@ -71,20 +71,20 @@ namespace VbUnitPolling
         }
         public int Index
         {
-            get { return 0; }
-            set { }
+            get { return index; }
+            set { index = value; }
         }
         public bool IsActive
         {
-            get { return true; }
+            get { return active; }
         }
         public vbUnit Unit
         {
-            get { return null; }
+            get { return unit; }
         }
         public List<Ranger> Rangers
         {
-            get { return null; }
+            get { return rangers; }
         }
         public override bool ProcessPhase()
         {
