@@ -49,7 +49,7 @@ namespace Telveria.Tests.VBPC
             Form own = new Form();
             own.Text = "own thread";
             FormThread thread = new FormThread(own);
-            WaitForForm<Form>();
+            for (int i = 0; i < 100 && !own.IsHandleCreated; i++) Thread.Sleep(100);  // other classes' forms may be open
             thread.Dispose();
             for (int i = 0; i < 50 && !own.IsDisposed; i++) Thread.Sleep(100);
             Assert.True(own.IsDisposed);
