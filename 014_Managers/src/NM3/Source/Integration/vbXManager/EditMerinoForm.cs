@@ -16,6 +16,7 @@ using System.Reflection;
 using Telveria.Common.UI;
 using Telveria.Common.Language;
 using Telveria.Common.Zip;
+using ContinuousProgress = Telveria.Common.UI.ContinuousProgress;
 
 namespace Telveria.vbXManager
 {
@@ -1493,7 +1494,7 @@ namespace Telveria.vbXManager
                     licenseFileData = new VBPCLicenseFileData();
                     uint SerialNumber = Convert.ToUInt32(vbmc.ConnectedVB.SN);
                     uint ColibriSN = Convert.ToUInt32(((vbX)vbmc.ConnectedVB).ColibriSN);
-                    VBPCvbXModuleType MachineType  = vbmc.ConnectedVB.MinorType;
+                    VBPCvbXModuleType MachineType  = (VBPCvbXModuleType)vbmc.ConnectedVB.MinorType;
                     if (licenseFileData.DecodeLicenseFile(fileContents, MachineType, SerialNumber, ColibriSN, ref ErrorReason))
                     {
                         cont = true;
