@@ -6,6 +6,7 @@ using Xunit.Sdk;
 // The tests share one Firebird server, Mono's one Windows Forms thread and loopback ports: one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 [assembly: Telveria.Tests.ProviderTableFirst]
+[assembly: Telveria.Tests.CloseOpenForms]
 
 namespace Telveria.Tests
 {

@@ -22,53 +22,27 @@ namespace Telveria.Tests.OPC
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!thread.Join(300))
             {
-                foreach (Form form in OpenForms().Where(f => !done.Contains(f) && f.Visible && f.IsHandleCreated))
+                foreach (Form form in OpenForms.All().Where(f => !done.Contains(f) && f.Visible && f.IsHandleCreated))
                 {
                     bool handled = false;
-                    if (!OnFormThread(form, () => handled = answer(form)))
+                    if (!OpenForms.OnFormThread(form, () => handled = answer(form)))
+                    {
+                        OpenForms.WakeUp(form); // its thread may be caught in mono/mono#20598
                         continue;
+                    }
                     if (handled)
                         done.Add(form);
                 }
                 if (DateTime.Now > end)
                 {
-                    foreach (Form form in OpenForms())
-                        OnFormThread(form, form.Close);
+                    foreach (Form form in OpenForms.All())
+                        OpenForms.OnFormThread(form, form.Close);
                     thread.Join(5000);
-                    throw new TimeoutException("dialogs still open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + " " + f.Text)));
+                    throw new TimeoutException("dialogs still open: " + string.Join(", ", OpenForms.All().Select(f => f.GetType().Name + " " + f.Text)));
                 }
             }
             if (error != null)
                 throw new Exception("the code behind the dialogs threw", error);
-        }
-
-        // runs code on the form's thread; gives up (false) when the form goes or its thread doesn't answer
-        // within 5 s, so that a dialog closing meanwhile can't hang the test
-        private static bool OnFormThread(Form form, MethodInvoker code)
-        {
-            try
-            {
-                IAsyncResult result = form.BeginInvoke(code);
-                if (!result.AsyncWaitHandle.WaitOne(5000))
-                    return false;
-                form.EndInvoke(result);
-                return true;
-            }
-            catch (ObjectDisposedException)
-            {
-                return false;
-            }
-            catch (InvalidOperationException)
-            {
-                return false;
-            }
-        }
-
-        private static Form[] OpenForms()
-        {
-            for (int tries = 0; ; tries++)
-                try { return Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) when (tries < 5) { }
         }
 
         /// <summary>The text of a message box (Mono's MessageBoxForm keeps it in a field).</summary>

@@ -226,7 +226,9 @@ namespace Telveria.OPCClient.UI
 						if (_PopUp != null) _PopUp.SetDescription("Please wait... Selecting Server");
 						this.SetOPCServer(x_opcid[0]);
 						if (_PopUp != null) _PopUp.SetDescription("Please wait... Selecting OPC Item");
+						this.tvServerItems.BeginUpdate(); // no scroll while the popup's thread runs (mono#20598)
 						this.tvServerItems.SelectedNode = LocateNode(this.tvServerItems.Nodes, x_opcid[1]);
+						this.tvServerItems.EndUpdate();
 						this._OPCID = x_opcid[1];
 						this.TBOPCTag.Text = _OPCID;
 						
@@ -236,7 +238,9 @@ namespace Telveria.OPCClient.UI
 						if (_PopUp != null) _PopUp.SetDescription("Please wait... Selecting Server");
 						this.SetOPCServer(x_opcid[1]);
 						if (_PopUp != null) _PopUp.SetDescription("Please wait... Selecting OPC Item");
+						this.tvServerItems.BeginUpdate(); // no scroll while the popup's thread runs (mono#20598)
 						this.tvServerItems.SelectedNode = LocateNode(this.tvServerItems.Nodes, x_opcid[2]);
+						this.tvServerItems.EndUpdate();
 						this._OPCID = x_opcid[2];
 						this.TBOPCTag.Text = _OPCID;
 					}

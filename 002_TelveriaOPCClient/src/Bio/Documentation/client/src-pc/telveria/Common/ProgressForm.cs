@@ -221,6 +221,9 @@ namespace Telveria.Protocol.VBPC
 					try
 					{
 						this._progressForm.Invoke(new EventHandler(this._progressForm.KillMe));
+						// its thread ends its loop and disposes the form: disposing it here meanwhile
+						// (or aborting the thread) freed the same native objects twice
+						this.progressThread.Join(5000);
 					}
 					catch
 					{
