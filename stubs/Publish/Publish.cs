@@ -72,7 +72,9 @@ namespace System.EnterpriseServices.Internal
             return Array.FindAll(assembly.GetExportedTypes(), t =>
             {
                 ComVisibleAttribute visible = (ComVisibleAttribute)Attribute.GetCustomAttribute(t, typeof(ComVisibleAttribute), false) ?? assemblyVisible;
-                return t.IsClass && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null && (visible == null || visible.Value);
+                // a class told by its base type: under Mono IsClass lays the class out, which fails for the WPF classes
+                return !t.IsInterface && !t.IsAbstract && t.BaseType != typeof(ValueType) && t.BaseType != typeof(Enum)
+                    && t.GetConstructor(Type.EmptyTypes) != null && (visible == null || visible.Value);
             });
         }
 

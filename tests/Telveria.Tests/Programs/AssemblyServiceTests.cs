@@ -57,6 +57,14 @@ namespace Telveria.Tests.Programs
             Assert.Contains("is successful.", ProgramRunner.Run(Exe, "/UnRegisterAssembly " + dll));
             Assert.Null(Registry.ClassesRoot.OpenSubKey("AssemblyServiceComSample.Thing"));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(clsid));
+
+            // the suite's own library, whose WPF classes Mono can't lay out
+            string library = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Telveria.dll");
+            Assert.Contains("is successful.", ProgramRunner.Run(Exe, "/RegisterAssembly " + library));
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey("vbXComms\\CLSID"))
+                Assert.NotNull(key);
+            Assert.Contains("is successful.", ProgramRunner.Run(Exe, "/UnRegisterAssembly " + library));
+            Assert.Null(Registry.ClassesRoot.OpenSubKey("vbXComms"));
         }
 
         [Fact]
