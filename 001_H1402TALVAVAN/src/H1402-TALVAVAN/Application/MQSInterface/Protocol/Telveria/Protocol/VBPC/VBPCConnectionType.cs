@@ -14,6 +14,7 @@ namespace Telveria.Protocol.VBPC
 		AscentSystem1 = 64,
 		VendorC = 128,
 		VendorD = 256,
-		Unknown = Invalid
+		Unknown = Invalid,
+		CONNECTION_TYPE_TCP = Ascent
 	}
 }
