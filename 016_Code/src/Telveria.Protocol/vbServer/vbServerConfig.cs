@@ -117,11 +117,17 @@ namespace Telveria.Protocol.vbServer
 
 		private static void Watcher_Changed(object sender, FileSystemEventArgs e)
 		{
-			DateTime last = File.GetLastWriteTime(DefaultSettingFile);
-			TimeSpan difference = last - _LastModifiedTime;
-			if (difference.TotalMilliseconds > 0)
+			bool changed;
+			lock (_ConfigLock)	// not between a save of ours and its time being kept: that reload lost the edits after it
 			{
-				Load_INIFile();
+				DateTime last = File.GetLastWriteTime(DefaultSettingFile);
+				TimeSpan difference = last - _LastModifiedTime;
+				changed = difference.TotalMilliseconds > 0;
+				if (changed)
+					Load_INIFile();
+			}
+			if (changed)
+			{
 				OnUpdateCall();
 			}
 		}
