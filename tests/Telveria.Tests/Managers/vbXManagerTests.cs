@@ -1,8 +1,10 @@
 using System.Net;
 using System.Windows.Forms;
 using Telveria.Protocol.VBPC.Network;
+using Telveria.Protocol.vbServer;
 using Telveria.Tests.OPC;
 using Telveria.Tests.VBPC;
+using Telveria.vbServerManager.ComIF;
 using Telveria.vbXManager;
 using Xunit;
 
@@ -17,56 +19,77 @@ namespace Telveria.Tests.Managers
             using (VbxStandIn vbx = new VbxStandIn("--sn 2024 --name Mill"))
             {
                 VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, vbx.UdpPort);
-                vbXManagerIF manager = new vbXManagerIF();
-                manager.SetFeatures("Proflash,RemoteComms");
-                Assert.True(Telveria.vbXManager.License.License.RemoteComms);
-                manager.Setup(false);
-                // Ascent calls Setup when it starts, well before the user opens a dialog
-                for (int wait = 0; wait < 100 && VBPCBroadcastIF.vbXList.Length == 0; wait++)
-                    System.Threading.Thread.Sleep(100);
+                // Ascent sets up its vbServer list (the 018 COM class), which the vbX settings show
+                vbServerConfig.DefaultSettingFile = System.IO.Path.Combine(ProgramRunner.TempFolder("vbxmanager"), "vbservermanager.ini");
+                vbServerManagerIF servers = new vbServerManagerIF();
+                servers.setup(false, "2024", "vbX", "7.0", "1.0");
+                try
+                {
+                    vbXManagerIF manager = new vbXManagerIF();
+                    manager.SetFeatures("Proflash,RemoteComms");
+                    Assert.True(Telveria.vbXManager.License.License.RemoteComms);
+                    manager.Setup(false);
+                    // Ascent calls Setup when it starts, well before the user opens a dialog
+                    for (int wait = 0; wait < 100 && VBPCBroadcastIF.vbXList.Length == 0; wait++)
+                        System.Threading.Thread.Sleep(100);
 
-                string merino = "<data><serialno>2024</serialno></data>", online = "", station = "", ranger = "";
-                string change = "<data><serial>77</serial><ipaddress>127.0.0.1:10001</ipaddress></data>";
-                int port = 10000;
-                Dialogs.Run(() =>
-                {
-                    manager.ShowAddMerinoForm(ref merino);
-                    manager.ShowAddOnlineForm(ref online);
-                    manager.ShowAddRangerStationForm(ref station);
-                    manager.ShowAddRangerForm(ref ranger);
-                    manager.ShowChangeOnlineForm(ref change);
-                }, form =>
-                {
-                    if (form is AddMerinoForm)
+                    string merino = "<data><serialno>2024</serialno></data>", online = "", station = "", ranger = "";
+                    string change = "<data><serial>77</serial><ipaddress>127.0.0.1:10001</ipaddress></data>", edit = null;
+                    int port = 10000;
+                    Dialogs.Run(() =>
                     {
-                        // the unit found by broadcast, selected as the host asked; its address on the link it answered on (USB)
-                        DataGridView grid = Dialogs.Control<DataGridView>(form, "dataGridView1");
-                        if (grid.SelectedRows.Count == 0)
+                        manager.ShowAddMerinoForm(ref merino);
+                        manager.ShowAddOnlineForm(ref online);
+                        manager.ShowAddRangerStationForm(ref station);
+                        manager.ShowAddRangerForm(ref ranger);
+                        manager.ShowChangeOnlineForm(ref change);
+                        manager.ShowEditMerinoForm("<data><serialno>2024</serialno><proflash_dir>/tmp</proflash_dir></data>", ref edit);
+                    }, form =>
+                    {
+                        if (form is AddMerinoForm)
+                        {
+                            // the unit found by broadcast, selected as the host asked; its address on the link it answered on (USB)
+                            DataGridView grid = Dialogs.Control<DataGridView>(form, "dataGridView1");
+                            if (grid.SelectedRows.Count == 0)
+                                return false;
+                            Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
+                        }
+                        else if (form is AddOnlineForm)
+                        {
+                            Dialogs.Control<RadioButton>(form, "radioManual").Checked = true;
+                            Dialogs.Control<Control>(form, "IPBox").Text = "127.0.0.1";
+                            Dialogs.Control<TextBox>(form, "RemotePort").Text = (++port).ToString();
+                            Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
+                        }
+                        else if (form is ChangeOnlineForm)
+                        {
+                            Dialogs.Control<TextBox>(form, "IPPort").Text = "10005";
+                            Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
+                        }
+                        else if (form is EditMerinoForm)
+                        {
+                            // the settings of the unit it located, left as they are
+                            if (!Dialogs.Control<Control>(form, "ConnectMsg").Text.StartsWith("Vendor: "))
+                                return false;
+                            Dialogs.Control<Button>(form, "btnCancel").PerformClick();
+                        }
+                        else
                             return false;
-                        Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
-                    }
-                    else if (form is AddOnlineForm)
-                    {
-                        Dialogs.Control<RadioButton>(form, "radioManual").Checked = true;
-                        Dialogs.Control<Control>(form, "IPBox").Text = "127.0.0.1";
-                        Dialogs.Control<TextBox>(form, "RemotePort").Text = (++port).ToString();
-                        Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
-                    }
-                    else if (form is ChangeOnlineForm)
-                    {
-                        Dialogs.Control<TextBox>(form, "IPPort").Text = "10005";
-                        Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
-                    }
-                    else
-                        return false;
-                    return true;
-                });
+                        return true;
+                    });
 
-                Assert.Equal("<data><device><serial>2024</serial><ipaddress>223.0.0.2</ipaddress></device></data>", merino);
-                Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10001</ipaddress></device></data>", online);
-                Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10002</ipaddress></device></data>", station);
-                Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10003</ipaddress></device></data>", ranger);
-                Assert.Equal("<data><serial>77</serial><ipaddress>127.0.0.1:10005</ipaddress></data>", change);
+                    Assert.Equal("<data><device><serial>2024</serial><ipaddress>223.0.0.2</ipaddress></device></data>", merino);
+                    Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10001</ipaddress></device></data>", online);
+                    Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10002</ipaddress></device></data>", station);
+                    Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10003</ipaddress></device></data>", ranger);
+                    Assert.Equal("<data><serial>77</serial><ipaddress>127.0.0.1:10005</ipaddress></data>", change);
+                    Assert.Equal("<data><action name=\"update\" field=\"description\" value=\"Mill\" /><action name=\"update\" field=\"dhcp\" value=\"True\" />"
+                        + "<action name=\"update\" field=\"address\" value=\"0.0.0.0\" /><action name=\"update\" field=\"proflash_dir\" value=\"/tmp\" /></data>", edit);
+                }
+                finally
+                {
+                    servers.shutdown();
+                }
             }
         }
     }

@@ -7,11 +7,10 @@ namespace Telveria.vbXManager
 	/// <summary>
 	/// The COM class of IvbXManager that Ascent creates: each Show... opens one of the manager dialogs with
 	/// the XML Ascent passes in, and hands back the XML the dialog gives (empty when it was cancelled).
-	/// IvbXManager and ShowEditMerinoForm are in vbXManagerIF.EditMerino.cs, in the build with EditMerinoForm.
 	/// </summary>
 	[ComVisible(true), ProgId("vbXManager"), ClassInterface(ClassInterfaceType.None)]
 	[Guid("19B3FD67-99C0-444F-92DF-FFDC07C96B7B")]
-	public partial class vbXManagerIF
+	public class vbXManagerIF : IvbXManager
 	{
 		/// <summary>
 		/// Starts looking for the instruments on the network, so that the dialogs list them when they open
@@ -57,6 +56,15 @@ namespace Telveria.vbXManager
 		public void ShowChangeOnlineForm(ref string outputXml)
 		{
 			using (ChangeOnlineForm form = new ChangeOnlineForm(outputXml))
+			{
+				form.ShowDialog();
+				outputXml = form.OutputXml;
+			}
+		}
+
+		public void ShowEditMerinoForm(string inputXml, ref string outputXml)
+		{
+			using (EditMerinoForm form = new EditMerinoForm(inputXml))
 			{
 				form.ShowDialog();
 				outputXml = form.OutputXml;
