@@ -34,6 +34,8 @@ namespace VbxInstrument
         public Dictionary<string, byte[]> LanguageFiles = new Dictionary<string, byte[]>();
         public Dictionary<string, byte[]> HelpFiles = new Dictionary<string, byte[]>();
         public byte[] Firmware;
+        /// <summary>--xport: the --vbus units' XPorts answer the discovery query (an XPort may have it turned off)</summary>
+        public bool XPortDiscovery;
         public ScreenID Screen = ScreenID.MainMenu;
         public vb_Button_ID LastKey = vb_Button_ID.NONE;
         public XmlDocument Database = new XmlDocument();
@@ -175,7 +177,7 @@ namespace VbxInstrument
             }
         }
 
-        // answers the BroadCastInfo request with the device properties
+        // answers the BroadCastInfo request with the device properties, and the XPort query for the --vbus units
         void BroadcastLoop()
         {
             while (_Running)
@@ -184,6 +186,15 @@ namespace VbxInstrument
                 {
                     IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
                     byte[] request = _Udp.Receive(ref from);
+                    if (request.Length == 4 && request[0] == 0 && request[3] == 0xF6 && XPortDiscovery)
+                    {
+                        foreach (VBusUnit unit in VBusUnit.Units)
+                        {
+                            byte[] xport = unit.XPortReply();
+                            _Udp.Send(xport, xport.Length, from);
+                        }
+                        continue;
+                    }
                     string error;
                     VBPCPacket packet = Packet.ReadPacket(new NetTransportData(request), new VBPCTransportInformation(), 0, null, out error);
                     if (packet == null || packet.PacketType != VBPCType.BroadCastInfo) continue;

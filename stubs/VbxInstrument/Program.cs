@@ -6,7 +6,9 @@
 // prints "vbX U<sn> VBPC tcp <port> udp <port>" (and " usb <port>") once it listens, and runs until it is stopped.
 // --usb: the USB side of the unit, as stubs/USBIO's USBConnection reaches it (LTCP-Tiny command lines).
 // --vbus: VBus units besides (VBusUnit.cs), each on a port of its own, printed on a line each after the vbX's.
+// --xport: their XPorts answer VBPCBroadcastIF's discovery query (00 00 00 F6) on the UDP port.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace VbxInstrument
@@ -20,6 +22,9 @@ namespace VbxInstrument
         {
             Instrument unit = new Instrument();
             int tcp = 0, udp = BroadcastPort, usb = -1;
+            List<string> options = new List<string>(args);
+            unit.XPortDiscovery = options.Remove("--xport");
+            args = options.ToArray();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])

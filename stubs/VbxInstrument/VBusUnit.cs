@@ -2,6 +2,7 @@
 // and the Ranger sensors linked to a station. Each vbOnline or station listens on 127.0.0.1 on a port of its own (as
 // its XPort serial/TCP bridge would) and answers VBus through the project's own classes (Telveria.Protocol.VBus:
 // framing, entities); a station passes the packets for its sensors (device = the sensor's serial number) on to them.
+// Their XPorts answer VBPCBroadcastIF's discovery query on the vbX's UDP port with that address.
 // A unit's state lives in memory for the run: firmware version (a flashed image carries it in its first three
 // bytes; a shorter one leaves the unit in its boot loader, answering BAD_CRC), recording, power-up count.
 //   --vbus MODULE:SN[:MAJOR.MINOR.BUILD[:HARDWARE]]   MODULE vbOnline, vbonline16, bachmann, rangerstation, or
@@ -72,6 +73,25 @@ namespace VbxInstrument
         public int TcpPort
         {
             get { return ((IPEndPoint)_Tcp.LocalEndpoint).Port; }
+        }
+
+        /// <summary>
+        /// its XPort's answer to the discovery query (00 00 00 F6): 00 00 00 F7, then at the offsets of UnitDefines
+        /// the address and port it listens on for each network (most significant byte first) and the serial
+        /// link's baud rate (least significant first)
+        /// </summary>
+        public byte[] XPortReply()
+        {
+            byte[] reply = new byte[UnitDefines.D_XP_Baudrate + 4];
+            reply[3] = 0xF7;
+            for (int network = 0; network < UnitDefines.MAX_NETWORKS; network++)
+            {
+                IPAddress.Loopback.GetAddressBytes().CopyTo(reply, UnitDefines.D_XP_IPLAddress + network * 4);
+                reply[UnitDefines.D_XP_PortNumber + network * 2] = (byte)(TcpPort >> 8);
+                reply[UnitDefines.D_XP_PortNumber + network * 2 + 1] = (byte)TcpPort;
+            }
+            BitConverter.GetBytes(115200).CopyTo(reply, UnitDefines.D_XP_Baudrate);
+            return reply;
         }
 
         public void Start()

@@ -13,11 +13,11 @@ namespace Telveria.Tests.Devices
         /// <summary>where the vbX answers the broadcast</summary>
         public readonly int UdpPort;
 
-        /// <param name="units">--vbus values: "vbOnline:91005:2.8.3", "rangerstation:3001", "ranger:4001"; "vbX:9001" the vbX's serial number</param>
+        /// <param name="units">--vbus values: "vbOnline:91005:2.8.3", "rangerstation:3001", "ranger:4001"; "vbX:9001" the vbX's serial number; "--xport" their XPorts answer the discovery</param>
         public VBusStandIn(params string[] units)
         {
             string arguments = "--port 0 --udp 0";
-            foreach (string unit in units) arguments += unit.StartsWith("vbX:") ? " --sn " + unit.Substring(4) : " --vbus " + unit;
+            foreach (string unit in units) arguments += unit.StartsWith("--") ? " " + unit : unit.StartsWith("vbX:") ? " --sn " + unit.Substring(4) : " --vbus " + unit;
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VbxInstrument.exe") + "\" " + arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
@@ -26,7 +26,7 @@ namespace Telveria.Tests.Devices
             UdpPort = Convert.ToInt32(_Process.StandardOutput.ReadLine().Split(' ')[6]);
             foreach (string unit in units)
             {
-                if (unit.StartsWith("ranger:") || unit.StartsWith("vbX:")) continue;
+                if (unit.StartsWith("ranger:") || unit.StartsWith("vbX:") || unit.StartsWith("--")) continue;
                 string[] words = _Process.StandardOutput.ReadLine().Split(' ');
                 _Ports[words[1].Substring(1)] = Convert.ToInt32(words[4]);
             }

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Net;
 using System.Windows.Forms;
+using Telveria.Protocol.VBPC.Network;
+using Telveria.Tests.Devices;
 using Telveria.Tests.OPC;
 using Telveria.Tests.Reporting;
 using Telveria.vbXManager;
@@ -7,41 +10,55 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 3: AddOnlineForm takes a unit from its list or a manual address
+    // job 3: AddOnlineForm takes a unit from its list of those found by broadcast, or a manual address
     public class AddOnlineFormTests
     {
         [Fact]
-        public void AddOnlineForm_asks_for_a_unit_or_a_valid_address_and_gives_the_address_with_its_port()
+        public void AddOnlineForm_lists_the_vbOnline_found_by_broadcast_and_checks_a_manual_address()
         {
-            List<string> messages = new List<string>();
-            string xml = null;
-            int step = 0;
-            Dialogs.Run(() =>
+            using (VBusStandIn units = new VBusStandIn("--xport", "vbOnline:4100"))
             {
-                using (AddOnlineForm form = new AddOnlineForm("<data><serialno>4100</serialno></data>", DeviceType.Online))
+                VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, units.UdpPort);
+                List<string> messages = new List<string>();
+                string xml = null, row = null;
+                Dialogs.Run(() =>
                 {
-                    form.ShowDialog();
-                    xml = form.OutputXml;
-                }
-            }, form =>
-            {
-                if (Dialogs.IsMessageBox(form))
+                    using (AddOnlineForm form = new AddOnlineForm("<data><serialno>4100</serialno></data>", DeviceType.Online))
+                    {
+                        form.ShowDialog();
+                        xml = form.OutputXml;
+                    }
+                }, form =>
                 {
-                    messages.Add(Dialogs.MessageText(form));
-                    return ReportingFixture.Click(form, "OK");
-                }
-                if (!(form is AddOnlineForm) || messages.Count < step)
-                    return false;
-                // no unit listed, then a manual address that isn't one, then one on the default port
-                if (step > 0)
-                    Dialogs.Control<RadioButton>(form, "radioManual").Checked = true;
-                Dialogs.Control<Control>(form, "IPBox").Text = step < 2 ? "0.0.0.0" : "127.0.0.1";
-                form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick);
-                return ++step == 3;
-            });
+                    if (Dialogs.IsMessageBox(form))
+                    {
+                        messages.Add(Dialogs.MessageText(form));
+                        return ReportingFixture.Click(form, "OK");
+                    }
+                    if (!(form is AddOnlineForm))
+                        return false;
+                    if (messages.Count == 0)
+                    {
+                        // a manual address that isn't one
+                        Dialogs.Control<RadioButton>(form, "radioManual").Checked = true;
+                        Dialogs.Control<Control>(form, "IPBox").Text = "0.0.0.0";
+                        form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick);
+                        return false;
+                    }
+                    // then the unit the host asked for, once the broadcast has found it
+                    DataGridView grid = Dialogs.Control<DataGridView>(form, "dataGridView1");
+                    if (grid.SelectedRows.Count == 0)
+                        return false;
+                    row = grid.SelectedRows[0].Cells[0].Value + "|" + grid.SelectedRows[0].Cells[1].Value + "|" + grid.SelectedRows[0].Cells[2].Value;
+                    Dialogs.Control<RadioButton>(form, "radioSelected").Checked = true;
+                    form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick);
+                    return true;
+                });
 
-            Assert.Equal(new[] { "Please select a vbOnline first", "Please enter Valid IP Address" }, messages);
-            Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10001</ipaddress></device></data>", xml);
+                Assert.Equal(new[] { "Please enter Valid IP Address" }, messages);
+                Assert.Equal("0004100|127.0.0.1|Network", row);
+                Assert.Equal("<data><device><serial>0004100</serial><ipaddress>" + units.Address(4100) + "</ipaddress></device></data>", xml);
+            }
         }
     }
 }

@@ -174,9 +174,9 @@ namespace Telveria.Common.Defines
     {
         /// <summary>network entries of a unit</summary>
         public const int MAX_NETWORKS = 2;
-        /// <summary>XPort query reply: offset of the IP addresses (4 bytes per network, least significant first)</summary>
+        /// <summary>XPort query reply: offset of the IP addresses (4 bytes per network, most significant first)</summary>
         public const int D_XP_IPLAddress = 8;
-        /// <summary>XPort query reply: offset of the ports (2 bytes per network, least significant first)</summary>
+        /// <summary>XPort query reply: offset of the ports (2 bytes per network, most significant first)</summary>
         public const int D_XP_PortNumber = 16;
         /// <summary>XPort query reply: offset of the baud rate (4 bytes)</summary>
         public const int D_XP_Baudrate = 20;
@@ -187,8 +187,8 @@ namespace Telveria.Common.Defines
     /// </summary>
     public static class Conversions
     {
-        /// <summary>a long from 4 bytes, most significant first</summary>
-        public static long buf2long(byte b3, byte b2, byte b1, byte b0)
+        /// <summary>a long from 4 bytes, least significant first (a shorter value leaves the last ones 0)</summary>
+        public static long buf2long(byte b0, byte b1, byte b2, byte b3)
         {
             return ((long)b3 << 24) | ((long)b2 << 16) | ((long)b1 << 8) | b0;
         }
@@ -196,8 +196,8 @@ namespace Telveria.Common.Defines
         /// <summary>a long from 4 bytes of a buffer</summary>
         public static long buf2long(byte[] data, int pos, bool littleEndian)
         {
-            if (littleEndian) return buf2long(data[pos + 3], data[pos + 2], data[pos + 1], data[pos]);
-            return buf2long(data[pos], data[pos + 1], data[pos + 2], data[pos + 3]);
+            if (littleEndian) return buf2long(data[pos], data[pos + 1], data[pos + 2], data[pos + 3]);
+            return buf2long(data[pos + 3], data[pos + 2], data[pos + 1], data[pos]);
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Telveria.Protocol.VBPC.Network
 	using Telveria.Common.IO;
 	using Telveria.Common.Network;
 	using Telveria.Protocol.VBPC.Header;
+	using Telveria.Protocol.VBus;
+	using Telveria.Protocol.VBus.Header;
 
 	/// <summary>
 	/// A request to be told when the unit of a serial number is found, changes or is lost
@@ -50,7 +52,9 @@ namespace Telveria.Protocol.VBPC.Network
 	/// <summary>
 	/// Finds the vbX units on the network: sends a VBPC BroadCastInfo request by UDP broadcast every few
 	/// seconds and keeps the units that answer (a BroadCastInfoResponse holding their device properties),
-	/// until they stop answering. The request goes to the address in the environment variable VBPC_BROADCAST
+	/// until they stop answering. The XPort network modules of vbOnline units and Ranger Stations are asked
+	/// too: each answers with its addresses (UnitDefines' D_XP_* offsets), and the unit behind it tells its
+	/// device ID over VBus. The requests go to the address in the environment variable VBPC_BROADCAST
 	/// ("host" or "host:port") when set, else to the broadcast address.
 	/// </summary>
 	public static class VBPCBroadcastIF
@@ -67,6 +71,10 @@ namespace Telveria.Protocol.VBPC.Network
 		public const int PollInterval = 2000;
 		/// <summary>a unit that has not answered for this long is lost (ms)</summary>
 		public const int LostAfter = 3 * PollInterval;
+		/// <summary>the discovery query of an XPort (Lantronix) network module</summary>
+		internal static readonly byte[] XPortQuery = { 0x00, 0x00, 0x00, 0xF6 };
+		/// <summary>the fourth byte of an XPort's answer, which holds the module's addresses</summary>
+		internal const byte XPortReply = 0xF7;
 
 		private class Entry
 		{
@@ -155,7 +163,7 @@ namespace Telveria.Protocol.VBPC.Network
 				while (true)
 				{
 					Entry entry;
-					if (sn != null && _Units.TryGetValue(sn, out entry)) return entry.Unit;
+					if (sn != null && _Units.TryGetValue(Key(sn), out entry)) return entry.Unit;
 					TimeSpan left = end - DateTime.Now;
 					if (left <= TimeSpan.Zero) return null;
 					if (!asked)
@@ -178,7 +186,7 @@ namespace Telveria.Protocol.VBPC.Network
 			{
 				_Locates.Add(locate);
 				Entry entry;
-				if (sn != null && _Units.TryGetValue(sn, out entry)) known = entry.Unit;
+				if (sn != null && _Units.TryGetValue(Key(sn), out entry)) known = entry.Unit;
 			}
 			if (known != null) locate.Call(known);
 			else _CheckNow.Set();
@@ -225,6 +233,7 @@ namespace Telveria.Protocol.VBPC.Network
 					if (DateTime.Now >= next || _CheckNow.WaitOne(0))
 					{
 						_Udp.Send(request, request.Length, BroadcastEndPoint);
+						_Udp.Send(XPortQuery, XPortQuery.Length, BroadcastEndPoint);
 						next = DateTime.Now.AddMilliseconds(PollInterval);
 						CheckLost();
 					}
@@ -268,8 +277,20 @@ namespace Telveria.Protocol.VBPC.Network
 			return device;
 		}
 
+		/// <summary>the key of a unit's serial number (a VBus unit's has leading zeros), or of a port</summary>
+		private static string Key(string sn)
+		{
+			uint number;
+			return uint.TryParse(sn, out number) ? number.ToString() : sn;
+		}
+
 		private static void Answer(byte[] reply, IPEndPoint from)
 		{
+			if (reply.Length >= Telveria.Common.Defines.UnitDefines.D_XP_Baudrate + 4 && reply[0] == 0 && reply[3] == XPortReply)
+			{
+				AnswerXPort(reply, from);
+				return;
+			}
 			VBPCGetDeviceResponse device = DecodeAnswer(reply);
 			if (device == null) return;
 
@@ -298,10 +319,81 @@ namespace Telveria.Protocol.VBPC.Network
 				}
 				entry.LastSeen = DateTime.Now;
 				unit = entry.Unit;
-				if (changed) foreach (vbXLocate locate in _Locates) if (locate.SerialNumberIP == sn) calls.Add(locate);
+				if (changed) foreach (vbXLocate locate in _Locates) if (Key(locate.SerialNumberIP) == sn) calls.Add(locate);
 				Monitor.PulseAll(_SyncRoot);
 			}
 			if (changed) Changed(unit, calls);
+		}
+
+		// an XPort's answer: a unit known at its address is seen again; else the units behind it are listed
+		private static void AnswerXPort(byte[] reply, IPEndPoint from)
+		{
+			vbOnline xport = new vbOnline(reply, from, UserSettings.BroadCastID);
+			lock (_SyncRoot)
+			{
+				bool known = false;
+				foreach (Entry entry in _Units.Values)
+				{
+					if (entry.Unit is vbX || entry.Unit.IP != xport.IP || entry.Unit.Port != xport.Port) continue;
+					entry.LastSeen = DateTime.Now;
+					known = true;
+				}
+				if (known) return;
+			}
+			foreach (vbUnit unit in Identify(xport))
+			{
+				List<vbXLocate> calls = new List<vbXLocate>();
+				lock (_SyncRoot)
+				{
+					Entry entry = new Entry();
+					entry.Unit = unit;
+					entry.LastSeen = DateTime.Now;
+					_Units[Key(unit.SN)] = entry;
+					foreach (vbXLocate locate in _Locates) if (Key(locate.SerialNumberIP) == Key(unit.SN)) calls.Add(locate);
+					Monitor.PulseAll(_SyncRoot);
+				}
+				Changed(unit, calls);
+			}
+		}
+
+		/// <summary>
+		/// the units behind an XPort, all reached on its address: the one that answers VBus ReadDeviceID (to any
+		/// serial number), a vbOnline or a Ranger Station; a station's sensors answer its poll (VbUnitRangeJob)
+		/// </summary>
+		private static List<vbUnit> Identify(vbOnline xport)
+		{
+			List<vbUnit> units = new List<vbUnit>();
+			VBusReadDeviceIDResponse id;
+			try
+			{
+				NetTransport transport = NetTransportHelper.BuildSocketStream(xport.IP, xport.Port);
+				transport.ReceiveTimeout = PollInterval;
+				using (VBus vbus = new VBus(transport, 0, VBusPacketType.XPort, 1))
+				{
+					VBusError error;
+					id = vbus.Send(new VBusReadDeviceID(), VBusType.ReadDeviceID, out error) as VBusReadDeviceIDResponse;
+				}
+			}
+			catch (Exception)
+			{
+				return units;
+			}
+			if (id == null) return units;
+			xport.update(id, VBusPacketType.XPort, 1);
+			units.Add(xport);
+			if (xport.MajorType == Telveria.Common.Defines.InstrumentTypeMajor.MT_RangerStation)
+			{
+				units[0] = xport.VB = new RangerStation(xport);
+				units[0].update(id, VBusPacketType.XPort, 1);
+				// no sensor count known yet: the job polls
+				units.AddRange(new VbUnitPolling.VbUnitRangeJob(xport, -1).Rangers);
+			}
+			foreach (vbUnit unit in units)
+			{
+				Array.Copy(xport.Network, unit.Network, unit.Network.Length);
+				unit.ConnectedNetwork = 0;
+			}
+			return units;
 		}
 
 		private static void CheckLost()
@@ -315,7 +407,7 @@ namespace Telveria.Protocol.VBPC.Network
 					if ((DateTime.Now - _Units[sn].LastSeen).TotalMilliseconds < LostAfter) continue;
 					_Units.Remove(sn);
 					lost = true;
-					foreach (vbXLocate locate in _Locates) if (locate.SerialNumberIP == sn) calls.Add(locate);
+					foreach (vbXLocate locate in _Locates) if (Key(locate.SerialNumberIP) == sn) calls.Add(locate);
 				}
 			}
 			if (lost) Changed(null, calls);
