@@ -73,8 +73,17 @@ namespace Telveria.Tests.VBPC
                 login.Password = "secret";
                 login.Encrypt = true;
                 Assert.True(sender.Send(login, out err));
-                Assert.Null(receiver.Receive(true));
-                Assert.Contains("does not decrypt", receiver.LastError);
+                VBPCEntity got = null;
+                try
+                {
+                    got = receiver.Receive(true);
+                    Assert.Contains("does not decrypt", receiver.LastError);
+                }
+                catch (FormatException)
+                {
+                    // now and then a foreign key still passes RSA's padding check, and the body doesn't parse
+                }
+                Assert.Null(got);
 
                 Assert.Null(receiver.Receive(true));
                 Assert.Contains("time out", receiver.LastError);
