@@ -17,6 +17,17 @@ namespace Telveria.Tests
         // forms whose thread has ended or can't be freed: tried once only
         private static readonly HashSet<Form> abandoned = new HashSet<Form>();
 
+        /// <summary>
+        /// No X input method: Mono's XIM contexts (XCreateIC, XFilterEvent) share libX11's filter list between the
+        /// tests' UI threads unguarded; a form opened while another thread filtered its events crashed the host
+        /// (SIGSEGV in XFilterEvent) or left the opening thread waiting on libX11's lock forever. Mono reads the
+        /// setting when its X11 driver starts, with the first form: before the first test.
+        /// </summary>
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
+
         public override void After(MethodInfo methodUnderTest)
         {
             foreach (Form form in OpenForms.All().Where(f => !abandoned.Contains(f)))
