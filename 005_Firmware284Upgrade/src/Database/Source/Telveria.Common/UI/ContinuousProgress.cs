@@ -14,6 +14,8 @@ namespace Telveria.Common.UI
 
         object processLock = new object();
         ProgressForm _Form;
+        // set on the popup's thread once its message loop has ended
+        ManualResetEvent _Ended = new ManualResetEvent(false);
         bool _CanHaveFocus;
 
         #region ThreadJob Members
@@ -43,6 +45,7 @@ namespace Telveria.Common.UI
         }   
         public override void Finished()
         {
+            _Ended.Set();
         }
         public override void Finialize()
         {
@@ -54,7 +57,8 @@ namespace Telveria.Common.UI
             {
                 lock (processLock)
                 {
-                    if (_Form != null)
+                    // the popup takes messages once its window is made (an Invoke before that is lost)
+                    if (_Form != null && (_Form.IsHandleCreated || _Ended.WaitOne(0)))
                     {
                         Application.DoEvents();
                         Thread.Sleep(0);
@@ -223,6 +227,8 @@ namespace Telveria.Common.UI
                     {
                         EventCallBack ecb = new EventCallBack(_Form.Close);
                         _Form.Invoke(ecb);
+                        // its thread ends its loop and disposes the form: not meanwhile here too
+                        _Ended.WaitOne(5000);
                     }
                     catch {}
 
