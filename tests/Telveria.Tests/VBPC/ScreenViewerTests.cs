@@ -27,7 +27,10 @@ namespace Telveria.Tests.VBPC
                 Thread ui = new Thread(() =>
                 {
                     window = new vbXScreenCapture(connection, true);
-                    Application.Run(window);
+                    // as EditMerinoForm shows it; Application.Run's loop could outlive the closed window under Mono
+                    // (its quit message lost) and take the X events that later tests' forms wait for
+                    window.ShowDialog();
+                    window.Dispose();
                 });
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.IsBackground = true;
@@ -48,7 +51,7 @@ namespace Telveria.Tests.VBPC
                 Assert.Equal(vb_Button_ID.VB_BUTTON_F1, VBPCEngine.GetButtonPress(connection, 220, 180));
 
                 window.Invoke(new MethodInvoker(window.Close));
-                for (int i = 0; i < 100 && !window.IsDisposed; i++) Thread.Sleep(100);
+                Assert.True(ui.Join(10000));
                 Assert.True(window.IsDisposed);
                 Assert.False(connection.isConnected);
             }
