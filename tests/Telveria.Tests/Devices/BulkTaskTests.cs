@@ -67,7 +67,7 @@ namespace Telveria.Tests.Devices
                             form.Close();
                             return true;
                         }
-                        if (form.GetType().Name == "ProgressForm")
+                        if (form is Telveria.Common.UI.ProgressForm) // the popup, or its NoFocusProgressForm
                             return false;
                         if (form.GetType().Name != "DialogForm")
                             throw new Exception("unexpected window " + form.GetType().Name + ": " + form.Text);

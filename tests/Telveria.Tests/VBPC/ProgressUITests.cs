@@ -10,11 +10,12 @@ namespace Telveria.Tests.VBPC
 {
     public class ProgressUITests
     {
-        static T WaitForForm<T>() where T : Form
+        // a new form of the type: not one another test left open
+        static T WaitForForm<T>(Form[] before) where T : Form
         {
             for (int i = 0; i < 100; i++)
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = OpenForms.All().OfType<T>().FirstOrDefault(f => !before.Contains(f));
                 if (form != null && form.IsHandleCreated) return form;
                 Thread.Sleep(100);
             }
@@ -25,19 +26,20 @@ namespace Telveria.Tests.VBPC
         [Fact]
         public void ProgressPopup_ShowsTheMessageAndCloses()
         {
+            Form[] before = OpenForms.All();
             ContinuousProgress.Message("Sending the route");
-            ProgressForm form = WaitForForm<ProgressForm>();
+            ProgressForm form = WaitForForm<ProgressForm>(before);
             Label description = form.Controls.Find("lblDescription", true).OfType<Label>().Single();
             for (int i = 0; i < 50 && description.Text != "Sending the route"; i++) Thread.Sleep(100);
             Assert.Equal("Sending the route", description.Text);
             ContinuousProgress.MessageClose();
-            for (int i = 0; i < 50 && Application.OpenForms.OfType<ProgressForm>().Any(); i++) Thread.Sleep(100);
-            Assert.Empty(Application.OpenForms.OfType<ProgressForm>());
+            for (int i = 0; i < 50 && OpenForms.All().Contains(form); i++) Thread.Sleep(100);
+            Assert.DoesNotContain(form, OpenForms.All());
 
             string shown = null;
             Thread closer = new Thread(() =>
             {
-                FormMessage message = WaitForForm<FormMessage>();
+                FormMessage message = WaitForForm<FormMessage>(before);
                 shown = message.Message;
                 message.Invoke(new MethodInvoker(message.Close));
             });
