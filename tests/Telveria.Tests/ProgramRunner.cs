@@ -8,6 +8,23 @@ namespace Telveria.Tests
     /// <summary>Runs one of the apps/ programs (copied beside the tests) under Mono, as its user would.</summary>
     public static class ProgramRunner
     {
+        /// <summary>Runs AscentHost in this process (the host's part for a COM class) and returns what it printed.</summary>
+        public static string Host(params string[] args)
+        {
+            StringWriter writer = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(writer);
+            try
+            {
+                AscentHost.Program.Main(args);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return writer.ToString().Replace("\r", "");
+        }
+
         public static string Run(string exe, string arguments, IDictionary<string, string> environment = null, int exitCode = 0)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + arguments);

@@ -27,22 +27,6 @@ namespace Telveria.Tests.MasterEntity
             return settings.ToString();
         }
 
-        private static string Host(params string[] args)
-        {
-            StringWriter writer = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(writer);
-            try
-            {
-                AscentHost.Program.Main(args);
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return writer.ToString().Replace("\r", "");
-        }
-
         [Fact]
         public void Configuration_form_validates_sends_a_test_mail_and_returns_the_settings()
         {
@@ -53,7 +37,7 @@ namespace Telveria.Tests.MasterEntity
             Form emailForm = null;
             try
             {
-                Dialogs.Run(() => output = Host("EmailUtil", "ShowEmailConfigurationForm", Settings(port), "ops@plant.example"), form =>
+                Dialogs.Run(() => output = ProgramRunner.Host("EmailUtil", "ShowEmailConfigurationForm", Settings(port), "ops@plant.example"), form =>
                 {
                     if (form is EmailConfigurationForm)
                     {
@@ -121,7 +105,7 @@ namespace Telveria.Tests.MasterEntity
             string output;
             try
             {
-                output = Host("EmailUtil", "SendEmail", Settings(port), "ops@plant.example;lead@plant.example", "Template report", "See the attachment.", attachment,
+                output = ProgramRunner.Host("EmailUtil", "SendEmail", Settings(port), "ops@plant.example;lead@plant.example", "Template report", "See the attachment.", attachment,
                     "--", "LastError");
             }
             finally
@@ -136,7 +120,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(attachment)), mail.Replace("\r\n", ""));
 
             // nothing listens on the sink's port any more
-            output = Host("EmailUtil", "SendEmail", Settings(port), "ops@plant.example", "Template report", "Body", "", "--", "LastError");
+            output = ProgramRunner.Host("EmailUtil", "SendEmail", Settings(port), "ops@plant.example", "Template report", "Body", "", "--", "LastError");
             Assert.Contains("SendEmail returned False\nLastError returned ", output);
             Assert.DoesNotContain("LastError returned (null)", output);
         }

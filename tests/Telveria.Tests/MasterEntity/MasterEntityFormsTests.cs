@@ -27,22 +27,6 @@ namespace Telveria.Tests.MasterEntity
             }
         }
 
-        private static string Host(params string[] args)
-        {
-            StringWriter writer = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(writer);
-            try
-            {
-                AscentHost.Program.Main(args);
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return writer.ToString().Replace("\r", "");
-        }
-
         private static DataGridView Grid(Form form)
         {
             return Dialogs.Control<DataGridView>(form, "DGVMachineSelection");
@@ -75,7 +59,7 @@ namespace Telveria.Tests.MasterEntity
             List<string> messages = new List<string>();
             string output = null, site = null;
             Form import = null;
-            Dialogs.Run(() => output = Host("MasterEntity", "Version", "--", "SetTemplate", connection, "1", "100", "100",
+            Dialogs.Run(() => output = ProgramRunner.Host("MasterEntity", "Version", "--", "SetTemplate", connection, "1", "100", "100",
                 "--", "ExportTemplate", connection, vbt, "1", "100", "100", "--", "ImportTemplateMachine", connection, vbt, "1", "100", "101",
                 "--", "FreeTemplate", connection, "1", "100", "100", "--", "ImportTemplateSite", connection, vbt, "1"), form =>
             {
@@ -143,7 +127,7 @@ namespace Telveria.Tests.MasterEntity
             string grid = null, preview = null, folder = null, applied = null, cleared = null, children = null;
             Func<Form, string> rows = form => string.Join("|", Grid(form).Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells[0].Value + "," + r.Cells[1].Value + "," + r.Cells[2].Value + "," + r.Cells[3].Value));
-            Dialogs.Run(() => Host("MasterEntity", "ImportTemplateFolder", connection, vbt, "1", "100"), form =>
+            Dialogs.Run(() => ProgramRunner.Host("MasterEntity", "ImportTemplateFolder", connection, vbt, "1", "100"), form =>
             {
                 if (form is FormImportTemplate)
                 {

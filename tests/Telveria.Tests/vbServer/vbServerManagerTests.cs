@@ -27,22 +27,6 @@ namespace Telveria.Tests.vbServer
             return file;
         }
 
-        private static string Host(params string[] args)
-        {
-            StringWriter writer = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(writer);
-            try
-            {
-                AscentHost.Program.Main(args);
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return writer.ToString().Replace("\r", "");
-        }
-
         [Fact]
         public void Server_list_is_added_changed_made_default_and_deleted_in_the_ini_file()
         {
@@ -118,11 +102,11 @@ namespace Telveria.Tests.vbServer
                         }
                         return false;
                     };
-                    Dialogs.Run(() => added = Host("vbServerManager", "setup", "false", "U1", "Ascent", "7.0", "1.0", "--", "AddvbServer", "U1"), answer);
-                    Dialogs.Run(() => shown = Host("vbServerManager", "ShowvbServer", "Plant server", "<data><ProflashDirectory>/tmp</ProflashDirectory><vbx>CV0001</vbx></data>",
+                    Dialogs.Run(() => added = ProgramRunner.Host("vbServerManager", "setup", "false", "U1", "Ascent", "7.0", "1.0", "--", "AddvbServer", "U1"), answer);
+                    Dialogs.Run(() => shown = ProgramRunner.Host("vbServerManager", "ShowvbServer", "Plant server", "<data><ProflashDirectory>/tmp</ProflashDirectory><vbx>CV0001</vbx></data>",
                         "--", "CountvbServer", "--", "GetvbServer", "0"), answer);
                     Assert.Contains("<Username>admin</Username>", File.ReadAllText(file));
-                    string deleted = Host("vbServerManager", "DeletevbServer", "Plant server", "--", "CountvbServer");
+                    string deleted = ProgramRunner.Host("vbServerManager", "DeletevbServer", "Plant server", "--", "CountvbServer");
 
                     Assert.Contains("AddvbServer done", added);
                     Assert.Contains("ShowvbServer done", shown);
