@@ -19,7 +19,9 @@ namespace Telveria.Tests.MasterEntity
         static MasterEntityFormsTests()
         {
             // the class logs into Ascent's working directory, which Ascent's setup names in the registry
-            if (Registry.LocalMachine.OpenSubKey(@"Software\Telveria\Ascent") == null)
+            // (WinRegistry.Get makes the key, empty, when another class read it first)
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\Telveria\Ascent");
+            if (key == null || key.GetValue("") == null)
             {
                 string folder = Path.Combine(Path.GetTempPath(), "telveria-ascent");
                 Directory.CreateDirectory(folder);
