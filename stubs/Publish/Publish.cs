@@ -7,6 +7,7 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using Microsoft.Win32;
 
 namespace System.EnterpriseServices.Internal
@@ -52,6 +53,12 @@ namespace System.EnterpriseServices.Internal
                     }
                 }
             }
+            // Mono's registry saves each changed key 3 s later from a timer of its own; a process that ends while
+            // Mono's timer thread still sorts those hundreds of timers dies of the abort ("Failed to compare two
+            // elements in the array", exit 1): let them run first (a later timer fires after all of them)
+            using (ManualResetEvent saved = new ManualResetEvent(false))
+            using (new Timer(delegate { saved.Set(); }, null, 3100, Timeout.Infinite))
+                saved.WaitOne();
         }
 
         public void UnRegisterAssembly(string AssemblyPath)
