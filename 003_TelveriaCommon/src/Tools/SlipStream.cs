@@ -525,7 +525,7 @@ namespace Telveria.Common.IO
 
                 if (EndOfStream)
                 {
-                    _CurrentSize += count; // glad to have a much faster read data when length is needed. Also, as we use memorystream for quick storage, after we write data, we will be at end of stream
+                    _CurrentSize = Position; // glad to have a much faster read data when length is needed. Also, as we use memorystream for quick storage, after we write data, we will be at end of stream
                 }
                 else if (Position > _CurrentSize)
                 {
@@ -573,7 +573,7 @@ namespace Telveria.Common.IO
 
                 if (EndOfStream)
                 {
-                    _CurrentSize++;
+                    _CurrentSize = Position;
                 }
                 else if (Position > _CurrentSize)
                 {
@@ -614,7 +614,7 @@ namespace Telveria.Common.IO
 
                 if (EndOfStream)
                 {
-                    _CurrentSize += data.Length;
+                    _CurrentSize = Position;
                 }
                 else if (Position > _CurrentSize)
                 {

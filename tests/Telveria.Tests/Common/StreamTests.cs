@@ -43,6 +43,23 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void WritesAcrossTheEndThenMove()
+        {
+            string target = Path.Combine(ProgramRunner.TempFolder("slipmove"), "moved.bin");
+            SlipStream stream = new SlipStream("straddle-test");
+            stream.Write(Encoding.ASCII.GetBytes("0123456789"), 0, 10);
+            stream.Seek(5, SeekOrigin.Begin);
+            stream.Write(Encoding.ASCII.GetBytes("xxABCDEFGHIJ"), 2, 10);
+            stream.Seek(-1, SeekOrigin.Current);
+            stream.Write("KL");
+            stream.Seek(-1, SeekOrigin.End);
+            stream.WriteByte((byte)'!');
+            Assert.True(stream.EndOfStream);
+            stream.Move(target);
+            Assert.Equal("01234ABCDEFGHIK!", File.ReadAllText(target));
+        }
+
+        [Fact]
         public void EncryptedFileWrittenAndReadBack()
         {
             string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
@@ -122,5 +139,6 @@ namespace Telveria.Tests.Common
                 Assert.Equal("umlaut file", cache.LocateFile("ü.txt").CompleteDataString);
             }
         }
+
     }
 }
