@@ -140,5 +140,25 @@ namespace Telveria.Tests.Common
             }
         }
 
+        [Fact]
+        public void ArchiveFoldersDeepReadThroughTheCache()
+        {
+            string folder = ProgramRunner.TempFolder("lzipdeep");
+            string source = Path.Combine(folder, "source");
+            foreach (string branch in new[] { "a", "c" })
+            {
+                Directory.CreateDirectory(Path.Combine(source, "sub", branch, "deeper"));
+                File.WriteAllText(Path.Combine(source, "sub", branch, "deeper", branch + ".txt"), branch + " down");
+            }
+            string archive = Path.Combine(folder, "deep.lz");
+            using (MyLZip zip = new MyLZip(archive, FileMode.Create, null))
+                zip.Add(source, null, true);
+            using (MyLZip zip = new MyLZip(archive, FileMode.Open, null))
+                Assert.True(zip.GenerateIndex(archive + ".LZI"));
+            // both branches go down to sub/x/deeper/ and back up: the second lies in sub/ again
+            using (MyLZipCache cache = new MyLZipCache(archive + ".LZI"))
+                foreach (string branch in new[] { "a", "c" })
+                    Assert.Equal(branch + " down", cache.LocateFile("sub/" + branch + "/deeper/" + branch + ".txt").CompleteDataString);
+        }
     }
 }

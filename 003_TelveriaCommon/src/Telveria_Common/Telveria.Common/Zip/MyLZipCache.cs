@@ -50,8 +50,8 @@ namespace Telveria.Common.Zip
                 {
                     if (data[0] == "..")
                     {
-                        originalPath = Path.GetDirectoryName(originalPath);
-                        originalPath = Path.GetDirectoryName(originalPath);
+                        if (originalPath.Length > 0)
+                            originalPath = Path.GetDirectoryName(originalPath.TrimEnd(Path.DirectorySeparatorChar));
                     }
                     else
                     {
