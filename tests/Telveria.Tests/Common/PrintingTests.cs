@@ -76,6 +76,25 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void TextAfterAnImageAtXYPrintsBelowIt()
+        {
+            string pdf = Path.Combine(ProgramRunner.TempFolder("printxy"), "image.pdf");
+            PrinterController controller = new PrinterController(new PrintCE());
+            controller.PdfFile = pdf;
+            PrintPage page = controller.NewPage();
+            Bitmap logo = new Bitmap(30, 15);
+            using (Graphics g = Graphics.FromImage(logo))
+                g.Clear(Color.Black);
+            page.Writeln(logo, 100, 120);
+            page.Writeln("Machine 7");
+            Assert.True(controller.Print(), controller.LastError);
+
+            Bitmap first = Page(File.ReadAllBytes(pdf), 0);
+            Assert.True(DarkPixels(first, new Rectangle(0, 180, 100, 30)) > 20);
+            Assert.Equal(0, DarkPixels(first, new Rectangle(0, 120, 100, 60)));
+        }
+
+        [Fact]
         public void WithoutAPrinterPrintFails()
         {
             PrinterController controller = new PrinterController(new PrintCE());

@@ -420,7 +420,7 @@ namespace Telveria.Common.IO
 		public void Write(Image image, int x, int y)
 		{
 			this.DrawImage(image, x, y);
-			_LargestY	= y+image.Height;
+			_LargestY	= (int)(y + image.Height * IMAGE_SCALE_FACTOR);
 		}
 
 		/// <summary>
