@@ -43,6 +43,23 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void WritesAcrossTheEndThenMove()
+        {
+            string target = Path.Combine(ProgramRunner.TempFolder("slipmove"), "moved.bin");
+            SlipStream stream = new SlipStream("straddle-test");
+            stream.Write(Encoding.ASCII.GetBytes("0123456789"), 0, 10);
+            stream.Seek(5, SeekOrigin.Begin);
+            stream.Write(Encoding.ASCII.GetBytes("xxABCDEFGHIJ"), 2, 10);
+            stream.Seek(-1, SeekOrigin.Current);
+            stream.Write("KL");
+            stream.Seek(-1, SeekOrigin.End);
+            stream.WriteByte((byte)'!');
+            Assert.True(stream.EndOfStream);
+            stream.Move(target);
+            Assert.Equal("01234ABCDEFGHIK!", File.ReadAllText(target));
+        }
+
+        [Fact]
         public void EncryptedFileWrittenAndReadBack()
         {
             string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
@@ -121,6 +138,27 @@ namespace Telveria.Tests.Common
                 b.RemoveFile();
                 Assert.Equal("umlaut file", cache.LocateFile("ü.txt").CompleteDataString);
             }
+        }
+
+        [Fact]
+        public void ArchiveFoldersDeepReadThroughTheCache()
+        {
+            string folder = ProgramRunner.TempFolder("lzipdeep");
+            string source = Path.Combine(folder, "source");
+            foreach (string branch in new[] { "a", "c" })
+            {
+                Directory.CreateDirectory(Path.Combine(source, "sub", branch, "deeper"));
+                File.WriteAllText(Path.Combine(source, "sub", branch, "deeper", branch + ".txt"), branch + " down");
+            }
+            string archive = Path.Combine(folder, "deep.lz");
+            using (MyLZip zip = new MyLZip(archive, FileMode.Create, null))
+                zip.Add(source, null, true);
+            using (MyLZip zip = new MyLZip(archive, FileMode.Open, null))
+                Assert.True(zip.GenerateIndex(archive + ".LZI"));
+            // both branches go down to sub/x/deeper/ and back up: the second lies in sub/ again
+            using (MyLZipCache cache = new MyLZipCache(archive + ".LZI"))
+                foreach (string branch in new[] { "a", "c" })
+                    Assert.Equal(branch + " down", cache.LocateFile("sub/" + branch + "/deeper/" + branch + ".txt").CompleteDataString);
         }
     }
 }
