@@ -100,6 +100,25 @@ namespace Telveria.Tests.MasterEntity
         }
 
         [Fact]
+        public void MasterAdd_puts_folder_templates_into_a_site_and_refuses_a_machine_template()
+        {
+            string path = TemplateData.Create("meadd");
+            MasterEntityAPI api = new MasterEntityAPI(TemplateData.HostConnection(path));
+            MEMasterCollection folder = api.MasterGet(api.MasterSlaveSet("vbprofile|1|100", MEMasterSlaveType.Master));
+            Assert.NotNull(api.MasterAdd(folder, new MENewSlaveDetails { parentKeyID = "site|1", newName = "Hall 2" }));
+            Assert.NotNull(api.MasterAdd(folder, new MENewSlaveDetails { parentKeyID = "site|1", newName = "Hall 3" }));
+            Assert.Empty(api.LastErrorList());
+            // each new folder has a key of its own and the template's machines and point
+            Assert.Equal(2, Convert.ToInt32(TemplateData.Scalar(path, "SELECT COUNT(DISTINCT VBPROFILE_ID) FROM VBPROFILE WHERE VBPROFILE_SITE = 1 AND NAME LIKE 'Hall _'")));
+            Assert.Equal(2, Convert.ToInt32(TemplateData.Scalar(path, "SELECT COUNT(*) FROM POINT p JOIN VBPROFILE f ON f.VBPROFILE_SITE = p.VBPROFILE_SITE AND f.VBPROFILE_ID = p.VBPROFILE_ID WHERE f.NAME LIKE 'Hall _' AND p.NAME = 'DE'")));
+
+            MEMasterCollection machine = api.MasterGet(api.MasterSlaveSet("machine|1|100|101", MEMasterSlaveType.Master));
+            Assert.Null(api.MasterAdd(machine, new MENewSlaveDetails { parentKeyID = "site|1", newName = "Yard" }));
+            Assert.Equal("This is a Machine Master Template not a Folder Master Template", api.LastErrorList().Single().User);
+            Assert.Equal(3, Convert.ToInt32(TemplateData.Scalar(path, "SELECT COUNT(*) FROM VBPROFILE")));
+        }
+
+        [Fact]
         public void The_default_vbOnline_is_built_from_an_online()
         {
             string path = TestDatabase.Create("meonline");

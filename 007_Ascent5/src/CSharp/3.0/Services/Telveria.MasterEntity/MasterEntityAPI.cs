@@ -1783,6 +1783,7 @@ namespace Telveria.MasterEntity
 					string masterID = Guid.NewGuid().ToString();
 					SITE site=null;
 					VBPROFILE folder=null;
+					MACHINE machine=null;
 
 					string[] path = slaveInfo.parentKeyID.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 					if (path.Length == 2 && String.Compare(path[0], "site", true) == 0) {
@@ -1817,6 +1818,8 @@ namespace Telveria.MasterEntity
 						// Create new folder
 						folder = new VBPROFILE();
 						folder.SITE = site;
+						folder.VBPROFILE_SITE = site.SITE_CODE;
+						folder.VBPROFILE_ID = DALIF.GenID(folder);
 						folder.NAME = slaveInfo.newName;
 						folder.MASTER_SLAVE_TYPE = (int)MEMasterSlaveType.SLAVE;
 						folder.MASTER_ID = masterID;
@@ -1824,7 +1827,7 @@ namespace Telveria.MasterEntity
 						DALIF.Add(folder);
 					} else if (folder != null) {
 						// Create new machine
-						MACHINE machine = new MACHINE();
+						machine = new MACHINE();
 						machine.VBPROFILE = folder;
 						machine.MACHINE_NUMBER = DALIF.GenID(machine);
 						machine.NAME = slaveInfo.newName;
@@ -1839,6 +1842,11 @@ namespace Telveria.MasterEntity
 					update.Start(master, vb, new string[] { masterID }, true);
 					CallSavingData(update.NumberOfMachinesBuilt);
 					LastError(update.FailedSlaveGuid.ToArray());
+					if (update.FailedSlaveGuid.Count > 0) {
+						// the template was refused (e.g. a machine template for a new folder): the new folder or machine goes again
+						DALIF.Delete(site != null ? (EntityObject)folder : machine);
+						return null;
+					}
 					// Save back to the database
 					DALIF.Update(update.UpdatedItems);
 					DALIF.Delete(update.DeletedItems);
