@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -33,7 +34,7 @@ namespace Telveria.Tests.MasterEntity
             string folder = ProgramRunner.TempFolder("smtpform");
             TcpListener sink = SmtpSink.Program.Start(0, folder);
             int port = ((System.Net.IPEndPoint)sink.LocalEndpoint).Port;
-            string output = null, invalid = null, sent = null;
+            string output = null, invalid = null, sent = null, layout = null;
             Form emailForm = null;
             try
             {
@@ -42,6 +43,13 @@ namespace Telveria.Tests.MasterEntity
                     if (form is EmailConfigurationForm)
                     {
                         emailForm = form;
+                        // every control shows whole and takes a click, on the General tab and on the Proxy tab the user clicks
+                        TabControl tabs = Dialogs.Control<TabControl>(form, "tabControl1");
+                        Rectangle proxyTab = tabs.GetTabRect(1);
+                        layout = MasterEntityFormsTests.Unreachable(form) + " proxy tab " + (MasterEntityFormsTests.At(form,
+                            tabs.PointToScreen(new Point(proxyTab.X + proxyTab.Width / 2, proxyTab.Y + proxyTab.Height / 2))) == tabs);
+                        tabs.SelectedIndex = 1;
+                        layout += " | " + MasterEntityFormsTests.Unreachable(form);
                         // a sender address that isn't one is refused, and the port too
                         Dialogs.Control<TextBox>(form, "TBSenderEmail").Text = "not an address";
                         Dialogs.Control<TextBox>(form, "TBPort").Text = "0";
@@ -81,6 +89,7 @@ namespace Telveria.Tests.MasterEntity
                 sink.Stop();
             }
 
+            Assert.Equal(" proxy tab True | ", layout);
             Assert.Contains("Please enter a valid email address of your email account", invalid);
             Assert.Contains("Please enter a valid port number.", invalid);
             Assert.Equal("Email sent", sent);

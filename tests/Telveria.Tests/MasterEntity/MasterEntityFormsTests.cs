@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +50,35 @@ namespace Telveria.Tests.MasterEntity
         private static void Click(Form form, string button)
         {
             form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, button).PerformClick);
+        }
+
+        // whether a part of a control shows whole: inside the client area of the control and of each parent
+        internal static bool Shows(Control control, Rectangle part)
+        {
+            Rectangle screen = control.RectangleToScreen(part);
+            for (Control c = control; c != null; c = c.Parent)
+                if (!c.RectangleToScreen(c.ClientRectangle).Contains(screen))
+                    return false;
+            return true;
+        }
+
+        // the control a click at a point of the screen lands on
+        internal static Control At(Control control, Point screen)
+        {
+            Control child = control.GetChildAtPoint(control.PointToClient(screen), GetChildAtPointSkip.Invisible);
+            return child == null ? control : At(child, screen);
+        }
+
+        // the visible controls that don't show whole or that a click on their middle doesn't reach
+        internal static string Unreachable(Form form)
+        {
+            return string.Join(",", All(form).Where(c => c.Visible && (!Shows(c, c.ClientRectangle)
+                || !All(c).Contains(At(form, c.PointToScreen(new Point(c.ClientSize.Width / 2, c.ClientSize.Height / 2)))))).Select(c => c.Name));
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
         }
 
         // job 1
@@ -213,6 +243,7 @@ namespace Telveria.Tests.MasterEntity
                 new MEErrorInformation { Code = MEErrorType.VersionMissmatch, User = "Unsupported Template Version", DetailInfo = "2" }
             };
             List<string> states = new List<string>();
+            string whole = null;
             DialogResult result = DialogResult.None;
             Dialogs.Run(() =>
             {
@@ -222,7 +253,12 @@ namespace Telveria.Tests.MasterEntity
             {
                 Button details = Dialogs.Control<Button>(form, "BtnDetails");
                 TextBox text = Dialogs.Control<TextBox>(form, "TBDetails");
-                states.Add(Dialogs.Control<Label>(form, "LErrorMessage").Text);
+                Button ok = Dialogs.Control<Button>(form, "BtnOK");
+                Label message = Dialogs.Control<Label>(form, "LErrorMessage");
+                // it opens whole: both buttons and every line of the message
+                whole = Shows(details, details.ClientRectangle) + " " + Shows(ok, ok.ClientRectangle) + " "
+                    + Shows(message, new Rectangle(Point.Empty, TextRenderer.MeasureText(message.Text, message.Font)));
+                states.Add(message.Text);
                 states.Add(details.Text + " " + text.Visible);
                 details.PerformClick();
                 states.Add(details.Text + " " + text.Visible + " " + text.Text.Replace("\r", ""));
@@ -232,6 +268,7 @@ namespace Telveria.Tests.MasterEntity
                 return true;
             });
 
+            Assert.Equal("True True True", whole);
             Assert.Equal("Failed to locate Child\r\nUnsupported Template Version", states[0]);
             Assert.Equal("Show Details False", states[1]);
             Assert.StartsWith("Hide Details True InvalidChild\nFailed to locate Child\nchild-1\n----", states[2]);

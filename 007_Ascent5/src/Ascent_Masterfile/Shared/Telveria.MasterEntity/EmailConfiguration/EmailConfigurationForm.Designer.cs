@@ -377,7 +377,7 @@ namespace Telveria.MasterEntity.EmailConfiguration
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.tableLayoutPanel1);
+            this.tabPage1.Controls.Add(this.tableLayoutPanel1);
             this.panel1.Controls.Add(this.tabControl1);
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";

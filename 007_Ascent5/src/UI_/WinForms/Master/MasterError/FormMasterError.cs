@@ -55,7 +55,8 @@ namespace Telveria.MasterEntity.UI
 			TBDetails.Text = details.ToString();
 
 			_ErrorLines = CalcNiceControlLines(LErrorMessage.Text, LErrorMessage.Width, LErrorMessage.Font);
-			UpdateScreen();
+			// sized when it loads: under Mono a split panel is 0 high until its form is visible
+			Load += delegate { UpdateScreen(); };
 		}
 
 
