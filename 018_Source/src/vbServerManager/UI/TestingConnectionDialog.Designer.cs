@@ -13,6 +13,11 @@ namespace Telveria.vbServerManager.UI
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && _Showing)
+			{
+				_DisposeWhenShown = true;
+				return;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
