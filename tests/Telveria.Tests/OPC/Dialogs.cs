@@ -17,6 +17,7 @@ namespace Telveria.Tests.OPC
             Exception error = null;
             Thread thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true; // a form that hangs can't keep the test run from ending
             thread.Start();
             HashSet<Form> done = new HashSet<Form>();
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);

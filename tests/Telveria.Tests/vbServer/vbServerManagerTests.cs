@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -120,6 +121,70 @@ namespace Telveria.Tests.vbServer
                     vbServerConfig.shutdown();
                 }
             }
+        }
+
+        [Fact]
+        public void A_failed_connection_test_shows_why_and_leaves_the_form_editable()
+        {
+            NewSettingFile();
+            using (vbServerStandIn server = new vbServerStandIn())
+            {
+                string added = null, failure = null;
+                bool editable = false;
+                try
+                {
+                    // a form left greyed out for good (the testing dialog's loop never ending) times out
+                    Dialogs.Run(() => added = ProgramRunner.Host("vbServerManager", "setup", "false", "U1", "Ascent", "7.0", "1.0", "--", "AddvbServer", "U1"), form =>
+                    {
+                        if (form is FormAddvbServer)
+                        {
+                            Dialogs.Control<TextBox>(form, "TBName").Text = "Plant server";
+                            Dialogs.Control<TextBox>(form, "TBIPAddress").Text = "127.0.0.1";
+                            Dialogs.Control<TextBox>(form, "TBPort").Text = server.Port.ToString();
+                            Dialogs.Control<TextBox>(form, "TBUsername").Text = "ascent";
+                            Dialogs.Control<MaskedTextBox>(form, "TBPassword").Text = "wrong";
+                            Dialogs.Control<Button>(form, "btnOk").PerformClick();
+                        }
+                        else if (Dialogs.IsMessageBox(form))
+                        {
+                            failure = Dialogs.MessageText(form);
+                            Form add = OpenForms.All().OfType<FormAddvbServer>().Single();
+                            form.Close();
+                            // once the message has gone the form takes input again: the user cancels it
+                            ThreadPool.QueueUserWorkItem(_ =>
+                            {
+                                for (int i = 0; i < 100 && !editable; i++)
+                                    if (!OpenForms.OnFormThread(add, () => editable = add.Enabled) || !editable)
+                                        Thread.Sleep(100);
+                                OpenForms.OnFormThread(add, () => Dialogs.Control<Button>(add, "btnCancel").PerformClick());
+                            });
+                        }
+                        return true;
+                    }, 30000);
+                }
+                finally
+                {
+                    vbServerConfig.shutdown();
+                }
+                Assert.StartsWith("Failed to login to Remote Comms Server\nInvalid username or password", failure);
+                Assert.True(editable);
+                Assert.Contains("AddvbServer done", added);
+            }
+        }
+
+        [Fact]
+        public void Every_caption_of_the_server_forms_is_tall_enough_for_its_text()
+        {
+            // Mono draws a label's text with Graphics.DrawString, only the lines that fit whole
+            using (FormAddvbServer form = new FormAddvbServer("U1"))
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                foreach (Label label in form.Controls.Find("groupBox1", false).Concat(form.Controls.Find("TeamProxySettings", false))
+                    .SelectMany(group => group.Controls.OfType<Label>()))
+                {
+                    SizeF text = graphics.MeasureString(label.Text, label.Font, label.Width);
+                    Assert.True(text.Height <= label.Height, label.Text + " needs " + text.Height + " px, has " + label.Height);
+                }
         }
 
         [Fact]
