@@ -847,7 +847,8 @@ namespace Telveria.ReportingFramework
                                                 {
                                                     imageIndex = xr.GetAttribute("index").ToInt32();
                                                     ((IReportBase)report)["images", imageIndex] = Convert.FromBase64String(xr.ReadElementContentAsString());
-                                                } while (xr.ReadToNextSibling("image"));
+                                                } while (xr.IsStartElement("image")); // ReadElementContentAsString has moved on to the next image, or to </images>
+                                                xr.Read(); // off </images>, as the empty branch below
                                             }
                                             else
                                             {

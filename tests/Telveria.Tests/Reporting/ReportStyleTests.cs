@@ -44,13 +44,22 @@ namespace Telveria.Tests.Reporting
         }
 
         [Fact]
-        public void The_database_is_backed_up_to_xml_and_restored_with_its_reports_and_styles()
+        public void The_database_is_backed_up_to_xml_and_restored_with_every_report_image_and_style()
         {
             string source = ReportingFixture.NewDatabasePath(true);
             IReportFactory factory = ReportingFixture.Factory(source, Guid.Empty.ToString());
             IReportManager manager = factory.OpenReportManager();
             string db = factory.GenerateDatabaseGUID();
-            string pump = ReportingFixture.AddReport(manager, db, "North", "Pump 1", 3, "Imbalance");
+            string[] machines = { "Pump 1", "Fan 2", "Motor 3", "Kiln 4" };
+            string pump = null;
+            foreach (string machine in machines)
+            {
+                string id = ReportingFixture.AddReport(manager, db, machine == "Kiln 4" ? "Kiln" : "Mill", machine, 3, "Imbalance");
+                IReportBase data = manager.RetrieveReport(id, "data");
+                data["images", 2] = ReportingFixture.Image;
+                manager.UpdateReport(data);
+                pump = pump ?? id;
+            }
             IReportStyleManager styles = factory.OpenStyleManager();
             styles.AddStyle("Urgent", "machine", 5, false, "Priority > 2", "<urgent/>");
             styles.SetReportStyleID(pump, styles.AddStyle("Own", "machine", 1, false, "0=1", "<own/>"));
@@ -64,16 +73,23 @@ namespace Telveria.Tests.Reporting
 
             IReportFactory restored = ReportingFixture.Factory(target, Guid.Empty.ToString());
             IReportManager restoredManager = restored.OpenReportManager();
-            string id = restored.OpenReportBrowser().GetMatchingReportIDs("machine", db, null, null);
-            Assert.Equal("Pump 1", restoredManager.RetrieveReport(id, "info")["Machine"]);
-            Assert.Equal(3, restoredManager.RetrieveReport(id, "key")["Priority"]);
-            Assert.Equal("Imbalance", restoredManager.RetrieveReport(id, "data")["Fault"]);
-            Assert.Equal(ReportingFixture.Image, (byte[])restoredManager.RetrieveReport(id, "data")["images", 0]);
+            string[] ids = restored.OpenReportBrowser().GetMatchingReportIDs("machine", db, null, null).Split(',');
+            Assert.Equal(machines.OrderBy(m => m), ids.Select(id => (string)restoredManager.RetrieveReport(id, "info")["Machine"]).OrderBy(m => m));
+            foreach (string id in ids)
+            {
+                IReportBase data = restoredManager.RetrieveReport(id, "data");
+                Assert.Equal("0,2", data.GetListIndices("images"));
+                Assert.Equal(ReportingFixture.Image, (byte[])data["images", 2]);
+                Assert.Equal("Imbalance", data["Fault"]);
+                Assert.Equal(3, restoredManager.RetrieveReport(id, "key")["Priority"]);
+            }
+            string id1 = ids.Single(id => (string)restoredManager.RetrieveReport(id, "info")["Machine"] == "Pump 1");
 
             IReportStyleManager restoredStyles = restored.OpenStyleManager();
+            Assert.Equal(4, (restoredStyles.GetStyleIDList(true) + "," + restoredStyles.GetStyleIDList(false)).Split(',').Length); // two defaults, Urgent, Own
             string urgent = restoredStyles.GetStyleIDList(false).Split(',').Single(s => restoredStyles.GetStyleDescription(s) == "Urgent");
             Assert.Equal("Priority > 2", restoredStyles.GetStyleFilter(urgent));
-            Assert.Equal("<own/>", restoredStyles.GetStyleData(restoredStyles.GetReportStyleID(id, false)));
+            Assert.Equal("<own/>", restoredStyles.GetStyleData(restoredStyles.GetReportStyleID(id1, false)));
         }
     }
 }
