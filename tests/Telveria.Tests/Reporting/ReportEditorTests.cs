@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -107,6 +108,54 @@ namespace Telveria.Tests.Reporting
             });
             Assert.Equal("Worn bearing", manager.RetrieveReport(pump, "data")["Findings"]);
             Assert.Equal(5, manager.RetrieveReport(pump, "key")["Priority"]);
+        }
+
+        [Fact]
+        public void The_menu_and_both_tool_strips_show_whole_and_each_item_takes_the_click_at_its_place()
+        {
+            IReportFactory factory = ReportingFixture.Factory(ReportingFixture.NewDatabasePath(true), Guid.Empty.ToString());
+            IReportManager manager = factory.OpenReportManager();
+            string db = factory.GenerateDatabaseGUID();
+            string pump = ReportingFixture.AddReport(manager, db, "Mill", "Pump 1", 3, "Imbalance");
+            ReportingFixture.AddReport(manager, db, "Mill", "Fan 2", 1, "Looseness");
+
+            ReportingFixture.RunOnUiThread(() =>
+            {
+                IReportEditor editor = factory.OpenReportEditor();
+                editor.Show(db, (IReportManagerM)manager, new ReportEditorEvent(), 0, 0);
+                Application.DoEvents();
+                Form form = (Form)editor;
+                foreach (string name in new[] { "menuStrip1", "toolStrip1", "toolStrip2" })
+                {
+                    ToolStrip strip = ReportingFixture.Find<ToolStrip>(form, name);
+                    foreach (ToolStripItem item in strip.Items.Cast<ToolStripItem>().Where(i => i.Placement == ToolStripItemPlacement.Main))
+                    {
+                        Point place = strip.PointToScreen(new Point(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
+                        Assert.Same(strip, ControlAt(form, place));
+                        Assert.Same(item, strip.GetItemAt(strip.PointToClient(place)));
+                    }
+                }
+
+                editor.ShowReportEditor(pump, null);
+                ListView reports = ReportingFixture.Find<ListView>(form, "lvReports");
+                Item(form, "mfltPriority1").PerformClick();   // hide the priority 1 reports
+                Assert.Equal(1, reports.Items.Count);
+                ToolStrip filters = ReportingFixture.Find<ToolStrip>(form, "toolStrip2");
+                Assert.All(filters.Items.Cast<ToolStripItem>(), i => Assert.Equal(ToolStripItemPlacement.Main, i.Placement)); // the bold "Priority" still fits
+                ToolStripItem reset = filters.Items["tsddbFilter"];
+                Point resetPlace = filters.PointToScreen(new Point(reset.Bounds.X + reset.Bounds.Width / 2, reset.Bounds.Y + reset.Bounds.Height / 2));
+                ToolStrip clicked = (ToolStrip)ControlAt(form, resetPlace);
+                clicked.GetItemAt(clicked.PointToClient(resetPlace)).PerformClick();
+                Assert.Equal(2, reports.Items.Count);
+                form.Dispose();
+            });
+        }
+
+        /// <summary>The control a click at this screen point reaches: the topmost visible one, as the window stacks them.</summary>
+        static Control ControlAt(Control root, Point screen)
+        {
+            Control child = root.GetChildAtPoint(root.PointToClient(screen), GetChildAtPointSkip.Invisible);
+            return child == null ? root : ControlAt(child, screen);
         }
 
         static ToolStripMenuItem Item(Form form, string name)
