@@ -727,7 +727,8 @@ namespace Telveria.ReportingFramework
 
         private void DoChangeStyleMAR()
         {
-            if (tvGroups.Focused)
+            bool groupFocused = tvGroups.Focused; // Mono gives neither control the focus back after the dialog
+            if (groupFocused)
             {
                 if (tvGroups.SelectedNode == null)
                     return;
@@ -755,7 +756,7 @@ namespace Telveria.ReportingFramework
             else
                 return;
 
-            if (tvGroups.Focused)
+            if (groupFocused)
             {
                 List<Guid> reportsOnList = _reportBrowser.GetMatchingReportIDs("machine", _databaseID, String.Format("ServiceProviderGroup='{0}'", tvGroups.SelectedNode.Name.Replace("'", "''")), null);
 
@@ -784,7 +785,7 @@ namespace Telveria.ReportingFramework
                 else
                     _styleManager.AddStyle(mainReportDescription, "machine", 1, false, targetFilter, mainReportStylesheet);
             }
-            else if (lvReports.Focused)
+            else
                 foreach (CustomListViewItem rlvi in lvReports.SelectedItems)
                 {
                     _styleManager.SetReportStyleID(rlvi.ReportID.ToString(), null);

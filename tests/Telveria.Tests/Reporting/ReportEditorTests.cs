@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -149,6 +150,64 @@ namespace Telveria.Tests.Reporting
                 Assert.Equal(2, reports.Items.Count);
                 form.Dispose();
             });
+        }
+
+        [Fact]
+        public void A_group_and_a_report_stylesheet_chosen_in_the_window_apply_on_export()
+        {
+            IReportFactory factory = ReportingFixture.Factory(ReportingFixture.NewDatabasePath(true), Guid.Empty.ToString());
+            IReportManager manager = factory.OpenReportManager();
+            string db = factory.GenerateDatabaseGUID();
+            string pump = ReportingFixture.AddReport(manager, db, "Mill", "Pump 1", 3, "Imbalance");
+            string fan = ReportingFixture.AddReport(manager, db, "Mill", "Fan 2", 1, "Looseness");
+            string motor = ReportingFixture.AddReport(manager, db, "Kiln", "Motor 3", 2, "Misalignment");
+            string folder = ProgramRunner.TempFolder("reporting");
+            string chosen = null;
+            int answered = 0;
+            foreach (string sheet in new[] { "Mill sheet", "Motor sheet" })
+                File.WriteAllText(Path.Combine(folder, sheet + ".xslt"), "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">"
+                    + "<xsl:template match=\"/\"><html><body>" + sheet + "</body></html></xsl:template></xsl:stylesheet>");
+
+            ReportingFixture.RunOnUiThread(() =>
+            {
+                IReportEditor editor = factory.OpenReportEditor();
+                editor.Show(db, (IReportManagerM)manager, new ReportEditorEvent(), 0, 0);
+                Form form = (Form)editor;
+                using (ReportingFixture.AnswerDialogs(f =>
+                {
+                    if (f.GetType().Name != "DialogForm")   // Mono's file dialog: the file name typed in, then Open
+                        return false;
+                    answered++;
+                    ReportingFixture.AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
+                    f.BeginInvoke((MethodInvoker)ReportingFixture.AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick);
+                    return true;
+                }))
+                {
+                    TreeView groups = ReportingFixture.Find<TreeView>(form, "tvGroups");
+                    groups.SelectedNode = groups.Nodes[0].Nodes["Mill"];
+                    groups.Focus();
+                    chosen = Path.Combine(folder, "Mill sheet.xslt");
+                    Item(form, "miReports").ShowDropDown();
+                    Item(form, "mnuiStyleMARM").PerformClick();
+
+                    editor.ShowReportEditor(motor, null);
+                    ReportingFixture.Find<ListView>(form, "lvReports").Focus();
+                    chosen = Path.Combine(folder, "Motor sheet.xslt");
+                    Item(form, "miReports").ShowDropDown();
+                    Item(form, "mnuiStyleMARM").PerformClick();
+                }
+                form.Dispose();
+            });
+            Assert.Equal(2, answered);
+
+            IReportExporter exporter = factory.OpenReportExporter();
+            exporter.ExportOptions.OutputType = eReportOutputType.Html;
+            exporter.ExportOptions.FileName = Path.Combine(folder, "report");
+            foreach (string[] expected in new[] { new[] { pump, "Mill sheet" }, new[] { fan, "Mill sheet" }, new[] { motor, "Motor sheet" } })
+            {
+                Assert.True(exporter.ExportReport(expected[0]));
+                Assert.Contains(expected[1], File.ReadAllText(Path.Combine(folder, "report.html")));
+            }
         }
 
         /// <summary>The control a click at this screen point reaches: the topmost visible one, as the window stacks them.</summary>
