@@ -31,5 +31,20 @@ namespace Telveria.Tests.VBPC
                 Assert.Contains("CRCCheckOfXMLFile returned True", output);
             }
         }
+
+        // job 4: a fresh host's first counts hold the units that answer the broadcast
+        [Fact]
+        public void AscentHost_CountsTheUnitsThatAnswerAtOnce()
+        {
+            using (VbxStandIn vbx = new VbxStandIn("--sn 2024 --xport --vbus vbOnline:91005"))
+            {
+                Dictionary<string, string> env = new Dictionary<string, string> { { "VBPC_BROADCAST", "127.0.0.1:" + vbx.UdpPort } };
+                string output = ProgramRunner.Run("AscentHost.exe", "vbXComms setup " + ProgramRunner.TempFolder("vbxcomms")
+                    + " false false -- CountvbX -- CountvbOnline -- Countvb", env);
+                Assert.Contains("CountvbX returned 1", output);
+                Assert.Contains("CountvbOnline returned 1", output);
+                Assert.Contains("Countvb returned 2", output);
+            }
+        }
     }
 }

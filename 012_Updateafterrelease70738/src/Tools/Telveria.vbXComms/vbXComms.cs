@@ -658,7 +658,7 @@ namespace Telveria.Protocol.ComIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void preformvbUnitCheck()
 		{
-			VBPCBroadcastIF.PreformvbUnitCheck();
+			VBPCBroadcastIF.PreformvbUnitCheckAndWait();
 			comPorts = VBPCBroadcastIF.vbUnitList;
 			vbX_Devices = Array.ConvertAll(VBPCBroadcastIF.vbXList, delegate(vbX unit) { return unit as VbDevice; });
 			vbOnline_Devices = VBPCBroadcastIF.vbOnlineList;

@@ -89,6 +89,8 @@ namespace Telveria.Protocol.VBPC.Network
 		private static IPEndPoint _Target;
 		private static Thread _Thread;
 		private static UdpClient _Udp;
+		// broadcasts sent, and the last of them after which the port went quiet (its answers are in)
+		private static int _Sent, _Heard;
 
 		/// <summary>where the broadcast request goes</summary>
 		public static IPEndPoint BroadcastEndPoint
@@ -204,6 +206,23 @@ namespace Telveria.Protocol.VBPC.Network
 			Start();
 			_CheckNow.Set();
 		}
+
+		/// <summary>broadcasts now and waits until the answers have come in (at most until a silent unit is lost)</summary>
+		public static void PreformvbUnitCheckAndWait()
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(LostAfter);
+			lock (_SyncRoot)
+			{
+				int round = _Sent;
+				PreformvbUnitCheck();
+				while (_Heard <= round)
+				{
+					TimeSpan left = end - DateTime.Now;
+					if (left <= TimeSpan.Zero) return;
+					Monitor.Wait(_SyncRoot, left);
+				}
+			}
+		}
 		#endregion
 
 		#region broadcast
@@ -234,6 +253,7 @@ namespace Telveria.Protocol.VBPC.Network
 					{
 						_Udp.Send(request, request.Length, BroadcastEndPoint);
 						_Udp.Send(XPortQuery, XPortQuery.Length, BroadcastEndPoint);
+						lock (_SyncRoot) _Sent++;
 						next = DateTime.Now.AddMilliseconds(PollInterval);
 						CheckLost();
 					}
@@ -248,6 +268,11 @@ namespace Telveria.Protocol.VBPC.Network
 					{
 					}
 					if (reply != null) Answer(reply, from);
+					else lock (_SyncRoot)
+					{
+						_Heard = _Sent;
+						Monitor.PulseAll(_SyncRoot);
+					}
 				}
 				catch (Exception)
 				{
