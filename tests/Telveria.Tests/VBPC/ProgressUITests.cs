@@ -57,6 +57,33 @@ namespace Telveria.Tests.VBPC
             Assert.True(own.IsDisposed);
         }
 
+        // job 6: vbXComms' progress box holds its text, its bar and Cancel, which stops the task
+        [Fact]
+        public void ProcessBox_ShowsTextBarAndCancel()
+        {
+            Form[] before = OpenForms.All();
+            Telveria.Protocol.ComIF.vbXComms comms = new Telveria.Protocol.ComIF.vbXComms();
+            comms.ShowProcessMessage("Sending the route", true, 10);
+            try
+            {
+                ProgressForm form = WaitForForm<ProgressForm>(before);
+                Func<string, bool> shown = name => (bool)form.Invoke(new Func<bool>(() =>
+                {
+                    Control control = form.Controls.Find(name, true).Single();
+                    return control.Visible && form.ClientRectangle.Contains(form.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)));
+                }));
+                Assert.True(shown("lblDescription"));
+                Assert.True(shown("progressBar"));
+                Assert.True(shown("btnButton"));
+                form.Invoke(new MethodInvoker(form.Controls.Find("btnButton", true).OfType<Button>().Single().PerformClick));
+                Assert.True(comms.Cancelled);
+            }
+            finally
+            {
+                comms.HideProcessMessage();
+            }
+        }
+
         // job 11: the OS is told apart; keeping the system awake needs Windows' kernel32
         [Fact]
         public void OSInfo_AndDisableIdle_OnThisSystem()

@@ -36,7 +36,18 @@ namespace Telveria.Common.UI
             this.FormBorderStyle = FormBorderStyle.FixedDialog; // This is also changed in SetButton and DestroyButton
             
             this.Padding = new Padding(10);
+            this.Load += new EventHandler(this.FitPanels);
+            this.panelProgress.VisibleChanged += new EventHandler(this.FitPanels);
+            this.panelButton.VisibleChanged += new EventHandler(this.FitPanels);
+        }
 
+        // the window holds the panels shown: the description, the progress and the button's
+        private void FitPanels(object sender, EventArgs e) {
+            if (!this.Visible) return;
+            int height = this.Padding.Vertical + this.panelDescription.Height;
+            if (this.panelProgress.Visible) height += this.panelProgress.Height;
+            if (this.panelButton.Visible) height += this.panelButton.Height;
+            this.ClientSize = new Size(this.ClientSize.Width, height);
         }
 
         private void InitializeComponent()
@@ -129,7 +140,7 @@ namespace Telveria.Common.UI
             // 
             this.panelButton.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.panelButton.Controls.Add(this.btnButton);
-            this.panelButton.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(384, 31);
             this.panelButton.TabIndex = 1;
@@ -166,6 +177,7 @@ namespace Telveria.Common.UI
         }
         public void SetProcessBar(string description, bool showMarquee) {
             this.panelProgress.Visible = true;
+            this.progressBar.Visible = true;
             this.lblProgress.Text = description;
 
             if ((showMarquee)) {
