@@ -29,23 +29,23 @@ namespace Telveria.Protocol.VBPC
 			new ControlRefMcu(480), new ControlRefMcu(430), new ControlRefMcu(365), new ControlRefMcu(300)
 		};
 
-		/// <summary>the keys on the picture of the unit</summary>
+		/// <summary>the keys on the picture of the unit: x from its left, y from its middle (as vbXControler looks a click up)</summary>
 		public static readonly KeyValuePair<vb_Button_ID, Rectangle>[] KEYS = new KeyValuePair<vb_Button_ID, Rectangle>[]
 		{
-			Key(vb_Button_ID.VB_BUTTON_FILE_PAGE_UP, 139, 98),
-			Key(vb_Button_ID.VB_BUTTON_FILE_PAGE_DOWN, 125, 165),
-			Key(vb_Button_ID.VB_BUTTON_FILE_SCANUP, 113, 230),
-			Key(vb_Button_ID.VB_BUTTON_FILE_SCANDOWN, 111, 296),
-			Key(vb_Button_ID.VB_BUTTON_F1, 210, 166),
-			Key(vb_Button_ID.VB_BUTTON_F2, 209, 232),
-			Key(vb_Button_ID.VB_BUTTON_CURRENT_FOL_UP, 209, 297),
-			Key(vb_Button_ID.VB_BUTTON_CURRENT_FOL_DOWN, 205, 365),
-			Key(vb_Button_ID.VB_BUTTON_FILE_SHEETFEED, 199, 429),
-			Key(vb_Button_ID.VB_BUTTON_CONSOLE, 30, 166),
-			Key(vb_Button_ID.VB_BUTTON_BREAK, 30, 233),
-			Key(vb_Button_ID.VB_BUTTON_MAIN_MENU, 30, 297),
-			Key(vb_Button_ID.VB_BUTTON_SETUP, 34, 362),
-			Key(vb_Button_ID.VB_BUTTON_FAX_START, 42, 428)
+			Key(vb_Button_ID.VB_BUTTON_FILE_PAGE_UP, 139, -152),
+			Key(vb_Button_ID.VB_BUTTON_FILE_PAGE_DOWN, 125, -85),
+			Key(vb_Button_ID.VB_BUTTON_FILE_SCANUP, 113, -20),
+			Key(vb_Button_ID.VB_BUTTON_FILE_SCANDOWN, 111, 46),
+			Key(vb_Button_ID.VB_BUTTON_F1, 210, -84),
+			Key(vb_Button_ID.VB_BUTTON_F2, 209, -18),
+			Key(vb_Button_ID.VB_BUTTON_CURRENT_FOL_UP, 209, 47),
+			Key(vb_Button_ID.VB_BUTTON_CURRENT_FOL_DOWN, 205, 115),
+			Key(vb_Button_ID.VB_BUTTON_FILE_SHEETFEED, 199, 179),
+			Key(vb_Button_ID.VB_BUTTON_CONSOLE, 30, -84),
+			Key(vb_Button_ID.VB_BUTTON_BREAK, 30, -17),
+			Key(vb_Button_ID.VB_BUTTON_MAIN_MENU, 30, 47),
+			Key(vb_Button_ID.VB_BUTTON_SETUP, 34, 112),
+			Key(vb_Button_ID.VB_BUTTON_FAX_START, 42, 178)
 		};
 
 		static KeyValuePair<vb_Button_ID, Rectangle> Key(vb_Button_ID button, int x, int y)
@@ -66,7 +66,7 @@ namespace Telveria.Protocol.VBPC
 			return connection.GetCurrentScreen();
 		}
 
-		/// <summary>the key at a point of the unit's picture (VB_BUTTON_NONE if none is there)</summary>
+		/// <summary>the key at a point of the unit's picture, y from its middle (VB_BUTTON_NONE if none is there)</summary>
 		public static vb_Button_ID GetButtonPress(VBPCIF connection, int x, int y)
 		{
 			foreach (KeyValuePair<vb_Button_ID, Rectangle> key in KEYS)

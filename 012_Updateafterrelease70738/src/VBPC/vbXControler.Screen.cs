@@ -23,10 +23,11 @@ namespace Telveria.Common.UI.vbX
             if (changed && this.IsHandleCreated) this.BeginInvoke(new MethodInvoker(ResetLightImage));
         }
 
-        /// <summary>marks where the keypad was pressed</summary>
+        /// <summary>marks where the keypad was pressed (y from the picture's middle, as Mouse_Down looks keys up)</summary>
         private void MarkPressPoint(int x, int y, int width, int height)
         {
             _pressPoint = new Point(x, y);
+            y += this.pictureBoxDevice.BackgroundImage.Height / 2;
             using (Graphics g = Graphics.FromImage(this.pictureBoxDevice.BackgroundImage))
             using (Brush mark = new SolidBrush(Color.Red))
             {
@@ -35,22 +36,28 @@ namespace Telveria.Common.UI.vbX
             this.pictureBoxDevice.Invalidate();
         }
 
-        /// <summary>draws the unit's picture: each key's image, lit keys framed</summary>
+        /// <summary>draws the unit's picture at its size: each key (its name under its image) where Mouse_Down looks it up, lit keys framed</summary>
         private void ResetLightImage()
         {
             Size size = this.PanelDevice.Size.Width > 0 ? this.PanelDevice.Size : new Size(320, 500);
             this.pictureBoxDevice.Size = size;
-            Bitmap device = new Bitmap(320, 500);
+            Bitmap device = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(device))
             using (Pen light = new Pen(Color.Yellow, 3))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 6.5f))
+            using (StringFormat centred = new StringFormat())
             {
+                centred.Alignment = centred.LineAlignment = StringAlignment.Center;
                 g.Clear(Color.DimGray);
                 foreach (KeyValuePair<vb_Button_ID, Rectangle> key in VBPCEngine.KEYS)
                 {
+                    Rectangle at = key.Value;
+                    at.Offset(0, size.Height / 2);
+                    g.FillRectangle(Brushes.Gainsboro, at);
+                    g.DrawString(key.Key.ToString().Replace("VB_BUTTON_", "").Replace('_', ' '), font, Brushes.Black, at, centred);
                     Image image = OnAnyImageDisplayCallback(key.Key.ToString()) ?? IconButtons.GetImage(key.Key);
-                    if (image != null) g.DrawImage(image, key.Value);
-                    else g.FillRectangle(Brushes.Gainsboro, key.Value);
-                    if (_litButtons.Contains(key.Key)) g.DrawRectangle(light, key.Value);
+                    if (image != null) g.DrawImage(image, at);
+                    if (_litButtons.Contains(key.Key)) g.DrawRectangle(light, at);
                 }
             }
             Image old = this.pictureBoxDevice.BackgroundImage;

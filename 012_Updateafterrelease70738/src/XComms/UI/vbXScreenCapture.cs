@@ -255,6 +255,9 @@ namespace Telveria.vbXComms.UI
                 this.labelMode, this.comboBoxMode, this.buttonStartLive, this.buttonSaveCapture, this.buttonZoomOut, this.separator1,
                 this.buttonSizeS, this.buttonSizeM, this.buttonSizeL, this.separator2, this.buttonCofDump, this.buttonLogAnalyzer });
             this.toolStripMain.Name = "toolStripMain";
+            // Mode, Live and Save stay on the strip at any width; the others overflow as needed
+            this.labelMode.Overflow = this.comboBoxMode.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.buttonStartLive.Overflow = this.buttonSaveCapture.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
             //
             // panelScreen
             //
