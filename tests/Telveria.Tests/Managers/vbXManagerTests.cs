@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Telveria.Protocol.VBPC.Network;
@@ -90,6 +92,32 @@ namespace Telveria.Tests.Managers
                 {
                     servers.shutdown();
                 }
+            }
+        }
+
+        [Fact]
+        public void The_host_sets_up_its_vbServer_list_and_opens_the_vbX_settings_in_one_run()
+        {
+            using (VbxStandIn vbx = new VbxStandIn("--sn 2025 --name Kiln"))
+            {
+                VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, vbx.UdpPort);
+                vbServerConfig.DefaultSettingFile = Path.Combine(ProgramRunner.TempFolder("vbxmanager"), "vbservermanager.ini");
+                File.WriteAllText(vbServerConfig.DefaultSettingFile, "<data><vbServer><Name>Plant</Name><IPAddress>127.0.0.1</IPAddress></vbServer></data>");
+                string output = null;
+                string[] listed = null;
+                Dialogs.Run(() => output = ProgramRunner.Host("vbServerManager", "setup", "false", "2025", "vbX", "7.0", "1.0",
+                    "++", "vbXManager", "SetFeatures", "RemoteComms", "--", "Setup", "false", "--", "ShowEditMerinoForm", "<data><serialno>2025</serialno></data>", "",
+                    "++", "vbServerManager", "shutdown"), form =>
+                {
+                    if (!(form is EditMerinoForm) || !Dialogs.Control<Control>(form, "ConnectMsg").Text.StartsWith("Vendor: "))
+                        return false;
+                    listed = Dialogs.Control<ComboBox>(form, "vbServerIP").Items.Cast<string>().ToArray();
+                    Dialogs.Control<Button>(form, "btnCancel").PerformClick();
+                    return true;
+                });
+                Assert.Equal(new[] { "Plant (127.0.0.1)" }, listed);
+                Assert.Contains("ShowEditMerinoForm done\n  outputXml = <data><action name=\"update\" field=\"description\" value=\"Kiln\" />", output);
+                Assert.EndsWith("shutdown done\n", output);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Telveria.ReportingFramework;
 using Xunit;
 
@@ -12,7 +11,8 @@ namespace Telveria.Tests.Reporting
         [Fact]
         public void Browser_lists_ids_sections_and_the_group_index_and_streams_them_to_the_host()
         {
-            IReportFactory factory = ReportingFixture.Factory(ReportingFixture.NewDatabasePath(true), Guid.Empty.ToString());
+            string path = ReportingFixture.NewDatabasePath(true);
+            IReportFactory factory = ReportingFixture.Factory(path, Guid.Empty.ToString());
             IReportManager manager = factory.OpenReportManager();
             string db = factory.GenerateDatabaseGUID();
             string low = ReportingFixture.AddReport(manager, db, "North", "Pump 1", 1, "Looseness");
@@ -30,31 +30,19 @@ namespace Telveria.Tests.Reporting
             Assert.Equal(new[] { "Fan 2", "Motor 3" }, sections["info"].Values.Select(r => (string)r["Machine"]).OrderBy(m => m));
             Assert.Equal(2, sections["key"].Count);
 
-            // the COM versions stream each section to the host's ReportBrowserEvent from a worker
-            string[] streamed = Stream(e => browser.GetMatchingReportSections("machine", db, "info", "Priority > 1", e));
+            // the COM versions stream each section from a worker to a ReportBrowserEvent the host made (AscentHost prints its events)
+            string[] streamed = Stream(path, "OpenReportBrowser.GetMatchingReportSections", "machine", db, "info", "Priority > 1", "new:ReportBrowserEvent");
             Assert.Equal("StartList", streamed.First());
             Assert.Equal("EndList", streamed.Last());
-            Assert.Equal(new[] { "ValidItem Fan 2", "ValidItem Motor 3" }, streamed.Skip(1).Take(streamed.Length - 2).OrderBy(s => s));
-            Assert.Equal(new[] { "StartList", "ValidItem Pump 1", "EndList" },
-                Stream(e => browser.GetNamedSectionsOfReports(low, "machine", db, "info", e)));
+            Assert.Equal(new[] { "{Location=Plant A, Machine=Fan 2}, ValidItem", "{Location=Plant A, Machine=Motor 3}, ValidItem" }, streamed.Skip(1).Take(streamed.Length - 2).OrderBy(s => s));
+            Assert.Equal(new[] { "StartList", "{Location=Plant A, Machine=Pump 1}, ValidItem", "EndList" },
+                Stream(path, "OpenReportBrowser.GetNamedSectionsOfReports", low, "machine", db, "info", "new:ReportBrowserEvent"));
         }
 
-        static string[] Stream(Action<ReportBrowserEvent> call)
+        static string[] Stream(string path, params string[] call)
         {
-            List<string> seen = new List<string>();
-            ManualResetEvent ended = new ManualResetEvent(false);
-            ReportBrowserEvent callback = new ReportBrowserEvent();
-            callback.CallbackEvent += (report, status) =>
-            {
-                lock (seen)
-                    seen.Add(report == null ? status.ToString() : status + " " + report["Machine"]);
-                if (status == eReportBrowserCallbackStatus.EndList)
-                    ended.Set();
-            };
-            call(callback);
-            Assert.True(ended.WaitOne(30000), "no EndList");
-            lock (seen)
-                return seen.ToArray();
+            string output = ProgramRunner.Host(ReportingFixture.Host(path, call.Concat(new[] { "--", "wait", "EndList" }).ToArray()));
+            return output.Split('\n').Where(l => l.StartsWith("event CallbackEvent(")).Select(l => l.Substring(20, l.Length - 21).Replace("(null), ", "")).ToArray();
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Telveria.ReportingFramework;
+using Telveria.Tests.OPC;
 using Xunit;
 
 namespace Telveria.Tests.Reporting
@@ -107,6 +108,34 @@ namespace Telveria.Tests.Reporting
             });
             Assert.Equal("Worn bearing", manager.RetrieveReport(pump, "data")["Findings"]);
             Assert.Equal(5, manager.RetrieveReport(pump, "key")["Priority"]);
+        }
+
+        [Fact]
+        public void The_host_opens_the_Advanced_Reporter_with_the_report_manager_it_was_handed()
+        {
+            string path = ReportingFixture.NewDatabasePath(true);
+            IReportFactory factory = ReportingFixture.Factory(path, Guid.Empty.ToString());
+            string db = factory.GenerateDatabaseGUID();
+            ReportingFixture.AddReport(factory.OpenReportManager(), db, "North", "Pump 1", 3, "Imbalance");
+            ReportingFixture.AddReport(factory.OpenReportManager(), db, "South", "Motor 3", 2, "Misalignment");
+            string output = null;
+            string[] groups = null, reports = null;
+            Dialogs.Run(() => output = ProgramRunner.Host(ReportingFixture.Host(path, "OpenReportManager", "--",
+                "OpenReportEditor.Show", db, "@OpenReportManager", "new:ReportEditorEvent", "-1", "-1")), form =>
+            {
+                if (form.Name != "ReportEditorRevised")
+                    return false;
+                TreeView tree = ReportingFixture.Find<TreeView>(form, "tvGroups");
+                groups = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t).ToArray();
+                typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes["South"], MouseButtons.Left, 1, 0, 0) });
+                reports = ReportingFixture.Find<ListView>(form, "lvReports").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                form.Close();   // the user closes the window: the host's run ends
+                return true;
+            });
+            Assert.Equal(new[] { "North", "South" }, groups);
+            Assert.Equal(new[] { "Motor 3" }, reports);
+            Assert.Contains("Show done", output);
         }
 
         static ToolStripMenuItem Item(Form form, string name)

@@ -36,6 +36,16 @@ namespace Telveria.Tests.Reporting
             return factory;
         }
 
+        /// <summary>AscentHost's arguments (ProgramRunner.Host): the host creates the factory, fills InterfaceInfo, then makes the calls given.</summary>
+        public static string[] Host(string path, params string[] calls)
+        {
+            System.Collections.Generic.List<string> args = new System.Collections.Generic.List<string> { "ReportFactory" };
+            foreach (string setting in ConnectionString(path).Split(';'))
+                args.AddRange(new[] { "InterfaceInfo.DatabaseSettings.set_Item", setting.Split('=')[0], setting.Split('=')[1], "--" });
+            args.AddRange(calls);
+            return args.ToArray();
+        }
+
         public static string AddReport(IReportManager manager, string databaseID, string group, string machine, int priority, string fault)
         {
             string id = manager.CreateReport(databaseID, "machine");
