@@ -21,6 +21,20 @@ namespace QuaveTo
         /// <summary>The ProgID under which OPC clients find this server.</summary>
         public readonly string ServerProgID = ConfigurationManager.AppSettings["ServerProgID"] ?? "AscentOPC.CustomExe.1";
 
+        /// <summary>The IDs of the items the plug-in added, in the order of their handles (DANSrv's item list).</summary>
+        public string[] ItemIDs
+        {
+            get
+            {
+                lock (_Items)
+                {
+                    List<int> handles = new List<int>(_Items.Keys);
+                    handles.Sort();
+                    return handles.ConvertAll(h => _Items[h]).ToArray();
+                }
+            }
+        }
+
         /// <summary>Adds an item to the server's item space under the plug-in's handle.</summary>
         public int AddItem(int appItemHandle, string itemId, int accessRights, object initValue, short quality, DateTime timestamp, int scanRate)
         {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.ServiceModel;
@@ -47,8 +49,8 @@ namespace Telveria.Tests.OPC
             }
         }
 
-        [Fact]
-        public void Publishes_the_tree_refreshes_levels_and_values_and_shuts_down()
+        /// <summary>A DANSrv config holding the plug-in's settings, on a new database of the test tree.</summary>
+        private static string Config()
         {
             string path = TestDatabase.Create("quaveto");
             TestDatabase.Execute(path, OpcTestData.Tree);
@@ -56,6 +58,13 @@ namespace Telveria.Tests.OPC
             File.WriteAllText(config, "<configuration><appSettings><add key='BranchDelemitter' value='.'/><add key='ServerStatusUpdatePeriodMS' value='1000'/>"
                 + "<add key='DBServer' value='" + TestDatabase.Host + "'/><add key='DBPath' value='" + path + "'/><add key='DBUserName' value='" + TestDatabase.User
                 + "'/><add key='DBPassword' value='" + TestDatabase.Password + "'/><add key='ServerProgID' value='QuaveTo.Test.1'/></appSettings></configuration>");
+            return config;
+        }
+
+        [Fact]
+        public void Publishes_the_tree_refreshes_levels_and_values_and_shuts_down()
+        {
+            string config = Config();
             AppDomain domain = AppDomain.CreateDomain("DANSrv", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
@@ -66,6 +75,43 @@ namespace Telveria.Tests.OPC
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void DANSrv_stand_in_serves_the_plug_in_items_with_their_values_until_stopped()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DANSrv.exe") + "\" \"" + Config() + "\"");
+            info.UseShellExecute = false;
+            info.RedirectStandardInput = true;
+            info.RedirectStandardOutput = true;
+            List<string> lines = new List<string>();
+            using (Process process = Process.Start(info))
+                try
+                {
+                    process.OutputDataReceived += (s, e) => { lock (lines) if (e.Data != null) lines.Add(e.Data); };
+                    process.BeginOutputReadLine();
+                    string band = "Mill.Fan.Bearing.Horizontal.Velocity spectrum.Band 1.";
+                    for (int wait = 0; wait < 300 && !process.HasExited; wait++, Thread.Sleep(200))
+                        lock (lines)
+                            if (lines.Contains(band + "Value = 3.25"))
+                                break;
+                    process.StandardInput.WriteLine();   // the host stops
+                    Assert.True(process.WaitForExit(30000));
+                    process.WaitForExit();
+                    Assert.Equal(0, process.ExitCode);
+                    Assert.Contains("CreateServerItems returned 0", lines);
+                    // each item as the plug-in added it, then each new value
+                    Assert.Contains(band + "Unit = mm/s", lines);
+                    Assert.Contains("18 items served as QuaveTo.Test.1 (Enter stops)", lines);
+                    Assert.Contains("Mill.Fan.Bearing.Horizontal.Temperature(C).Value = 42.5", lines);
+                    Assert.Contains(band + "Alarm Status = Danger", lines);
+                    Assert.True(lines.IndexOf("ShutdownSignal done") > lines.IndexOf(band + "Value = 3.25"));
+                }
+                finally
+                {
+                    if (!process.HasExited)
+                        process.Kill();
+                }
         }
     }
 }
