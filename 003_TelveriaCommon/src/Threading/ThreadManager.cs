@@ -457,6 +457,24 @@ namespace Telveria.Common.Threading {
         /// The pool and job count of each thread level
         /// </summary>
         private readonly GeneralThreadInfo[] _ThreadInfo = new GeneralThreadInfo[(int)ThreadLevel.Maxlevel];
+        /// <summary>
+        /// The managers not yet disposed: their threads end before the application domain unloads or the process exits,
+        /// where Mono would otherwise abort each of them in its sleep (which can hang or crash it)
+        /// </summary>
+        private static readonly List<ThreadManager> _Running = new List<ThreadManager>();
+
+        static ThreadManager() {
+            AppDomain.CurrentDomain.DomainUnload += EndAll;
+            AppDomain.CurrentDomain.ProcessExit += EndAll;
+        }
+
+        private static void EndAll(object sender, EventArgs e) {
+            ThreadManager[] running;
+            lock (_Running) running = _Running.ToArray();
+            foreach (ThreadManager manager in running)
+                manager.Dispose();
+            ThreadStatus.WaitEnded(2000);
+        }
 
         /// <summary>
         /// Make the thread pools
@@ -475,12 +493,14 @@ namespace Telveria.Common.Threading {
                     _ThreadInfo[level].ThreadPool.Add(control);
                 }
             }
+            lock (_Running) _Running.Add(this);
         }
 
         /// <summary>
         /// Stop all the threads
         /// </summary>
         public void Dispose() {
+            lock (_Running) _Running.Remove(this);
             foreach (GeneralThreadInfo info in _ThreadInfo) {
                 foreach (ThreadControl control in info.ThreadPool) {
                     control.Dispose();

@@ -5,7 +5,8 @@ using Telveria.Common.Log;
 
 namespace Telveria.Common.Threading {
     /// <summary>
-    /// What each worker thread is doing: a change of status is traced in the log, an exception logged as an error
+    /// What each worker thread is doing (kept, not traced: the pools' threads change it twice a round); an exception
+    /// is logged as an error
     /// </summary>
     public static class ThreadStatus {
         /// <summary>
@@ -24,7 +25,6 @@ namespace Telveria.Common.Threading {
                     return;
                 _Status[id] = status;
             }
-            LLog.Trace(Thread.CurrentThread.Name ?? ("Thread " + id), status);
         }
 
         /// <summary>
@@ -41,6 +41,25 @@ namespace Telveria.Common.Threading {
         public static void Remove() {
             lock (_Status) {
                 _Status.Remove(Thread.CurrentThread.ManagedThreadId);
+                Monitor.PulseAll(_Status);
+            }
+        }
+
+        /// <summary>
+        /// Waits until every other thread with a status has ended, at most mSeconds
+        /// </summary>
+        /// <returns>true if they all have</returns>
+        public static bool WaitEnded(int mSeconds) {
+            DateTime end = DateTime.Now.AddMilliseconds(mSeconds);
+            int id = Thread.CurrentThread.ManagedThreadId;
+            lock (_Status) {
+                while (_Status.Count > (_Status.ContainsKey(id) ? 1 : 0)) {
+                    TimeSpan left = end - DateTime.Now;
+                    if (left <= TimeSpan.Zero)
+                        return false;
+                    Monitor.Wait(_Status, left);
+                }
+                return true;
             }
         }
     }

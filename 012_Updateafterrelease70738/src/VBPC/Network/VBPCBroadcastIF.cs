@@ -86,6 +86,7 @@ namespace Telveria.Protocol.VBPC.Network
 		private static readonly Dictionary<string, Entry> _Units = new Dictionary<string, Entry>();
 		private static readonly List<vbXLocate> _Locates = new List<vbXLocate>();
 		private static readonly AutoResetEvent _CheckNow = new AutoResetEvent(false);
+		private static readonly ManualResetEvent _Stop = new ManualResetEvent(false);
 		private static IPEndPoint _Target;
 		private static Thread _Thread;
 		private static UdpClient _Udp;
@@ -238,14 +239,24 @@ namespace Telveria.Protocol.VBPC.Network
 				_Thread.Name = "VBPCBroadcastIF";
 				_Thread.IsBackground = true;
 				_Thread.Start();
+				AppDomain.CurrentDomain.DomainUnload += Stop;
+				AppDomain.CurrentDomain.ProcessExit += Stop;
 			}
+		}
+
+		// the thread ends before its application domain unloads or the process exits, where Mono would otherwise
+		// abort it in its receive (which can hang or crash it)
+		private static void Stop(object sender, EventArgs e)
+		{
+			_Stop.Set();
+			_Thread.Join(2 * _Udp.Client.ReceiveTimeout);
 		}
 
 		private static void Run()
 		{
 			byte[] request = EncodeRequest();
 			DateTime next = DateTime.MinValue;
-			while (true)
+			while (!_Stop.WaitOne(0))
 			{
 				try
 				{
@@ -276,7 +287,7 @@ namespace Telveria.Protocol.VBPC.Network
 				}
 				catch (Exception)
 				{
-					Thread.Sleep(PollInterval);
+					_Stop.WaitOne(PollInterval);
 				}
 			}
 		}
