@@ -39,7 +39,6 @@ namespace VbxInstrument
         public ScreenID Screen = ScreenID.MainMenu;
         public vb_Button_ID LastKey = vb_Button_ID.NONE;
         public XmlDocument Database = new XmlDocument();
-        public List<VBPCUnlockFeature> Features = new List<VBPCUnlockFeature>();
 
         TcpListener _Tcp, _Usb;
         UdpClient _Udp;

@@ -85,12 +85,13 @@ namespace VbxInstrument
             return err;
         }
 
-        static byte[] Zip(string name, byte[] data)
+        /// <summary>a zip of the entries: name, then its bytes, for each</summary>
+        static byte[] Zip(params object[] entries)
         {
             using (ZipFile zip = new ZipFile())
             using (MemoryStream output = new MemoryStream())
             {
-                zip.AddEntry(name, data);
+                for (int i = 0; i < entries.Length; i += 2) zip.AddEntry((string)entries[i], (byte[])entries[i + 1]);
                 zip.Save(output);
                 return output.ToArray();
             }
@@ -159,12 +160,6 @@ namespace VbxInstrument
                     VBPCGetCustomizationResponse custom = new VBPCGetCustomizationResponse();
                     custom.LanguageGroup = VBPCLanguageGroup.English | VBPCLanguageGroup.Europe;
                     custom.CustomFeatureBit = VBPCCustomFeatureBit.AscentEnabled;
-                    foreach (VBPCUnlockFeature feature in _Unit.Features)
-                    {
-                        if (feature.FeatureType == VBPCUnlockFeatureType.Subway) custom.SubwayFeatureBit |= (VBPCSubwayFeatureBit)feature.BitSetValue;
-                        if (feature.FeatureType == VBPCUnlockFeatureType.Subway2) custom.SubwayFeatureBit2 |= (VBPCSubwayFeatureBit2)feature.BitSetValue;
-                        if (feature.FeatureType == VBPCUnlockFeatureType.General) custom.CustomFeatureBit |= (VBPCCustomFeatureBit)feature.BitSetValue;
-                    }
                     return custom;
                 }
                 case VBPCType.SetTimeData:
@@ -274,8 +269,12 @@ namespace VbxInstrument
                     return new VBPCDropDatabaseResponse();
                 case VBPCType.BackupDatabase:
                 {
+                    // the unit's versions and serial number beside the database, which the PC checks before it restores a backup
+                    VBPCGetDeviceResponse d = _Unit.Device;
+                    string info = "xmlversion=" + d.XMLVersion + "\r\nversion=" + VBPCGetDeviceResponse.VersionString(d.SWVersion) + "\r\nsn=" + d.Serial
+                        + "\r\nosversion=" + VBPCGetDeviceResponse.VersionString(d.OSVersion) + "\r\n";
                     VBPCBackupDatabaseResponse backup = new VBPCBackupDatabaseResponse();
-                    backup.setData(Zip("Database.xml", Encoding.UTF8.GetBytes(_Unit.Database.OuterXml)));
+                    backup.setData(Zip("VersionInfo.inf", Encoding.UTF8.GetBytes(info), "Database.xml", Encoding.UTF8.GetBytes(_Unit.Database.OuterXml)));
                     return backup;
                 }
                 case VBPCType.RestoreDatabase:
@@ -345,15 +344,8 @@ namespace VbxInstrument
                     return stat;
                 }
                 case VBPCType.vbXUnlockFeature:
-                {
-                    VBPCLicenseFileData licence = new VBPCLicenseFileData();
-                    string reason = null;
-                    if (!licence.DecodeLicenseFile(((VBPCvbXUnlockFeature)command).getData(), _Unit.Device.ModuleType, _Unit.Device.Serial, _Unit.Device.ColibriSN, ref reason))
-                        return Error(VBPCErrorCodes.LicenseFileInvalid, reason);
-                    if (licence.EmptyDatabaseRequired) _Unit.Database.LoadXml("<Data/>");
-                    _Unit.Features.AddRange(licence.Features);
-                    return new VBPCvbXUnlockFeatureResponse();
-                }
+                    // the instrument's licence key is not here: every unlock licence is refused
+                    return Error(VBPCErrorCodes.LicenseFileInvalid, "Unlock licence refused: this stand-in has no licence key");
                 case VBPCType.vbXExtendedCmd:
                 {
                     VBPCvbXExtendedCmdResponse ext = new VBPCvbXExtendedCmdResponse();
