@@ -67,7 +67,7 @@ namespace Telveria.Protocol.VBPC.Network
 		/// <summary>
 		/// connects to a vbX: at address:port when an address is given, else to the unit of that serial number
 		/// that VBPCBroadcastIF finds; userName and password are used by Login; connected is called once the
-		/// device properties are read
+		/// device properties and the vbServer settings are read
 		/// </summary>
 		public bool connect(string sn, string address, string port, string userName, string password, CmdConnected connected)
 		{
@@ -124,6 +124,9 @@ namespace Telveria.Protocol.VBPC.Network
 			if (vb == null) vb = new VbDevice(device, address, Convert.ToInt32(port), UserSettings.BroadCastID);
 			else vb.update(device);
 			_unit = vb;
+			// the unit's vbServer settings (a unit without them answers an error: its settings stay empty)
+			string error = _LastError;
+			if (this.getvbServer() == null) _LastError = error;
 			this.RaiseStateChange();
 			if (connected != null) connected(vb);
 			return true;

@@ -85,7 +85,8 @@ namespace Telveria.Protocol.VBPC
 			_vbServerSite = server.Site;
 			_vbServerUsername = server.Username;
 			_vbServerProxyIP = server.ProxyServer;
-			_vbServerProxyType = (int)server.ProxyType;
+			// the type's place in the dialogs' type lists; none (a unit never given a proxy) is no place
+			_vbServerProxyType = server.ProxyType == Telveria.Common.Defines.ProxyServerType.None ? -1 : (int)server.ProxyType;
 			_vbServerProxyUser = server.ProxyUsername;
 			_vbServerProxyPass = server.ProxyPassword;
 		}

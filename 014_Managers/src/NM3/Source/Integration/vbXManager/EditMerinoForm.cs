@@ -378,6 +378,12 @@ namespace Telveria.vbXManager
         private void UnitConnected(vbX vb)
         {
             if (proflashGUI != null) proflashGUI.vbConnection = vbmc;
+            // the vbServer settings are read on connect: shown as Located shows the rest
+            if (this.tabControl1.Controls.Contains(this.tabPageVbServer))
+            {
+                UpdatevbServer();
+                UpdateButtons();
+            }
         }
 
         private void _printOptions_onChange()
