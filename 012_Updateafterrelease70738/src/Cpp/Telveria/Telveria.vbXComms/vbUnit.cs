@@ -82,6 +82,10 @@ namespace Telveria.Protocol.VBPC
 				{
 					return "VB Online";
 				}
+				if (_MajorType == Telveria.Common.Defines.InstrumentTypeMajor.vbX)
+				{
+					return "VB X";
+				}
 				if (_MajorType == Telveria.Common.Defines.InstrumentTypeMajor.MT_RangerSensor)
 				{
 					return "Ranger Sensor";
