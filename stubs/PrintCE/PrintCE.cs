@@ -29,7 +29,11 @@ namespace Telveria.Common.Print
 					new DataMap(1, "A4", 8.27, 11.69, (int)(8.27 * DPI), (int)(11.69 * DPI)) }),
 		};
 
-		/// <summary>The ports, by ASCII_PORT number</summary>
+		/// <summary>
+		/// The ports as 014's PrintOptions lists them: USB (18, its default) first, then the network printer
+		/// (14, whose path it asks for; item 1 is the one NetworkPrintingOnly selects), then the others by
+		/// their ASCII_PORT number
+		/// </summary>
 		public static DataMap[] PortOptions = BuildPortOptions();
 
 		private readonly List<Bitmap> _Pages = new List<Bitmap>();
@@ -57,8 +61,11 @@ namespace Telveria.Common.Print
 		private static DataMap[] BuildPortOptions()
 		{
 			List<DataMap> list = new List<DataMap>();
+			list.Add(new DataMap((int)ASCII_PORT.ASCII_USB, "USB"));
+			list.Add(new DataMap(14, "Network"));
 			foreach (ASCII_PORT port in Enum.GetValues(typeof(ASCII_PORT)))
-				list.Add(new DataMap((int)port, port.ToString().Substring("ASCII_".Length)));
+				if (port < ASCII_PORT.ASCII_NET || port > ASCII_PORT.ASCII_COM12 && port != ASCII_PORT.ASCII_USB)
+					list.Add(new DataMap((int)port, port.ToString().Substring("ASCII_".Length)));
 			return list.ToArray();
 		}
 
