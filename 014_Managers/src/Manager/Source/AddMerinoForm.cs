@@ -89,6 +89,8 @@ namespace Telveria.vbXManager
                   System.Type.GetType("System.String"));
             table.Columns.Add(column);
 
+            // Mono binds a grid again, with new columns, when it makes the grid's window: made before the columns are set up
+            IntPtr gridWindow = dataGridView1.Handle;
             //Bind xps data grid view to Datatable.
             dataGridView1.DataSource = table;
 

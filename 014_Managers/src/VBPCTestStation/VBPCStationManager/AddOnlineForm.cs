@@ -98,6 +98,8 @@ namespace Telveria.vbXManager
             table.Columns.Add(new DataColumn(cnConnected, typeof(string)));
             table.Columns.Add(new DataColumn(cnType, typeof(string)));
             this.table.PrimaryKey = new DataColumn[] { table.Columns[cnSerial] };
+            // Mono binds a grid again, with new columns, when it makes the grid's window: made before the columns are set up
+            IntPtr gridWindow = dataGridView1.Handle;
             this.dataGridView1.DataSource = this.table;
             this.dataGridView1.Columns[cnSerial].HeaderText = "Serial Number";
             this.dataGridView1.Columns[cnSerial].ReadOnly = true;
