@@ -34,15 +34,18 @@ namespace Telveria.Tests.Managers
                     Assert.Equal(paper.Height, options.PrintInfo.paper_height);
                     Assert.Equal(paper.DHeight + "\"", control("TBHeight").Text);
 
-                    // the network path is asked for port 14 only
+                    // the network path is asked for the network port (14) only, the one network printing alone selects
                     ComboBox port = (ComboBox)control("CBPort");
-                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Index == 14);
+                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Display == "Network");
                     Assert.Equal(14, options.PrintInfo.port);
                     Assert.True(control("TBNetworkPath").Enabled);
                     control("TBNetworkPath").Text = @"\\server\printer";
                     Assert.Equal(@"\\server\printer", options.PrintInfo.network_path);
-                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Index == 1);
+                    port.SelectedIndex = Array.FindIndex(PrintCE.PortOptions, p => p.Display == "COM1");
                     Assert.False(control("TBNetworkPath").Enabled);
+                    options.NetworkPrintingOnly = true;
+                    Assert.Equal(14, options.PrintInfo.port);
+                    Assert.True(control("TBNetworkPath").Enabled);
 
                     ((RadioButton)control("RBLandscape")).Checked = true;
                     Assert.False(options.PrintInfo.portrait);

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Telveria.Protocol.VBPC.Network;
@@ -36,6 +38,7 @@ namespace Telveria.Tests.Managers
                     string merino = "<data><serialno>2024</serialno></data>", online = "", station = "", ranger = "";
                     string change = "<data><serial>77</serial><ipaddress>127.0.0.1:10001</ipaddress></data>", edit = null;
                     int port = 10000;
+                    List<string> layouts = new List<string>();
                     Dialogs.Run(() =>
                     {
                         manager.ShowAddMerinoForm(ref merino);
@@ -52,10 +55,13 @@ namespace Telveria.Tests.Managers
                             DataGridView grid = Dialogs.Control<DataGridView>(form, "dataGridView1");
                             if (grid.SelectedRows.Count == 0)
                                 return false;
+                            layouts.Add(Layout(form));
                             Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick();
                         }
                         else if (form is AddOnlineForm)
                         {
+                            if (online == "")
+                                layouts.Add(Layout(form));
                             Dialogs.Control<RadioButton>(form, "radioManual").Checked = true;
                             Dialogs.Control<Control>(form, "IPBox").Text = "127.0.0.1";
                             Dialogs.Control<TextBox>(form, "RemotePort").Text = (++port).ToString();
@@ -71,6 +77,7 @@ namespace Telveria.Tests.Managers
                             // the settings of the unit it located, left as they are
                             if (!Dialogs.Control<Control>(form, "ConnectMsg").Text.StartsWith("Vendor: "))
                                 return false;
+                            layouts.Add(Layout(form));
                             Dialogs.Control<Button>(form, "btnCancel").PerformClick();
                         }
                         else
@@ -78,6 +85,8 @@ namespace Telveria.Tests.Managers
                         return true;
                     });
 
+                    // each dialog shows its controls whole at the size it opens, the grids under their header texts
+                    Assert.Equal(new[] { "AddMerinoForm: Serial Number|Address|Location", "AddOnlineForm: Serial Number|Address|Location|Type", "EditMerinoForm: " }, layouts);
                     Assert.Equal("<data><device><serial>2024</serial><ipaddress>223.0.0.2</ipaddress></device></data>", merino);
                     Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10001</ipaddress></device></data>", online);
                     Assert.Equal("<data><device><serial></serial><ipaddress>127.0.0.1:10002</ipaddress></device></data>", station);
@@ -91,6 +100,23 @@ namespace Telveria.Tests.Managers
                     servers.shutdown();
                 }
             }
+        }
+
+        /// <summary>the form's name, then each visible control its parent cuts off and the header texts of each grid
+        /// (a grid whose visible columns don't fit across it counts as cut off)</summary>
+        static string Layout(Control parent)
+        {
+            string found = parent is Form ? parent.GetType().Name + ": " : "";
+            foreach (Control control in parent.Controls.Cast<Control>().Where(c => c.Visible))
+            {
+                DataGridViewColumn[] columns = control is DataGridView ? ((DataGridView)control).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray() : null;
+                if (!parent.ClientRectangle.Contains(control.Bounds) || columns != null && columns.Sum(c => c.Width) > control.ClientSize.Width)
+                    found += "cut " + control.Name + " " + control.Bounds + " in " + parent.Name + " " + parent.ClientSize + "; ";
+                if (columns != null)
+                    found += string.Join("|", columns.Select(c => c.HeaderText));
+                found += Layout(control);
+            }
+            return found;
         }
     }
 }
