@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Telveria.Protocol.VBPC.Network;
@@ -45,10 +46,13 @@ namespace Telveria.Tests.Managers
                         form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick);
                         return false;
                     }
-                    // then the unit the host asked for, once the broadcast has found it
+                    // then the unit the host asked for, once the broadcast has found it, picked in the list (an earlier
+                    // test's unit may still be listed, and be the one selected first)
                     DataGridView grid = Dialogs.Control<DataGridView>(form, "dataGridView1");
-                    if (grid.SelectedRows.Count == 0)
+                    DataGridViewRow unit = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == "0004100");
+                    if (unit == null)
                         return false;
+                    grid.CurrentCell = unit.Cells[0];
                     row = grid.SelectedRows[0].Cells[0].Value + "|" + grid.SelectedRows[0].Cells[1].Value + "|" + grid.SelectedRows[0].Cells[2].Value;
                     Dialogs.Control<RadioButton>(form, "radioSelected").Checked = true;
                     form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "btnAddSelectedVb7").PerformClick);
