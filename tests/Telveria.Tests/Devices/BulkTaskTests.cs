@@ -107,7 +107,7 @@ namespace Telveria.Tests.Devices
         // the report window outlives the call (its own thread): until the user has read it
         private static void WaitForReport(User user)
         {
-            for (int i = 0; i < 100 && user.Report.Count == 0; i++)
+            for (int i = 0; i < 300 && user.Report.Count == 0; i++)
                 Thread.Sleep(100);
         }
 
@@ -214,8 +214,8 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 5: Reset restarts each unit, then checks it answers: a vbOnline, and a Ranger through its station
-        // (slip: the check asked the station for the sensor's serial number)
+        // job 5: Reset restarts each unit, then checks it answers: a vbOnline, a Ranger Station at its address (issue 19:
+        // it opened serial port ""), and a Ranger through its station (slip: the check asked the station for the sensor's serial number)
         [Fact]
         public void Reset_RestartsEachUnitAndChecksItAnswers()
         {
@@ -227,12 +227,13 @@ namespace Telveria.Tests.Devices
                     + "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, SS_VB_SERIAL_NUMBER, DESCRIPTION) VALUES (4001, 4, 0, '" + units.Address(3001) + "', 3001, 'Fan bearing')");
                 User user = new User { Task = "Reset" };
 
-                Assert.True(RunBulkTask(path, "91005,4001", user));
+                Assert.True(RunBulkTask(path, "91005,3001,4001", user));
 
-                Assert.Equal(new[] { "4001 Fan bearing|Reset Instrument|100%|Instrument Reset Complete|True", "91005 Pumps|Reset Instrument|100%|Instrument Reset Complete|True" }, user.Report.OrderBy(r => r));
+                Assert.Equal(new[] { "3001 Hall|Reset Instrument|100%|Instrument Reset Complete|True", "4001 Fan bearing|Reset Instrument|100%|Instrument Reset Complete|True",
+                    "91005 Pumps|Reset Instrument|100%|Instrument Reset Complete|True" }, user.Report.OrderBy(r => r));
                 Assert.Equal(2u, PowerCounter(units, 91005, 91005));
                 Assert.Equal(2u, PowerCounter(units, 3001, 4001));
-                Assert.Equal(1u, PowerCounter(units, 3001, 3001));
+                Assert.Equal(2u, PowerCounter(units, 3001, 3001));
             }
         }
 

@@ -8,8 +8,8 @@ using Telveria.Protocol.VBPC;
 namespace Telveria.Device
 {
     /// <summary>
-    /// helper class to open the transport to a unit: its serial port when it has one, else a socket to its address
-    /// (a Ranger's is its station's)
+    /// helper class to open the transport to a unit: its serial port when it is on one, else a socket to its address
+    /// (a Ranger's is its station's; a Ranger Station made from its address carries an empty, non-serial ComInfo)
     /// </summary>
     public static class vbxCommsHelperNetTransport
     {
@@ -26,7 +26,7 @@ namespace Telveria.Device
         public static NetTransport BuildTransportOnline(vbUnit unit, bool proflash, int network)
         {
             NetTransport transport;
-            if (unit.ComInterface)
+            if (unit.ComInterface && unit.ComInfo.ComInterface)
             {
                 SerialPort port = commPortOpen(unit.ComInfo.CommPort, unit.ComInfo.Baudrate > 0 ? unit.ComInfo.Baudrate : 115200);
                 if (port == null)
