@@ -20,7 +20,7 @@ namespace Telveria.Tests.Devices
         /// <summary>answers the bulk task windows: ticks all units, picks the task, gives the file, reads the report</summary>
         private class User
         {
-            public string Task, File, VbxFile, Message;
+            public string Task, File, File16, VbxFile, Message;
             public List<string> Report = new List<string>();
             // the unit window: units listed and not found, units to untick; the report: cancel at once
             public string Units, Failed, Untick;
@@ -73,7 +73,7 @@ namespace Telveria.Tests.Devices
                             throw new Exception("unexpected window " + form.GetType().Name + ": " + form.Text);
                         // the file dialog: the file name typed in, then Open
                         ComboBox name = AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        name.Text = form.Text.Contains("vbX") ? VbxFile : File;
+                        name.Text = form.Text.Contains("vbX") ? VbxFile : form.Text.Contains("vbOnline 16") ? File16 : File;
                         Button open = AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
                         form.BeginInvoke((MethodInvoker)open.PerformClick);
                         return true;
@@ -167,6 +167,28 @@ namespace Telveria.Tests.Devices
             }
         }
     
+        // job 4 (issue 19): each unit type gets its own file: a vbOnline 16 (VB_SUBTYPE 1) its .ldr, not the vbOnline's .bnm
+        [Fact]
+        public void Proflash_GivesTheVbOnline16ItsOwnFile()
+        {
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3", "vbonline16:91007:2.8.3"))
+            {
+                string path = TestDatabase.Create("proflash16");
+                TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91005, 1, 0, '" + units.Address(91005) + "', 'Pumps');"
+                    + "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91007, 1, 1, '" + units.Address(91007) + "', 'Press')");
+                // a vbOnline 16 file: the image as it is sent, then ";<notes>:<hardware versions>"
+                string file16 = Path.Combine(ProgramRunner.TempFolder("proflash"), "vb_online16_2_08_05.ldr");
+                System.IO.File.WriteAllBytes(file16, new byte[] { 2, 8, 5, 0x44, 0x55 }.Concat(System.Text.Encoding.ASCII.GetBytes(";vbOnline 16 firmware:3")).ToArray());
+                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "02080400112233"), File16 = file16 };
+
+                Assert.True(RunBulkTask(path, "91005,91007", user));
+
+                Assert.Equal("91005 Pumps (VB Online)|91007 Press (VB Online 16)", user.Units);
+                Assert.Equal(new[] { "91005 Pumps|Proflash|100%|Proflash Complete|True", "91007 Press|Proflash|100%|Proflash Complete|True" }, user.Report.OrderBy(r => r));
+                Assert.Equal("91005,2.08.04,0;91007,2.08.05,1", DeviceTasksTests.Rows(path, "SELECT VB_SERIAL_NUMBER, PROFLASH_VERSION, VB_SUBTYPE FROM VB ORDER BY 1"));
+            }
+        }
+
         // job 2: BulkTasks as the Ascent host calls it; units the database does not know are reported and nothing runs
         [Fact]
         public void ComBulkTasks_ReportsTheUnitsItCannotFind()

@@ -40,6 +40,7 @@ namespace Telveria.Device
                             unit = new vbOnline(address, 0);
                         else
                             unit = new vbOnline(address, port, 0);
+                        unit.MinorType = (InstrumentTypeMinor)vb.VB_SUBTYPE.Value;
                         switch ((InstrumentTypeMinor)vb.VB_SUBTYPE.Value)
                         {
                             case InstrumentTypeMinor.ONLINE16:

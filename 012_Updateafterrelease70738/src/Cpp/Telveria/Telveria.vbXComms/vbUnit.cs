@@ -78,6 +78,10 @@ namespace Telveria.Protocol.VBPC
 		{
 			get
 			{
+				if (_MajorType == Telveria.Common.Defines.InstrumentTypeMajor.MT_VBOnline && _MinorType == Telveria.Common.Defines.InstrumentTypeMinor.vbOnline16)
+				{
+					return "VB Online 16";
+				}
 				if (_MajorType == Telveria.Common.Defines.InstrumentTypeMajor.MT_VBOnline)
 				{
 					return "VB Online";
@@ -142,6 +146,10 @@ namespace Telveria.Protocol.VBPC
 			get
 			{
 				return _MinorType;
+			}
+			set
+			{
+				_MinorType = value;
 			}
 		}
 
