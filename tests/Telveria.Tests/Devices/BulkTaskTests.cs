@@ -189,6 +189,23 @@ namespace Telveria.Tests.Devices
             }
         }
 
+        // job 4 (issue 19, slip: the retries were counted again from 1 at each resend): a unit left in its boot loader
+        // (BAD_CRC after a short image) is sent the file again up to the retry limit, then the task ends with its error
+        [Fact]
+        public void Proflash_StopsAUnitLeftInItsBootLoaderAfterTheRetries()
+        {
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3"))
+            {
+                string path = TestDatabase.Create("proflashcrc");
+                TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91005, 1, 0, '" + units.Address(91005) + "', 'Pumps')");
+                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "0208") };
+
+                Assert.True(RunBulkTask(path, "91005", user));
+
+                Assert.Equal("91005 Pumps|Proflash|66%|Proflash Aborted, to many re-tries : Proflash Verification Error - Resending Proflash|False", user.Report.Single());
+            }
+        }
+
         // job 2: BulkTasks as the Ascent host calls it; units the database does not know are reported and nothing runs
         [Fact]
         public void ComBulkTasks_ReportsTheUnitsItCannotFind()

@@ -239,7 +239,10 @@ namespace Telveria.Device.BulkTasks
                     VBusProFlash request = new VBusProFlash();
                     request.Data = args.ProflashData;
                     this.Message = "Performing Proflash";
-                    this.NextStage();
+                    if (this._RetryCount == 1)
+                    {
+                        this.NextStage(); // a resend (BAD_CRC) is no new stage
+                    }
 
                     VBusProFlashResponse response2;
                     try
@@ -267,7 +270,6 @@ namespace Telveria.Device.BulkTasks
 
                     this.Message = "Performing Proflash (" + response2.NumSeconds + "s)";
                     this.Wait((int)(response2.NumSeconds * 1000));
-                    this._RetryCount = 1;
                     this.Phase = ThreadPhase.waiting; // wait to allow Proflash
                     break;
 
