@@ -144,7 +144,16 @@ namespace Telveria.Device
             {
                 using (VBus theDevice = _helper.BuildVBus(vb, _Dal))
                 {
-                    return RefreshDeviceFor(theDevice, vb.ADDRESS, ref vb, out csvDump);
+                    // the bulk tasks' threads share the DAL: the VB row is changed and saved under its lock
+                    _Dal.LockGet();
+                    try
+                    {
+                        return RefreshDeviceFor(theDevice, vb.ADDRESS, ref vb, out csvDump);
+                    }
+                    finally
+                    {
+                        _Dal.LockRelease();
+                    }
                 }
             }
         } 
@@ -154,7 +163,15 @@ namespace Telveria.Device
             using (VBus theDevice = _helper.BuildVBus(address, deviceID))
             {
                 VB vb = null;
-                return RefreshDeviceFor(theDevice, address, ref vb, out csvDump);
+                _Dal.LockGet();
+                try
+                {
+                    return RefreshDeviceFor(theDevice, address, ref vb, out csvDump);
+                }
+                finally
+                {
+                    _Dal.LockRelease();
+                }
             }
         }
 
@@ -167,7 +184,8 @@ namespace Telveria.Device
 
             MeasCapsProxyData theMeasCaps = GetMeasCaps(unitSN, out cslDump);
 
-            return UpdateMeasCaps(theVB, theMeasCaps);
+            // the rows are changed and saved under the DAL's lock (shared by the bulk tasks' threads)
+            return _Dal.Execute(() => UpdateMeasCaps(theVB, theMeasCaps));
         }
 
         #endregion

@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Threading;
 using FirebirdSql.Data.FirebirdClient;
+using Telveria.Ascent.DAL;
+using Telveria.Device;
 using Xunit;
 
 namespace Telveria.Tests.Devices
@@ -48,6 +53,52 @@ namespace Telveria.Tests.Devices
                 Assert.Equal("8,2,T,F,T", Rows(path, "SELECT DATA_CHANNELS, TACH_CHANNELS, SDCARD_SUPPORTED, SDI_CHANNEL_SUPPORTED, SIX_PACK_SUPPORTED FROM VB_ONLINE_CAPS"));
                 Assert.Equal("0,1000,F;1,5000,F;2,2000,T", Rows(path, "SELECT DMAX_INDEX, DMAX_HZ, IS_SIXPACK FROM DMAX_IN_VB ORDER BY DMAX_INDEX"));
                 Assert.Equal("100,200,400,800,1600,3200", Rows(path, "SELECT LIST(LINES) FROM (SELECT LINES FROM FFT_SIZE_IN_VB ORDER BY LINES)"));
+            }
+        }
+
+        // issue 19: the bulk tasks refresh their units at the end of a Proflash, each on its thread, through one shared
+        // DAL. A row a refresh changes is changed and saved under the DAL's lock, so that another thread's query or save
+        // on the same connection and change tracker never meets it half done ("An error occurred while executing the
+        // command definition": FirebirdClient's "invalid transaction handle", wire out of step, EF's change tracking
+        // mixed up). Each row's first change here has another thread take the lock meanwhile, and notes whether it could.
+        [Fact]
+        public void Refresh_ChangesTheRowsUnderTheSharedDALsLock()
+        {
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3"))
+            {
+                string path = TestDatabase.Create("commslock");
+                TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, ADDRESS) VALUES (91005, 1, '" + units.Address(91005) + "');"
+                    + "INSERT INTO VB_ONLINE_CAPS (VB_SERIAL_NUMBER) VALUES (91005)");
+                using (AscentDALIF dal = new AscentDALIF(TestDatabase.ConnectionString(path)))
+                {
+                    List<bool> lockedOut = new List<bool>();
+                    List<Thread> others = new List<Thread>();
+                    HashSet<object> probed = new HashSet<object>();
+                    bool changing = false;
+                    PropertyChangedEventHandler probe = (row, e) =>
+                    {
+                        if (!probed.Add(row))
+                            return;
+                        changing = true;
+                        Thread other = new Thread(() => dal.Execute(() => { lock (lockedOut) lockedOut.Add(!changing); }));
+                        others.Add(other);
+                        other.Start();
+                        other.Join(2000); // it gets the lock once the refresh lets it go
+                        changing = false;
+                    };
+                    dal.Execute(() => dal.DAL.VB.First(x => x.VB_SERIAL_NUMBER == 91005)).PropertyChanged += probe;
+                    dal.Execute(() => dal.DAL.VB_ONLINE_CAPS.First(x => x.VB_SERIAL_NUMBER == 91005)).PropertyChanged += probe;
+                    DeviceTasks device = new DeviceTasks();
+                    device.Setup(dal);
+                    string csv;
+
+                    Assert.True(device.RefreshDevice(91005, out csv));
+                    Assert.True(device.RefreshCaps(91005, out csv));
+
+                    others.ForEach(t => t.Join());
+                    Assert.Equal(new[] { true, true }, lockedOut);
+                    Assert.Equal("2.08.03,8", Rows(path, "SELECT PROFLASH_VERSION, DATA_CHANNELS FROM VB JOIN VB_ONLINE_CAPS USING (VB_SERIAL_NUMBER)"));
+                }
             }
         }
     }
