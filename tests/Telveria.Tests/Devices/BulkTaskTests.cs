@@ -20,7 +20,7 @@ namespace Telveria.Tests.Devices
         /// <summary>answers the bulk task windows: ticks all units, picks the task, gives the file, reads the report</summary>
         private class User
         {
-            public string Task, File, VbxFile, Message;
+            public string Task, File, File16, VbxFile, Message;
             public List<string> Report = new List<string>();
             // the unit window: units listed and not found, units to untick; the report: cancel at once
             public string Units, Failed, Untick;
@@ -73,7 +73,7 @@ namespace Telveria.Tests.Devices
                             throw new Exception("unexpected window " + form.GetType().Name + ": " + form.Text);
                         // the file dialog: the file name typed in, then Open
                         ComboBox name = AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        name.Text = form.Text.Contains("vbX") ? VbxFile : File;
+                        name.Text = form.Text.Contains("vbX") ? VbxFile : form.Text.Contains("vbOnline 16") ? File16 : File;
                         Button open = AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
                         form.BeginInvoke((MethodInvoker)open.PerformClick);
                         return true;
@@ -107,7 +107,7 @@ namespace Telveria.Tests.Devices
         // the report window outlives the call (its own thread): until the user has read it
         private static void WaitForReport(User user)
         {
-            for (int i = 0; i < 100 && user.Report.Count == 0; i++)
+            for (int i = 0; i < 300 && user.Report.Count == 0; i++)
                 Thread.Sleep(100);
         }
 
@@ -167,6 +167,45 @@ namespace Telveria.Tests.Devices
             }
         }
     
+        // job 4 (issue 19): each unit type gets its own file: a vbOnline 16 (VB_SUBTYPE 1) its .ldr, not the vbOnline's .bnm
+        [Fact]
+        public void Proflash_GivesTheVbOnline16ItsOwnFile()
+        {
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3", "vbonline16:91007:2.8.3"))
+            {
+                string path = TestDatabase.Create("proflash16");
+                TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91005, 1, 0, '" + units.Address(91005) + "', 'Pumps');"
+                    + "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91007, 1, 1, '" + units.Address(91007) + "', 'Press')");
+                // a vbOnline 16 file: the image as it is sent, then ";<notes>:<hardware versions>"
+                string file16 = Path.Combine(ProgramRunner.TempFolder("proflash"), "vb_online16_2_08_05.ldr");
+                System.IO.File.WriteAllBytes(file16, new byte[] { 2, 8, 5, 0x44, 0x55 }.Concat(System.Text.Encoding.ASCII.GetBytes(";vbOnline 16 firmware:3")).ToArray());
+                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "02080400112233"), File16 = file16 };
+
+                Assert.True(RunBulkTask(path, "91005,91007", user));
+
+                Assert.Equal("91005 Pumps (VB Online)|91007 Press (VB Online 16)", user.Units);
+                Assert.Equal(new[] { "91005 Pumps|Proflash|100%|Proflash Complete|True", "91007 Press|Proflash|100%|Proflash Complete|True" }, user.Report.OrderBy(r => r));
+                Assert.Equal("91005,2.08.04,0;91007,2.08.05,1", DeviceTasksTests.Rows(path, "SELECT VB_SERIAL_NUMBER, PROFLASH_VERSION, VB_SUBTYPE FROM VB ORDER BY 1"));
+            }
+        }
+
+        // job 4 (issue 19, slip: the retries were counted again from 1 at each resend): a unit left in its boot loader
+        // (BAD_CRC after a short image) is sent the file again up to the retry limit, then the task ends with its error
+        [Fact]
+        public void Proflash_StopsAUnitLeftInItsBootLoaderAfterTheRetries()
+        {
+            using (VBusStandIn units = new VBusStandIn("vbOnline:91005:2.8.3"))
+            {
+                string path = TestDatabase.Create("proflashcrc");
+                TestDatabase.Execute(path, "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, DESCRIPTION) VALUES (91005, 1, 0, '" + units.Address(91005) + "', 'Pumps')");
+                User user = new User { Task = "Proflash", File = ProflashFile("vb_online_V2_08_04.bnm", "0208") };
+
+                Assert.True(RunBulkTask(path, "91005", user));
+
+                Assert.Equal("91005 Pumps|Proflash|66%|Proflash Aborted, to many re-tries : Proflash Verification Error - Resending Proflash|False", user.Report.Single());
+            }
+        }
+
         // job 2: BulkTasks as the Ascent host calls it; units the database does not know are reported and nothing runs
         [Fact]
         public void ComBulkTasks_ReportsTheUnitsItCannotFind()
@@ -214,8 +253,8 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 5: Reset restarts each unit, then checks it answers: a vbOnline, and a Ranger through its station
-        // (slip: the check asked the station for the sensor's serial number)
+        // job 5: Reset restarts each unit, then checks it answers: a vbOnline, a Ranger Station at its address (issue 19:
+        // it opened serial port ""), and a Ranger through its station (slip: the check asked the station for the sensor's serial number)
         [Fact]
         public void Reset_RestartsEachUnitAndChecksItAnswers()
         {
@@ -227,12 +266,13 @@ namespace Telveria.Tests.Devices
                     + "INSERT INTO VB (VB_SERIAL_NUMBER, VB_TYPE, VB_SUBTYPE, ADDRESS, SS_VB_SERIAL_NUMBER, DESCRIPTION) VALUES (4001, 4, 0, '" + units.Address(3001) + "', 3001, 'Fan bearing')");
                 User user = new User { Task = "Reset" };
 
-                Assert.True(RunBulkTask(path, "91005,4001", user));
+                Assert.True(RunBulkTask(path, "91005,3001,4001", user));
 
-                Assert.Equal(new[] { "4001 Fan bearing|Reset Instrument|100%|Instrument Reset Complete|True", "91005 Pumps|Reset Instrument|100%|Instrument Reset Complete|True" }, user.Report.OrderBy(r => r));
+                Assert.Equal(new[] { "3001 Hall|Reset Instrument|100%|Instrument Reset Complete|True", "4001 Fan bearing|Reset Instrument|100%|Instrument Reset Complete|True",
+                    "91005 Pumps|Reset Instrument|100%|Instrument Reset Complete|True" }, user.Report.OrderBy(r => r));
                 Assert.Equal(2u, PowerCounter(units, 91005, 91005));
                 Assert.Equal(2u, PowerCounter(units, 3001, 4001));
-                Assert.Equal(1u, PowerCounter(units, 3001, 3001));
+                Assert.Equal(2u, PowerCounter(units, 3001, 3001));
             }
         }
 
