@@ -72,16 +72,10 @@ namespace Telveria.Tests.vbServer
             using (vbServerStandIn server = new vbServerStandIn())
             {
                 string added = null, shown = null;
-                int testing = 0;
                 try
                 {
                     Func<Form, bool> answer = form =>
                     {
-                        if (form is TestingConnectionDialog)
-                        {
-                            testing++;
-                            return true;
-                        }
                         if (Dialogs.IsMessageBox(form))
                             throw new Exception(Dialogs.MessageText(form));
                         if (form is FormAddvbServer)
@@ -113,7 +107,8 @@ namespace Telveria.Tests.vbServer
                     Assert.Contains("ShowvbServer done", shown);
                     Assert.Contains("CountvbServer returned 1", shown);
                     Assert.Contains("GetvbServer returned vbServerDetails: Plant server (127.0.0.1:" + server.Port + ")", shown);
-                    Assert.Equal(2, testing);
+                    SpinWait.SpinUntil(() => server.Logins == 2, 5000);   // Add and Save each test the connection first
+                    Assert.Equal(2, server.Logins);
                     Assert.Contains("CountvbServer returned 0", deleted);
                 }
                 finally

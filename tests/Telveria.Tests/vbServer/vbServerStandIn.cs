@@ -35,6 +35,7 @@ namespace Telveria.Tests.vbServer
         readonly Process _Process;
         public readonly int Port;
         public readonly string Folder;
+        public int Logins;   // the logins the server printed
 
         public vbServerStandIn()
         {
@@ -48,7 +49,12 @@ namespace Telveria.Tests.vbServer
             // "vbServer listening on 127.0.0.1:<port>"
             string line = _Process.StandardOutput.ReadLine();
             Port = Convert.ToInt32(line.Substring(line.LastIndexOf(':') + 1));
-            new Thread(() => { while (_Process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                string printed;
+                while ((printed = _Process.StandardOutput.ReadLine()) != null)
+                    if (printed.Contains("] Login: ")) Interlocked.Increment(ref Logins);
+            }) { IsBackground = true }.Start();
         }
 
         public string Address { get { return "127.0.0.1:" + Port; } }
