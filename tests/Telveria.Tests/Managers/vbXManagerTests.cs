@@ -109,6 +109,8 @@ namespace Telveria.Tests.Managers
             using (VbxStandIn vbx = new VbxStandIn("--sn 2025 --name Kiln"))
             {
                 VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, vbx.UdpPort);
+                // found by the broadcasts before the dialog opens, as Ascent starts them well before (vbXManagerIF.Setup)
+                Assert.NotNull(VBPCBroadcastIF.Get("2025"));
                 vbServerConfig.DefaultSettingFile = Path.Combine(ProgramRunner.TempFolder("vbxmanager"), "vbservermanager.ini");
                 File.WriteAllText(vbServerConfig.DefaultSettingFile, "<data><vbServer><Name>Plant</Name><IPAddress>127.0.0.1</IPAddress></vbServer></data>");
                 string output = null;
