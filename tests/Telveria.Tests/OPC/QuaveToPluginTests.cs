@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Pipes;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -44,7 +45,12 @@ namespace Telveria.Tests.OPC
                 plugin.ShutdownSignal();
                 values[13] = ((Thread)typeof(AppPlugin).GetField("_trRefreshOPCItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plugin)).Join(10000);
                 client.Disconnect();
+                string pipeName = host.ChannelDispatchers[0].Listener.Uri.LocalPath.Substring(1);
                 host.Abort();
+                // Mono's named pipe listener leaves its accept waiting on two thread-pool threads through Abort and Close; Mono
+                // would abort them as the domain unloads, which can crash the test host: a connection ends the accept
+                using (NamedPipeClientStream pipe = new NamedPipeClientStream(".", pipeName))
+                    pipe.Connect(10000);
                 return values;
             }
         }
