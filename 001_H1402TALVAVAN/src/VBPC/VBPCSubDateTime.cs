@@ -127,7 +127,12 @@ namespace Telveria.Protocol.VBPC
         public string DateTimeStandard
         {
             get { return this.DateTime.ToString(CultureInfo.InstalledUICulture); }
-            set { DateTime result; DateTime.TryParse(value, out result); this.DateTime = result; }
+            set
+            {
+                DateTime result;
+                if (DateTime.TryParse(value, out result) || DateTime.TryParse(value, CultureInfo.InstalledUICulture, DateTimeStyles.None, out result))
+                    this.DateTime = result;
+            }
         }//DateTimeStandard
 
         /// <summary/>
