@@ -220,7 +220,7 @@ namespace Telveria.Common.Language
             
             DelphiResCodesTOdotnetCINames.Add("KO","ko");
             dotnetCINamesTODelphiResCodes.Add("ko","KO");
-            dotnetCINamesTODelphiResCodes.Add("ko-KO","KO");
+            dotnetCINamesTODelphiResCodes.Add("ko-KR","KO");
 
             DelphiResCodesTOdotnetCINames.Add("PL","pl");
             dotnetCINamesTODelphiResCodes.Add("pl","PL");
