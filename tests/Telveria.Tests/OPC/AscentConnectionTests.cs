@@ -28,6 +28,7 @@ namespace Telveria.Tests.OPC
                 kelvin.EUDBSite = 0; kelvin.EUDBID = 0; kelvin.EUTypeCode = -1;
                 kelvin.Name = "Kelvin"; kelvin.Abbrev = "K"; kelvin.RUTypeCode = 5; kelvin.MultFactToRef = 1; kelvin.ReferOffToRef = -273.15; kelvin.FormatStr = "%g";
                 Assert.True(kelvin.SaveEntity());
+                Assert.True(kelvin.SaveEntity()); // saved: nothing left to write
 
                 AscentDALEngUnitType loaded = new AscentDALEngUnitType(db);
                 loaded.Name = "Kelvin";

@@ -545,6 +545,7 @@ namespace Telveria.OPCClient.AscentDAL
                     }
                 }
 
+                entity.status = recordStatus.Unchanged;
                 retValue = true;
             }
             catch (Exception ex)
