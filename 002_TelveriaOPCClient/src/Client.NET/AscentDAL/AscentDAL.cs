@@ -121,6 +121,19 @@ namespace Telveria.OPCClient.AscentDAL
                 }
             }
 
+            if (tempUnit != null)
+            {
+                _UnitList.Add(tempUnit);
+                listIndex++;
+            }
+            while (listIndex < listSize)
+            {
+                tempUnit = new AscentUnit();
+                tempUnit.RefUnit = (AscentDALRefUnitType)refList[listIndex];
+                _UnitList.Add(tempUnit);
+                listIndex++;
+            }
+
             _UnitList.Sort(new AscentUnit());
         }
 
