@@ -51,8 +51,8 @@ namespace Telveria.OPCClient.AscentDAL{
 					//Check again inside the lock.
 					if (EntityToType == null)
 					{
-						EntityToType = new Hashtable();
-						EntityToAttrib = new Hashtable();
+						Hashtable entityToType = new Hashtable();
+						Hashtable entityToAttrib = new Hashtable();
                         System.Reflection.Assembly assembly = System.Reflection.Assembly.GetAssembly(typeof(EntityTypeAttribute));
 						Type[]  assembly_types = assembly.GetTypes();
 						for (int i = 0, _Len = assembly_types.Length ; i < _Len ; ++i)
@@ -60,10 +60,13 @@ namespace Telveria.OPCClient.AscentDAL{
 							EntityTypeAttribute[] attributes = (EntityTypeAttribute[])assembly_types[i].GetCustomAttributes(typeof(EntityTypeAttribute), true);
 							if (attributes.Length > 0)
 							{
-								EntityToType.Add(attributes[0].EntityType, assembly_types[i]);
-								EntityToAttrib.Add(attributes[0].EntityType, attributes[0]);
+								entityToType.Add(attributes[0].EntityType, assembly_types[i]);
+								entityToAttrib.Add(attributes[0].EntityType, attributes[0]);
 							}
 						}
+						EntityToAttrib = entityToAttrib;
+						System.Threading.Thread.MemoryBarrier();
+						EntityToType = entityToType;
 					}
 				}
 			}
@@ -569,7 +572,7 @@ namespace Telveria.OPCClient.AscentDAL{
 
 		public bool deleteEntity()
 		{
-			if (changed)
+			if (changed || loaded)
                 if (_Database != null)
 				    return _Database.Delete(this);
                 else
