@@ -120,6 +120,34 @@ namespace Telveria.Tests.OPC
         }
 
         [Fact]
+        public void Edit_refuses_a_tag_the_server_does_not_have()
+        {
+            string path = NewDatabase("opcgone", 0);
+            TestDatabase.Execute(path, "INSERT INTO SCHEDULE_ENTRY (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, SE_TYPE, DESCRIPTION, OPC_ID) VALUES (7, 11, 1, 10, 'Flow', 'localhost|" + Server + "|Line1.Gone');");
+            string refused = null, result = null;
+            Form entry = null;
+            OPCClientIF client = new OPCClientIF();
+            Dialogs.Run(() => result = client.EditOPCScheduleEntry(TestDatabase.ConnectionString(path) + ";", 7, 11, 1), form =>
+            {
+                if (Dialogs.IsMessageBox(form))
+                {
+                    refused = Dialogs.MessageText(form);
+                    form.Close();
+                    entry.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(entry, "BtnCancel").PerformClick);
+                    return true;
+                }
+                if (form.GetType().Name != "OPCScheduleEntry" || Dialogs.Control<TreeView>(form, "tvServerItems").Nodes.Count == 0)
+                    return false;
+                entry = form;
+                form.BeginInvoke((MethodInvoker)Dialogs.Control<Button>(form, "BtnOK").PerformClick);
+                return true;
+            });
+
+            Assert.Contains("Please select a valid OPC field", refused);
+            Assert.Equal("cancel", result);
+        }
+
+        [Fact]
         public void Default_eng_unit_is_inserted_once_then_found()
         {
             string path = NewDatabase("opcunit", 0);

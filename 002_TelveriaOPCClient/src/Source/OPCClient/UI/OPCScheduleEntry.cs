@@ -551,7 +551,7 @@ namespace Telveria.OPCClient.UI
 				bool invalidOPC = false;
 				if (OPC.HRESULTS.Failed(result) || avaliableProperties == null) {
 					// Dont think its a valid opc....
-					invalidOPC = true;
+					invalidOPC = false;
 				} else {
 					string lastError = OPCClientConsumer.LastError;
 					bool busy;
