@@ -16,6 +16,7 @@ namespace Telveria.Tests.OPC
             Assert.StartsWith("OPC Error: 80040154\r\nDescription: Class not registered\r\nResolution: The OPC Server, or a component", OPCErrorCodes.GetMessage(unregistered));
             Assert.Equal("OPC Error: 80040004\r\nDescription: There is no connection for this connection ID", OPCErrorCodes.GetMessage(new Exception("failed 0x80040004")));
             Assert.Equal("OPC Error: timed out", OPCErrorCodes.GetMessage(new Exception("timed out")));
+            Assert.Equal("OPC Error: bad handle 0x1F", OPCErrorCodes.GetMessage(new Exception("bad handle 0x1F")));
             Exception generated = Assert.Throws<Exception>(() => OPCErrorCodes.Generate(unregistered));
             Assert.Same(unregistered, generated.InnerException);
         }

@@ -15,8 +15,8 @@ namespace Telveria.OPCClient.OPCClient
 			int idx = e.Message.IndexOf("0x");
 			if( idx >= 0 )
 			{
-				string hex = e.Message.Substring(idx + 2, 8);
-				hexcode = UInt32.Parse(hex, NumberStyles.HexNumber);
+				string hex = e.Message.Substring(idx + 2, Math.Min(8, e.Message.Length - idx - 2));
+				UInt32.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out hexcode);
 
 				int i, cnt = _ErrorList.Length;
 				for(i = 0; i < cnt; i++)
@@ -39,8 +39,8 @@ namespace Telveria.OPCClient.OPCClient
 			int idx = e.Message.IndexOf("0x");
 			if( idx >= 0 )
 			{
-				string hex = e.Message.Substring(idx + 2, 8);
-				hexcode = UInt32.Parse(hex, NumberStyles.HexNumber);
+				string hex = e.Message.Substring(idx + 2, Math.Min(8, e.Message.Length - idx - 2));
+				UInt32.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out hexcode);
 
 				int i, cnt = _ErrorList.Length;
 				for(i = 0; i < cnt; i++)
