@@ -23,6 +23,7 @@ namespace Telveria.Tests.Common
 
             Assert.Equal(1, ResourceHelper.VersionCompare("v7.0.738", "7.0.99"));
             Assert.Equal(-1, ResourceHelper.VersionCompare("2.8.4", "2.10"));
+            Assert.Equal(-1, ResourceHelper.VersionCompare("3.5", "3.5.1"));
             Assert.Equal(0, ResourceHelper.VersionCompare("5.1.2 beta", "5.1.9", 2));
         }
     }

@@ -91,7 +91,7 @@ namespace Telveria.Common.IO
 			string[]	sp1 = ver1.Split('.');
 			string[]	sp2 = ver2.Split('.');
 			int n = 0;
-			if (sp1.Length < sp2.Length)
+			if (sp1.Length > sp2.Length)
 				n = sp1.Length;
 			else
 				n = sp2.Length;
@@ -101,9 +101,11 @@ namespace Telveria.Common.IO
 			{
 				try
 				{
-					if (int.Parse(sp1[x]) < int.Parse(sp2[x]))
+					int v1 = x < sp1.Length ? int.Parse(sp1[x]) : 0;
+					int v2 = x < sp2.Length ? int.Parse(sp2[x]) : 0;
+					if (v1 < v2)
 						return -1;
-					else if (int.Parse(sp1[x]) > int.Parse(sp2[x]))
+					else if (v1 > v2)
 						return 1;
 				}
 				catch
@@ -162,7 +164,9 @@ namespace Telveria.Common.IO
 			{
 				try
 				{
-					Bitmap	image = new Bitmap(stream);
+					Bitmap	source = new Bitmap(stream);
+					Bitmap	image = new Bitmap(source);
+					source.Dispose();
 					stream.Close();
 					return image;
 				}
@@ -187,7 +191,9 @@ namespace Telveria.Common.IO
 			{
 				try
 				{
-					Image	image = new Bitmap(stream);
+					Bitmap	source = new Bitmap(stream);
+					Image	image = new Bitmap(source);
+					source.Dispose();
 					stream.Close();
 					return image;
 				}
@@ -397,7 +403,7 @@ namespace Telveria.Common.IO
 				wh = size.Height;
 			for (int x=_IconDefaultSizes.Length-1; x>=0; x--)
 			{
-				if (wh > _IconDefaultSizes[x])
+				if (wh >= _IconDefaultSizes[x])
 				{
 					wh = _IconDefaultSizes[x];
 					break;
