@@ -27,7 +27,7 @@ namespace Telveria.Common.XML {
 		public MyXML(string fname) {
 			// Try to open file
 			try {
-				_XML = new FileStream(fname, FileMode.Open);
+				_XML = new FileStream(fname, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			} catch {
 				try {
 					_XML = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fname));
