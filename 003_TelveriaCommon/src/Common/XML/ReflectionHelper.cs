@@ -49,7 +49,8 @@ namespace Telveria.Common.XML {
 							attr = types[ii].GetCustomAttributes(attType, true);
 							if (attr.Length > 0) {
 								for (aMax = attr.Length, a = 0; a < aMax; a++)
-									myTAList.Add(types[ii], (T)attr[a]);
+									if (!myTAList.ContainsKey(types[ii]))
+										myTAList.Add(types[ii], (T)attr[a]);
 							}
 						}
 					}
