@@ -729,6 +729,8 @@ namespace Telveria.Common.INI
             break;
           }
         }
+        if (cmpNode == null)
+          return errText + "\r\n     --> " + baseType + Label + ".Nodes : Missing : " + myThisNodes[counter2].Label;
         string retStr = myThisNodes[counter2].Compare(cmpNode, errText, baseType + Label + ".");
         if (retStr != null)
           return retStr;
