@@ -80,7 +80,7 @@ namespace Telveria.Tests.Common
             site.Insert(1, motor);
             Assert.True(site.Remove(machines[0]));
             Assert.Equal(new[] { "Motor", "Pump" }, site.GetList<MachineNode>().ConvertAll(m => m.Name).ToArray());
-            Assert.Contains("</Note><Machine name=\"Motor\"/><Machine name=\"Pump\"/></Site>", ini.XmlString(false));
+            Assert.Contains("<Machine name=\"Motor\"/><Note>not&#x20;an&#x20;object</Note><Machine name=\"Pump\"/></Site>", ini.XmlString(false));
         }
 
         [Fact]

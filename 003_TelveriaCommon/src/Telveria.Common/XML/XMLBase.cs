@@ -325,7 +325,7 @@ namespace Telveria.Common.XML
             int kk;
             int k_max = _Node.Nodes.Count;
             for (kk = 0; kk < k_max && kk < real_pos + 1; kk++)
-                if (!XMLBase<T>.IsXMLBase<T>(_Node.Nodes[kk].Label))
+                if (!_vbXTree.Exists(delegate(XMLBase<T> item) { return ReferenceEquals(item._Node, _Node.Nodes[kk]); }))
                 {
                     real_pos++;
                 }
