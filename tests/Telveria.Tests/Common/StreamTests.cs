@@ -68,6 +68,7 @@ namespace Telveria.Tests.Common
             byte[] text = Encoding.ASCII.GetBytes("0123456789");
             writer.Write(text, 0, 4);
             writer.Write(text, 4, 6);
+            writer.SetLength(writer.Length);
             Assert.Equal(10, writer.Position);
             writer.Close();
 
@@ -88,6 +89,8 @@ namespace Telveria.Tests.Common
             Assert.Equal("567", Encoding.ASCII.GetString(buffer));
             reader.Seek(-6, SeekOrigin.Current);
             Assert.Equal("23456789", Encoding.ASCII.GetString(reader.ReadALL()));
+            reader.Seek(-2, SeekOrigin.End);
+            Assert.Equal("89", Encoding.ASCII.GetString(reader.ReadALL()));
             reader.Close();
 
             EFile wrong = new EFile(file, FileMode.Open);

@@ -146,21 +146,26 @@ namespace Telveria.Common.Zip
                 case SeekOrigin.Begin:
                     pos += _HeaderSize;
                     // пример пароля в 2 сивола: 0,1, если заходимся к 2,3 - то логически у нас будет => 0,1
-                    _PasswordPos = (int)((offset - _BaseOffset) % _PasswordMax);
+                    if (_PasswordMax > 0)
+                        _PasswordPos = (int)((offset - _BaseOffset) % _PasswordMax);
                     break;
                 case SeekOrigin.Current:
+                    if (_PasswordMax == 0) break;
                     _PasswordPos += (int)(offset % _PasswordMax);
                     while (_PasswordPos < 0) _PasswordPos += _PasswordMax;
                     while (_PasswordPos >= _PasswordMax) _PasswordPos -= _PasswordMax;
                     break;
                 case SeekOrigin.End:
-                    break;
+                    long endPos = _EncodeFile.Seek(pos, origin);
+                    if (_PasswordMax > 0)
+                        _PasswordPos = (int)((endPos - _HeaderSize - _BaseOffset) % _PasswordMax);
+                    return endPos;
             }
             return _EncodeFile.Seek(pos, origin);
         }
         public override void SetLength(long value)
         {
-            _EncodeFile.SetLength(value);
+            _EncodeFile.SetLength(value + _HeaderSize);
         }
         public override void Close()
         {
@@ -208,12 +213,17 @@ namespace Telveria.Common.Zip
         }
         public override void Write(byte[] buffer, int offset, int count)
         {
-            if (_PasswordMax == 0)
+            if (_PasswordMax == 0 && _PasswordMode != EFileEnc.NONE)
                 throw new Exception("EFile: Call 'setPassword(..)' first");
             if (_JustOpen)
             {
                 _EncodeFile.WriteByte((byte)_PasswordMode);
                 _JustOpen = false;
+            }
+            if (_PasswordMode == EFileEnc.NONE)
+            {
+                _EncodeFile.Write(buffer, offset, count);
+                return;
             }
             byte[] writedata = new byte[count];
             for (int kk = 0; kk < count; kk++)
@@ -226,15 +236,18 @@ namespace Telveria.Common.Zip
 
         public override void WriteByte(byte value)
         {
-            if (_PasswordMax == 0)
+            if (_PasswordMax == 0 && _PasswordMode != EFileEnc.NONE)
                 throw new Exception("EFile: Call 'setPassword(..)' first");
             if (_JustOpen)
             {
                 _EncodeFile.WriteByte((byte)_PasswordMode);
                 _JustOpen = false;
             }
-            value = (byte)(value ^ _PasswordData[_PasswordPos++]);
-            if (_PasswordPos >= _PasswordMax) _PasswordPos = 0;
+            if (_PasswordMode != EFileEnc.NONE)
+            {
+                value = (byte)(value ^ _PasswordData[_PasswordPos++]);
+                if (_PasswordPos >= _PasswordMax) _PasswordPos = 0;
+            }
             _EncodeFile.WriteByte(value);
         }
         #endregion
