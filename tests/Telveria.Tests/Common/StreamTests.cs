@@ -113,6 +113,7 @@ namespace Telveria.Tests.Common
             {
                 Assert.True(zip.Add(source, null, true));
                 Assert.True(zip.Add(new MemoryStream(Encoding.UTF8.GetBytes("from a stream")), "notes.txt"));
+                Assert.True(zip.Add(new MemoryStream(new byte[] { 7 }), "one.bin"));
             }
             Assert.True(MyLZip.Check(archive, "secret"));
             Assert.False(MyLZip.Check(archive, null));
@@ -121,6 +122,7 @@ namespace Telveria.Tests.Common
             {
                 Assert.Equal("umlaut file", Encoding.UTF8.GetString(zip.GetFile("ü.txt")));
                 Assert.Equal("from a stream", Encoding.UTF8.GetString(zip.GetFile("notes.txt")));
+                Assert.Equal(new byte[] { 7 }, zip.GetFile("one.bin"));
                 string target = Path.Combine(folder, "out");
                 Assert.True(zip.GetAll(target));
                 Assert.Equal(new string('b', 40000), File.ReadAllText(Path.Combine(target, "sub", "b.txt")));

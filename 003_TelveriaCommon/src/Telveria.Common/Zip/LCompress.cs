@@ -175,10 +175,10 @@ namespace Telveria.Common.Zip
         {
             System.Collections.Generic.List<byte> dest = new System.Collections.Generic.List<byte>();
             uint result = (uint)source.Length;
-            ushort its = 3;
-            ushort itpos = 0, i;
+            int its = 3;
+            int itpos = 0, i;
             ushort dh, x;
-            ushort dhp = (ushort)((source[1] << 8) + source[2]);
+            ushort dhp;
             byte dhp_it = 16;
             if (source[0] == FLAG_COPIED)
             {
@@ -190,6 +190,7 @@ namespace Telveria.Common.Zip
                 }
                 return dest.ToArray();
             }
+            dhp = (ushort)((source[1] << 8) + source[2]);
             while (its < result)
             {
                 if (dhp_it == 0)
