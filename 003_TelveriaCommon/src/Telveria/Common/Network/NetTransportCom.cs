@@ -196,8 +196,22 @@ namespace Telveria.Common.Network
         /// </returns>
         public override int ReadData(byte[] data, int offset, int size)
         {
-            _DataReceived += size;
-            return _ComPort.Read(data, offset, size);
+            int total = 0;
+            while (total < size)
+            {
+                try
+                {
+                    total += _ComPort.Read(data, offset + total, size - total);
+                }
+                catch (TimeoutException)
+                {
+                    if (0 == total)
+                        return -1;
+                    break;
+                }
+            }
+            _DataReceived += total;
+            return total;
         }
 
         /// <summary>
