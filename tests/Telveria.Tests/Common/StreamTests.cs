@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using Telveria.Common.IO;
@@ -136,6 +137,12 @@ namespace Telveria.Tests.Common
             using (MyLZip zip = new MyLZip(plain, FileMode.Open, null))
                 Assert.True(zip.GenerateIndex(plain + ".LZI"));
             Assert.Contains("\tü.txt\t11\t", File.ReadAllText(plain + ".LZI"));
+            // cut short inside the file of its subfolder: not extracted whole
+            byte[] cut = File.ReadAllBytes(plain);
+            Array.Resize(ref cut, cut.Length - 9);
+            File.WriteAllBytes(plain + ".cut", cut);
+            using (MyLZip zip = new MyLZip(plain + ".cut", FileMode.Open, null))
+                Assert.False(zip.GetAll(Path.Combine(folder, "cut")));
             using (MyLZipCache cache = new MyLZipCache(plain + ".LZI"))
             {
                 SlipStream b = cache.LocateFile("sub/b.txt");

@@ -402,7 +402,10 @@ namespace Telveria.Common.Zip
                     }
                     if (data[0] == 'F' || data[0] == 'D')
                     {
-                        UnLZip(s, data);
+                        if (!UnLZip(s, data))
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
@@ -530,7 +533,7 @@ namespace Telveria.Common.Zip
                 String fname = Path.GetFileName(f);
                 try
                 {
-                    FileStream fin = new FileStream(f, FileMode.Open);
+                    FileStream fin = new FileStream(f, FileMode.Open, FileAccess.Read);
                     LZip(fin, fname);
                     fin.Close();
                 }
