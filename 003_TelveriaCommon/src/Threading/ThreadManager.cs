@@ -227,7 +227,7 @@ namespace Telveria.Common.Threading {
 
             }
             //be sure job is not currently being done
-            while (_ActiveJob == job) {
+            while (_ActiveJob == job && Thread.CurrentThread != _Thread) {
                 Thread.Sleep(100);
             }
             if (index >= 0) {
@@ -319,7 +319,9 @@ namespace Telveria.Common.Threading {
                                 _ActiveJob.Phase = ThreadPhase.Finished;
                                 ThreadJob temp = _ActiveJob;
                                 _ActiveJob = null;
-                                JobExceptionCall(temp, eJob);
+                                try {
+                                    JobExceptionCall(temp, eJob);
+                                } catch { }
                             }
                         }
                     } else {

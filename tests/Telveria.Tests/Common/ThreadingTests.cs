@@ -11,10 +11,13 @@ namespace Telveria.Tests.Common
         {
             public int Steps;
             public bool Throw;
+            public bool Move;
             public override bool ProcessPhase()
             {
                 if (Throw)
                     throw new InvalidOperationException("job failed");
+                if (Move && Steps == 1)
+                    ThreadLevel = ThreadLevel.Level2;
                 Phase = ThreadPhase.Phase1;
                 return ++Steps == 3;
             }
@@ -31,19 +34,21 @@ namespace Telveria.Tests.Common
                 manager.JobFinished += job => Interlocked.Increment(ref finished);
                 manager.JobException += (job, e) => thrown = e;
 
-                CountJob a = new CountJob(), b = new CountJob(), bad = new CountJob { Throw = true };
+                CountJob a = new CountJob(), b = new CountJob(), bad = new CountJob { Throw = true }, moving = new CountJob { Move = true };
                 manager.JobAdd(a);
                 manager.JobAdd(b);
                 manager.JobAdd(bad);
+                manager.JobAdd(moving);
                 Assert.Equal(2, manager.MaxWorkerThreads);
 
                 DateTime end = DateTime.Now.AddSeconds(20);
-                while ((manager.ActiveJobs > 0 || finished < 2 || thrown == null) && DateTime.Now < end)
+                while ((manager.ActiveJobs > 0 || finished < 3 || thrown == null) && DateTime.Now < end)
                     Thread.Sleep(50);
 
                 Assert.Equal(0, manager.ActiveJobs);
-                Assert.Equal(2, finished);
+                Assert.Equal(3, finished);
                 Assert.Equal(3, a.Steps);
+                Assert.Equal(3, moving.Steps);
                 Assert.Equal(ThreadPhase.Finished, a.Phase);
                 Assert.Equal("job failed", thrown.Message);
                 Assert.Same(thrown, bad.Exception);
