@@ -58,6 +58,10 @@ namespace Telveria.ReportingFramework
 			
 			if (cmbFault.Items.Count > 0)
 			{
+				if (Properties.Settings.Default.editorFaultList == null)
+				{
+					Properties.Settings.Default.editorFaultList = new StringCollection();
+				}
 				Properties.Settings.Default.editorFaultList.Clear();
 				foreach (var i in cmbFault.Items)
 				{
@@ -665,8 +669,8 @@ namespace Telveria.ReportingFramework
 									EncoderParameters encoderParameters = new EncoderParameters(1);
 									encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
 									img.Save(ms, imageInfo, encoderParameters);
-									(cmsImage.SourceControl as PictureBox).Image = new Bitmap(ms);
 									ms.Position = 0;
+									(cmsImage.SourceControl as PictureBox).Image = new Bitmap(ms);
 									this.SetPropertyChangedEx<byte[]>("data", "images", ConvertExtend.ToInt32(cmsImage.SourceControl.Tag), ms.ToArray());
 								}
 							}
