@@ -152,20 +152,15 @@ namespace Telveria.ReportingFramework
                     if (!_fields[name].isList && index != 0)
                         return;
 
+                    object converted = null;
+                    if (value != null)
+                        converted = Convert.ChangeType(value, _fields[name].dataType);
                     if (_fields[name].data.ContainsKey(index))
                     {
                         _fields[name].data.Remove(index);
                     }
-                    if (value != null)
-                    {
-                        try
-                        {
-                            _fields[name].data.Add(index, Convert.ChangeType(value, _fields[name].dataType));
-                        }
-                        catch (Exception)
-                        {
-                        }
-                    }
+                    if (converted != null)
+                        _fields[name].data.Add(index, converted);
                 }
             }
         }
@@ -417,7 +412,6 @@ namespace Telveria.ReportingFramework
                         reader.ReadStartElement("value");
                         XmlSerializer valueSerializer = new XmlSerializer(dataType);
                         object value = valueSerializer.Deserialize(reader);
-                        reader.ReadEndElement();
                         reader.ReadEndElement();
                         data.Add(key, value);
                     }

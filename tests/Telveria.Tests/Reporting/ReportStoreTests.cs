@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
 using FirebirdSql.Data.FirebirdClient;
 using Telveria.ReportingFramework;
 using Xunit;
@@ -57,6 +60,19 @@ namespace Telveria.Tests.Reporting
             Assert.Equal("Imbalance", data["Fault"]);
             Assert.Equal(ReportingFixture.Image, (byte[])data["images", 0]);
             Assert.Equal("0", data.GetListIndices("images"));
+
+            data["images", 1] = ReportingFixture.Image;   // a list of two items is written as XML and read back
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml))
+            {
+                writer.WriteStartElement("report");
+                ((IXmlSerializable)data).WriteXml(writer);
+            }
+            IReportBase read = manager.RetrieveReport(id, "info");
+            XmlReader reader = XmlReader.Create(new StringReader(xml.ToString()));
+            reader.MoveToContent();
+            ((IXmlSerializable)read).ReadXml(reader);
+            Assert.Equal(ReportingFixture.Image, (byte[])read["images", 1]);
 
             string clone = manager.CreateReportClone(db, "machine", id);
             Assert.NotEqual(id, clone);
