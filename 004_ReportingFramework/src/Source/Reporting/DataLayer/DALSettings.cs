@@ -60,7 +60,7 @@ namespace Telveria.ReportingFramework
             foreach (string name in _propertyBag.Keys)
                 yield return name;
 
-            yield return _propertyBag.GetEnumerator();
+            yield break;
         }
 
         System.Collections.Generic.IEnumerator<string> System.Collections.Generic.IEnumerable<string>.GetEnumerator()
@@ -123,7 +123,11 @@ namespace Telveria.ReportingFramework
 
         int System.Collections.Generic.IEqualityComparer<IDALSettings>.GetHashCode(IDALSettings obj)
         {
-            return obj.GetHashCode();
+            DALSettings set = obj as DALSettings;
+            if ((set == null) || (set._propertyBag == null))
+                return obj.GetHashCode();
+
+            return set._activeDAL.GetHashCode() ^ set._propertyBag.Count;
         }
 
         #endregion
