@@ -958,7 +958,7 @@ namespace Telveria.ReportingFramework
 
                         if (_showGroupCreationDate && ctn.Text == ctn.GroupName)
                             ctn.Text = String.Format("{0} - {1}", ctn.CreationDate.ToShortDateString(), ctn.GroupName);
-                        else if (ctn.Text != ctn.GroupName)
+                        else if (!_showGroupCreationDate && ctn.Text != ctn.GroupName)
                             ctn.Text = ctn.GroupName;
                     }
 
@@ -1802,9 +1802,9 @@ namespace Telveria.ReportingFramework
                 {
                     e.Node.EndEdit(false);
 
-                    foreach (CustomListViewItem rlvi in lvReports.Items)
+                    foreach (Guid groupReportID in _reportBrowser.GetMatchingReportIDs("machine", _databaseID, String.Format("ServiceProviderGroup='{0}'", (e.Node as CustomTreeNode).GroupName.Replace("'", "''")), null))
                     {
-                        IReportBaseM report = _reportManager.RetrieveReport(rlvi.ReportID, "key");
+                        IReportBaseM report = _reportManager.RetrieveReport(groupReportID, "key");
 
                         report["ServiceProviderGroup"] = e.Label;
 
@@ -1981,7 +1981,7 @@ namespace Telveria.ReportingFramework
             SaveSettings();
 
             if (_reportEditorUI != null)
-                _reportEditorUI.Unload();
+                SaveAndUnload(false);
 
             if (e.CloseReason == CloseReason.UserClosing)
             {

@@ -63,11 +63,14 @@ namespace Telveria.Tests.Reporting
                     Item(form, "mnuiDeleteM").PerformClick();
                 Assert.DoesNotContain(new Guid(fan).ToString("N"), factory.OpenReportBrowser().GetMatchingReportIDs("machine", db, null, null));
 
+                string belt = ReportingFixture.AddReport(manager, db, "North", "Belt 4", 1, "Wear");
+                Item(form, "mfltPriority1").PerformClick();   // the renamed group's priority 1 report is hidden
                 editor.ShowReportEditor(pump, null);
                 TreeNode north = groups.Nodes[0].Nodes["North"];
                 typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(groups, new object[] { new NodeLabelEditEventArgs(north, "East") });
                 Assert.Equal("East", manager.RetrieveReport(pump, "key")["ServiceProviderGroup"]);
+                Assert.Equal("East", manager.RetrieveReport(belt, "key")["ServiceProviderGroup"]);
                 Assert.Equal(new[] { "East", "South" }, groups.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
                 form.Dispose();
             });
@@ -106,9 +109,14 @@ namespace Telveria.Tests.Reporting
                 }))
                     ReportingFixture.Find<Button>(form, "btnEditFaults").PerformClick();
                 Assert.Contains(fault, ReportingFixture.Find<ComboBox>(form, "cmbFault").Items.Cast<string>());
+
+                ReportingFixture.Find<TextBox>(form, "txtRecomendations").Text = "Shim the feet";   // unsaved when the user closes the window
+                using (ReportingFixture.AnswerDialogs(f => f.GetType().Name == "MessageBoxForm" && ReportingFixture.Click(f, "Yes")))
+                    form.Close();
                 form.Dispose();
             });
             Assert.Equal("Worn bearing", manager.RetrieveReport(pump, "data")["Findings"]);
+            Assert.Equal("Shim the feet", manager.RetrieveReport(pump, "data")["Recomendations"]);
             Assert.Equal(5, manager.RetrieveReport(pump, "key")["Priority"]);
         }
 
