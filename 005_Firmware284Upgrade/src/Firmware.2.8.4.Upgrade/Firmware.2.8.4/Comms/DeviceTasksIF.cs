@@ -97,7 +97,7 @@ namespace Telveria.Device
             string str2;
             try
             {
-                Version version = Assembly.GetCallingAssembly().GetName().Version;
+                Version version = typeof(DeviceTasksIF).Assembly.GetName().Version;
                 if (version.Revision != 0)
                 {
                     return string.Concat(new object[] { version.Major, ".", version.Minor, ".", version.Build, " Rev", version.Revision });
