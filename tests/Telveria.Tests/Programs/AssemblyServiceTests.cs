@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
 using Xunit;
@@ -87,6 +88,9 @@ namespace Telveria.Tests.Programs
 
             File.WriteAllText(xml, "<a><support_assembly_service_version>9.0</support_assembly_service_version></a>");
             Assert.Contains("Xml file is not supported.", ProgramRunner.Run(Exe, "/usexml " + xml));
+
+            File.WriteAllText(xml, "<a><support_assembly_service_version>1.0</support_assembly_service_version></a>");
+            Assert.DoesNotContain("Xml file is not supported.", ProgramRunner.Run(Exe, "/usexml " + xml, new Dictionary<string, string> { { "LANG", "de_DE.UTF-8" } }));
         }
     }
 }

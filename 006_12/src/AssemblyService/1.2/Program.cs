@@ -124,7 +124,7 @@ namespace Func_GacUtil_RegAsm
 
             // Xml vaildation
             string supportAssemblyServiceVersion = doc.GetElementsByTagName("support_assembly_service_version").Item(0).InnerText;
-            if (AssemblyServiceVersion < double.Parse(supportAssemblyServiceVersion))
+            if (AssemblyServiceVersion < double.Parse(supportAssemblyServiceVersion, System.Globalization.CultureInfo.InvariantCulture))
             {
                 Console.WriteLine("Xml file is not supported. It requires AssemblyService verion " + supportAssemblyServiceVersion + " or higher. The current AssemblyService version is " + AssemblyServiceVersion);
                 return;
