@@ -21,6 +21,8 @@ namespace Telveria.Tests.MasterEntity
         public void Builder_collects_the_template_machine_from_the_database()
         {
             string path = TemplateData.Create("mebuild");
+            // an alarm envelope with no reference unit
+            TestDatabase.Execute(path, "INSERT INTO MLOC_ALARM_ENV (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, SE_ORDERING_SEQ) VALUES (1, 100, 100, 100);");
             MasterEntityAPI api = new MasterEntityAPI(TemplateData.HostConnection(path));
             string masterID = api.MasterSlaveSet("MACHINE|1|100|100", MEMasterSlaveType.Master);
             Assert.NotNull(masterID);
@@ -46,6 +48,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Equal("Flow meter", Assert.Single(list.ModBus).DESCRIPTION);
             Assert.Equal("Acceleration", Assert.Single(list.RefTypes).NAME);
             Assert.Equal("1x band", Assert.Single(list.BandAlarm).DESCRIPTION);
+            Assert.Null(Assert.Single(list.MeasLocAlarm).REF_UNIT_TYPE);
         }
 
         // job 8: a template reported on, applied to and merged again into a child machine, deleted from it, and

@@ -996,7 +996,8 @@ namespace Telveria.MasterEntity
             // Sensor
             if ((bool)!entity.SENSORReference.IsLoaded)
                 entity.SENSORReference.Load();
-            Build(entity.SENSOR);
+            if (entity.SENSOR != null)
+                Build(entity.SENSOR);
         }
 
         private void Build(TR_AXIS_DIR_TYPE entity)
@@ -1091,7 +1092,8 @@ namespace Telveria.MasterEntity
                 // RefType
                 if ((bool)!entity.REF_UNIT_TYPEReference.IsLoaded)
                     entity.REF_UNIT_TYPEReference.Load();
-                Build(entity.REF_UNIT_TYPE);
+                if (entity.REF_UNIT_TYPE != null)
+                    Build(entity.REF_UNIT_TYPE);
 
             }
         }
