@@ -56,8 +56,8 @@ namespace Telveria.MasterEntity
                                 {
                                     if (!CheckOldSlave(list[k]))
                                     {
-                                        diff = sortCheck.Compare(list[k], masterList[j]);
-                                        if (diff == 0)
+                                        int diffId = sortCheck.Compare(list[k], masterList[j]);
+                                        if (diffId == 0)
                                         {
                                             //Update the wrong one first then delete it later;
                                             Update(parent, list[k], masterList[j], reportNode);
