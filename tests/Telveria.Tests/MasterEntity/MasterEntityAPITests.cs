@@ -16,6 +16,9 @@ namespace Telveria.Tests.MasterEntity
         {
             string path = TemplateData.Create("meapi");
             MasterEntityAPI api = new MasterEntityAPI(TemplateData.HostConnection(path));
+            // settings stored where the database has no settings row yet
+            Assert.True(api.SettingsSet("<Settings/>"), api.LastErrorString());
+            Assert.Equal("<Settings/>", api.SettingsGet());
             string masterID = api.MasterSlaveSet("MACHINE|1|100|100", MEMasterSlaveType.Master);
 
             // the master/child registry, kept as XML in MASTER_ENTITY.SETTINGS

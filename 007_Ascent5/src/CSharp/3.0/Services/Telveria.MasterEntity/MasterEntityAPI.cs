@@ -588,8 +588,9 @@ namespace Telveria.MasterEntity
 								where x.MASTER_ID == 0
 								select x);
 					var X = tmpQ.ToList();
-					X[0].SETTINGS = Encoding.UTF8.GetBytes(xml);
-					DALIF.Update(X[0]);
+					MASTER_ENTITY tmp = (X.Count == 0) ? MASTER_ENTITY.CreateMASTER_ENTITY(0) : X[0];
+					tmp.SETTINGS = Encoding.UTF8.GetBytes(xml);
+					DALIF.Update(tmp);
 					return true;
 				}
 			} catch (Exception ex) {
@@ -1499,7 +1500,7 @@ namespace Telveria.MasterEntity
 					}
 					LastError(MEErrorType.InvalidKeyID, "Failed to locate entity", entityKey.ToString());
 				}
-				return true;
+				return false;
 			} catch (Exception ex) {
 				LastError(ex);
 			}
