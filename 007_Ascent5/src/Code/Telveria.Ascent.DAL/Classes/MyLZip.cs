@@ -329,8 +329,8 @@ namespace Telveria.Common.Zip
             for (; i < lastscan; i++)
             {
                if (data[i] == '\"') break;
-               temp.Append(Convert.ToChar(data[i]));
             }
+            temp.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
             i++;
             for (; i < lastscan; i++)
             {
@@ -361,14 +361,13 @@ namespace Telveria.Common.Zip
          }
          else if (data[0] == 'D')
          {
-            if (data[1] == '.')  //If this is the end of the directory
+            if (IsEndOfDirectory(data))  //If this is the end of the directory
                return true;
             //deal with directories
             StringBuilder temp = new StringBuilder();
             int lastscan = data.Length;
             int i=1;
-            for (; i < lastscan; i++)
-               temp.Append(Convert.ToChar(data[i]));
+            temp.Append(System.Text.Encoding.UTF8.GetString(data, i, lastscan - i));
             string newdir = Path.Combine(xbase,temp.ToString().Replace('/', '\\'));
             if (!IsWithinFolder(xbase, newdir))
                return false;
@@ -385,16 +384,29 @@ namespace Telveria.Common.Zip
             //do recurcive on all things
             for (byte[] b = UnLZip(); b != null; b = UnLZip())
             {
-               if ((b[0] == 'D') && (b[1] == '.'))  //If this is the end of the directory
+               if (IsEndOfDirectory(b))  //If this is the end of the directory
                   break;
                if ((b[0] == 'F') || (b[0] == 'D')) //Deal with directories and files
-                  UnLZip(newdir, b);
+               {
+                  if (!UnLZip(newdir, b))
+                     return false;
+               }
                else
                   return false;
             }
             return true;
          }
          return false;
+      }
+
+      /// <summary>
+      /// Check if the data is the end of directory marker.
+      /// </summary>
+      /// <param name="data">LZIP data</param>
+      /// <returns>True if end of directory</returns>
+      private static bool IsEndOfDirectory(byte[] data)
+      {
+         return data.Length == 3 && data[0] == 'D' && data[1] == '.' && data[2] == '.';
       }
 
       /// <summary>
@@ -438,8 +450,8 @@ namespace Telveria.Common.Zip
             for (; i < lastscan; i++)
             {
                if (data[i] == '\"') break;
-               temp.Append(Convert.ToChar(data[i]));
             }
+            temp.Append(System.Text.Encoding.UTF8.GetString(data, 2, i - 2));
             i++;
             for (; i < lastscan; i++)
             {
@@ -508,7 +520,7 @@ namespace Telveria.Common.Zip
             name = Path.GetFileName(path);
             try
             {
-               FileStream fin = new FileStream(path, FileMode.Open);
+               FileStream fin = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                LZip(fin, name);
                fin.Close();
             }
@@ -573,23 +585,23 @@ namespace Telveria.Common.Zip
                   for (scan = 2; scan < lastscan; scan++)
                   {
                      if (b[scan] == '\"') break;
-                     temp.Append(Convert.ToChar(b[scan]));
                   }
+                  temp.Append(System.Text.Encoding.UTF8.GetString(b, 2, scan - 2));
                   if (LZipComplete != null)
                      LZipComplete(_ZipSize, (int)_Zip.Position);
                   if (OnLZipFileUpdate != null)
                      OnLZipFileUpdate((int)_Zip.Position);
-                  if (string.Compare(filename, temp.ToString(), true) == 0)   //If this is the file we need
+                  int size = 0;
+                  scan++;
+                  for (; scan < lastscan; scan++)
                   {
-                     int size = 0;
-                     scan++;
-                     for (; scan < lastscan; scan++)
-                     {
-                        size *= 10;
-                        size += b[scan] - 48;
-                     }
-                     return UnLZip(stream, size);
+                     size *= 10;
+                     size += b[scan] - 48;
                   }
+                  if (string.Compare(filename, temp.ToString(), true) == 0)   //If this is the file we need
+                     return UnLZip(stream, size);
+                  if (!UnLZip(null, size))
+                     return false;
                }
             }
          }
