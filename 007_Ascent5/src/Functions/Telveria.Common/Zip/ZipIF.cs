@@ -85,7 +85,7 @@ namespace Telveria.Common.Zip
          {
             case FileMode.Create:
             case FileMode.CreateNew:
-               outputZip = new ZipOutputStream(zip);
+               outputZip = new ZipOutputStream(zip, password == null);
                outputZip.CompressionLevel = CompressionLevel.Level9;
                break;
 
@@ -272,7 +272,9 @@ namespace Telveria.Common.Zip
                if (readSize != buffer.Length)
                   buffer = new byte[readSize];
 
-               stream.Read(buffer, 0, readSize);
+               readSize = stream.Read(buffer, 0, readSize);
+               if (readSize <= 0)
+                  break;
                outputZip.Write(buffer, 0, readSize);
                remaining -= readSize;
             }
