@@ -252,7 +252,7 @@ namespace Telveria.MasterEntity.ComIF
 					this.Diameter = (_Point.DIAMETER_METRES * _RPMSystems.RollerDiameterMFR).ToString();
 				}
 				else
-					this.Diameter = _Point.DIAMETER_METRES.ToString();
+					NotifyPropertyChanged("Diameter");
 
 				this.Multiplier = _Point.POINT_MULTIPLIER.ToString();
 				this.PointSpeed = CalcPointSpeed().ToString();
