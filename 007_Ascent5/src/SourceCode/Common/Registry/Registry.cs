@@ -50,11 +50,11 @@ namespace Telveria.Common.Registry
 
 		public static object Get(RegistryKey baseKey, string location, string label)
 		{
-			RegistryKey key = baseKey.OpenSubKey(location, true);
+			RegistryKey key = baseKey.OpenSubKey(location, false);
 
 			if (key == null)
 			{
-				key = baseKey.CreateSubKey(location);
+				return null;
 			}
 
 			if (key != null)
@@ -73,7 +73,7 @@ namespace Telveria.Common.Registry
 		{
 			string[] ret = null;
 
-			RegistryKey key = baseKey.OpenSubKey(location, true);
+			RegistryKey key = baseKey.OpenSubKey(location, false);
 
 			if (key != null)
 			{
