@@ -54,6 +54,8 @@ namespace Telveria.Tests.MasterEntity
             Assert.Equal(png, api.ImageGet(imageID, 0, 0));
             using (Image thumbnail = Image.FromStream(new MemoryStream(api.ImageGet(imageID, 16, 16))))
                 Assert.Equal(new Size(16, 8), thumbnail.Size);
+            using (Image thumbnail = Image.FromStream(new MemoryStream(api.ImageGet(imageID, 40, 10))))
+                Assert.Equal(new Size(20, 10), thumbnail.Size);
             MEImageInfo info = api.ImageList(32, 32).Single();
             Assert.Equal("pump.png", info.Name);
             using (Image thumbnail = Image.FromStream(new MemoryStream(info.ImageData)))

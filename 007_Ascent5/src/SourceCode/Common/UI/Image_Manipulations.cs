@@ -15,7 +15,9 @@ namespace Telveria.Common.UI
 			MemoryStream ms = new MemoryStream(data);
 			Image org = Image.FromStream(ms);
 
-			Image ret = MakeGrayScale((Bitmap)org);
+			Bitmap bmp = new Bitmap(org);
+			Image ret = MakeGrayScale(bmp);
+			bmp.Dispose();
 			org.Dispose();
 
 			return ret;
@@ -203,7 +205,7 @@ namespace Telveria.Common.UI
 		{
 			if (keepAspectRatio)
 			{
-				if (orgImage.Height > orgImage.Width)
+				if ((long)orgImage.Height * width > (long)orgImage.Width * height)
 				{
 					width = orgImage.Width * height / orgImage.Height;
 				}
