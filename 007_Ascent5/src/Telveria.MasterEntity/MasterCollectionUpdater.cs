@@ -243,10 +243,13 @@ namespace Telveria.MasterEntity
 
       reportNode = Report(reportNode, entity, masterEntity, IsNewEntity);
 
-      entity.NAME = masterEntity.NAME;
-      entity.DIAMETER_METRES = masterEntity.DIAMETER_METRES;
-      entity.TACH_MULTIPLIER = masterEntity.TACH_MULTIPLIER;
-      entity.XMLFIELD = masterEntity.XMLFIELD;
+      if (UpdateFields)
+      {
+        entity.NAME = masterEntity.NAME;
+        entity.DIAMETER_METRES = masterEntity.DIAMETER_METRES;
+        entity.TACH_MULTIPLIER = masterEntity.TACH_MULTIPLIER;
+        entity.XMLFIELD = masterEntity.XMLFIELD;
+      }
       if (!IsNewEntity && !entity.MASTER_ENTITY_IMAGESReference.IsLoaded)
           entity.MASTER_ENTITY_IMAGESReference.Load();
       if (entity.MASTER_ENTITY_IMAGES == null)

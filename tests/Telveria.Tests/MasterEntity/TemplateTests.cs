@@ -76,6 +76,10 @@ namespace Telveria.Tests.MasterEntity
             for (int i = 0; i < 2; i++)
                 Assert.Empty(api.MasterApplyCollection(template, new[] { childID }, MEMergeOptions.DEFAULT));
             Assert.Equal(1, Count(path, "POINT WHERE MACHINE_NUMBER = 101 AND NAME = 'DE' AND MASTER_ID STARTING WITH 'S'"));
+            // merged again, the child's point keeps its own diameter unless all fields are to be updated
+            TestDatabase.Execute(path, "UPDATE POINT SET DIAMETER_METRES = 0.5 WHERE MACHINE_NUMBER = 101;");
+            Assert.Empty(api.MasterApplyCollection(template, new[] { childID }, MEMergeOptions.DEFAULT));
+            Assert.Equal(0.5, Scalar(path, "DIAMETER_METRES FROM POINT WHERE MACHINE_NUMBER = 101"));
             Assert.Equal(1, Count(path, "REB_ON_POINT WHERE MACHINE_NUMBER = 101 AND REB_MANUFACTURER = 'SKF' AND REB_MODEL = '6205'"));
             Assert.Equal(1, Count(path, "ROLLING_ELEMENT_BEARING"));
             Assert.Equal(1, Count(path, "MEAS_LOCATION WHERE MACHINE_NUMBER = 101 AND ONLINE_CHANNEL_ID = 100 AND ONLINE_SERIAL_NUMBER = 20000"));
