@@ -44,7 +44,12 @@ namespace Telveria.Ascent.DBDAL.Common.Model
                 bool isFound = false;
                 foreach (string month in months)
                 {
-                    if (month == date.Month.ToString())
+                    string[] monthScope = month.Split(new char[] { '-' });
+                    int minMonth = 0;
+                    int maxMonth = 0;
+                    if (month == date.Month.ToString()
+                        || (monthScope.Length == 2 && int.TryParse(monthScope[0], out minMonth) && int.TryParse(monthScope[1], out maxMonth)
+                            && minMonth <= date.Month && date.Month <= maxMonth))
                     {
                         isFound = true;
                         break;
@@ -59,7 +64,7 @@ namespace Telveria.Ascent.DBDAL.Common.Model
 
             //*_*_*_Mon,Tue,Wed,Thu,Fri_*
             //*_*_*_*_*
-            if (!cronSegments[3].Equals("*") && !cronSegments[2].Equals("*"))
+            if (!cronSegments[3].Equals("*") || !cronSegments[2].Equals("*"))
             {
                 bool isFound = false;
 
