@@ -173,6 +173,7 @@ INSERT INTO MLOC_ALARM_ENV_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, GM
                 Assert.Equal(FBTreeNodeLevel.ScheduleEntry, key["level"]);
                 Assert.Equal(10, key["measlocid"]);
                 Assert.Equal(1, key["scheduleentryid"]);
+                Assert.Equal(1, FBTreeNode.ParseKeyString("ST1")["siteid"]);
             }
         }
     }

@@ -175,7 +175,7 @@ namespace Telveria.Ascent.DBDAL.Common
                     break;
                 case "ST":
                     nodeKeyDict["level"] = FBTreeNodeLevel.Site;
-                    nodeKeyDict["siteid"] = key;
+                    nodeKeyDict["siteid"] = int.Parse(key.Substring(2));
                     break;
                 case "FD":
                     nodeKeyDict["level"] = FBTreeNodeLevel.Folder;
