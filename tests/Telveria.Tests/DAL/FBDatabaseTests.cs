@@ -27,7 +27,7 @@ INSERT INTO MEAS_LOCATION_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, AL_SEVERITY_RANK,
 INSERT INTO REF_UNIT_TYPE (RU_TYPE_CODE, NAME, PHYSICS_DESCR) VALUES (21, 'Acceleration', 'Acc');
 INSERT INTO ENG_UNIT_TYPE (EU_DB_SITE, EU_DB_ID, EU_TYPE_CODE, RU_TYPE_CODE, MULT_FACT_TO_REF, NAME, ABBREV) VALUES (0, 0, 8, 21, 9.81, 'G', 'g');
 INSERT INTO WINDOW_TYPE (WIN_DB_SITE, WIN_DB_ID, WIN_TYPE_CODE, NAME, PF_MULTIPLIER) VALUES (0, 0, 1, 'Hanning', 0.5);
-INSERT INTO PARAMSET (PS_DB_SITE, PS_DB_ID, PS_TYPE_CODE, DESCRIPTION, PARAM_TYPE, DISPLAY_MODE) VALUES (0, 0, 1, 'Spec+Wfm', 0, 3);
+INSERT INTO PARAMSET (PS_DB_SITE, PS_DB_ID, PS_TYPE_CODE, DESCRIPTION, PARAM_TYPE, DISPLAY_MODE, DEMOD, MASTER_SLAVE_TYPE, MASTER_ID) VALUES (0, 0, 1, 'Spec+Wfm', 0, 3, 'T', 1, 'M7');
 INSERT INTO ALARM_TYPE (AL_DB_SITE, AL_DB_ID, AL_TYPE_CODE, NAME, AL_SEVERITY_RANK) VALUES (0, 0, 5, 'Alert', 5);
 INSERT INTO SCHEDULE_ENTRY (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, DESCRIPTION, SE_TYPE, PS_DB_SITE, PS_DB_ID, PS_TYPE_CODE, SID) VALUES (1, 10, 1, 'Velocity', 0, 0, 0, 1, 7);
 INSERT INTO SCHEDULE_ENTRY_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, AL_SEVERITY_RANK) VALUES (1, 10, 1, 2);
@@ -85,6 +85,8 @@ INSERT INTO MLOC_ALARM_ENV_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, GM
                 Assert.Equal("Horizontal", location.Axis.Name);
                 List<ScheduleEntry> entries = db.GetAllScheduleEntries();
                 Assert.Equal(3, entries[0].ParamSet.DisplayMode);
+                Assert.True(entries[0].ParamSet.DEMOD);
+                Assert.Equal("M7", entries[0].ParamSet.MASTER_ID);
                 Assert.Equal("A1 (Temp)", entries[1].Name);
                 Assert.Equal("g", entries[1].NumDataENGUnit.ABBRev);
                 Assert.Equal("Spec 600 CPM - 1200 CPM", db.GetAllAlarmBands().Single().Name);
@@ -133,12 +135,14 @@ INSERT INTO MLOC_ALARM_ENV_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, GM
         public void Edits_set_the_machine_position_and_delete_in_cascade()
         {
             string path = CreateTree("fbedit");
+            TestDatabase.Execute(path, "UPDATE MACHINE SET XMLFIELD = '<Xml><Short>P1</Short></Xml>';");
             using (FBDatabase db = new FBDatabase(TestDatabase.Host, path))
             {
                 Machine machine = db.GetMachines().Single();
                 machine.PicX = 120;
                 Assert.True(db.SetMachinePosition(machine));
                 Assert.Equal(120, db.GetMachines().Single().PicX);
+                Assert.Equal("P1", db.GetMachines().Single().ShortName);
 
                 Assert.True(db.DeleteAlarmNumeric(1));
                 Assert.Equal(0, Count(db, "NUM_DATA_ALARM"));

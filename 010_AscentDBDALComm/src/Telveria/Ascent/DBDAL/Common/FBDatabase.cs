@@ -546,6 +546,10 @@ left join meas_location ml
                     sb.Append(machine.PicY.Value);
                     sb.Append("</PicY>");
                 }
+                if (!String.IsNullOrEmpty(machine.ShortName))
+                {
+                    sb.Append(new XElement("Short", machine.ShortName).ToString());
+                }
                 sb.Append("</Xml>");
                 string sqlstr = "update machine set XMLFIELD=@data where VBPROFILE_SITE=@siteID and VBPROFILE_ID=@fid and MACHINE_NUMBER=@mid";
                 this.ExecuteCommand(sqlstr, new FbParameter[] { new FbParameter("siteID", machine.SiteID), new FbParameter("fid", machine.FolderID), new FbParameter("mid", machine.MachineID), new FbParameter("data", Encoding.Default.GetBytes(sb.ToString())) });
@@ -2924,7 +2928,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ", strTop, measLocSite, measLo
                     u.COMPLEX = reader["COMPLEX"].ToString().Equals("N") ? false : true;
                     u.NUM_OF_AVERAGES = reader["NUM_OF_AVERAGES"].ToString().Equals("") ? 0 : int.Parse(reader["NUM_OF_AVERAGES"].ToString());
                     u.Name = reader["DESCRIPTION"].ToString();
-                    u.DEMOD = reader["FREQ_OR_ORDER"].ToString().Equals("T") ? true : false;
+                    u.DEMOD = reader["DEMOD"].ToString().Equals("T") ? true : false;
                     u.DMIN_HZ = reader["DMIN_HZ"].ToString().Equals("") ? 0 : int.Parse(reader["DMIN_HZ"].ToString());
                     u.DMAX_HZ = reader["DMAX_HZ"].ToString().Equals("") ? 0 : int.Parse(reader["DMAX_HZ"].ToString());
                     u.RECORD_PHASE_DATA = reader["RECORD_PHASE_DATA"].ToString().Equals("Y") ? true : false;
@@ -2932,7 +2936,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ", strTop, measLocSite, measLo
                     u.ORDER_TRACKED = reader["ORDER_TRACKED"].ToString().Equals("T") ? true : false;
 
                     u.MASTER_SLAVE_TYPE = reader["MASTER_SLAVE_TYPE"].ToString().Equals("")? 0 : int.Parse(reader["MASTER_SLAVE_TYPE"].ToString());
-                    u.MASTER_ID = reader["MASTER_SLAVE_TYPE"].ToString();
+                    u.MASTER_ID = reader["MASTER_ID"].ToString();
                     u.DATA_TYPE = reader["DATA_TYPE"].ToString().Equals("") ? 0 : int.Parse(reader["DATA_TYPE"].ToString());
                     if (!String.IsNullOrEmpty(reader["MASTER_SLAVE_TYPE"].ToString()))
                     {
