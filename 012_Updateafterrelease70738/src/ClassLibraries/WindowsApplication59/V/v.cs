@@ -383,13 +383,18 @@ namespace Protocol.vbMerino.XML
             xmlFileProblem = "";
             using (FileStream fs = File.OpenRead(xmlFileName))
             {
-                return CheckStream(fs, true, false);
+                bool valid = CheckStream(fs, true, false);
+                xmlFileProblem = lastProblem ?? "";
+                return valid;
             }
         }
 
         #endregion
 
         #region Private Function CheckStream(Stream stream, bool showMessageBox, bool isHistory)
+
+        [ThreadStatic]
+        private static string lastProblem;
 
         private static bool CheckStream(Stream stream, bool showMessageBox, bool isHistory)
         {
@@ -413,6 +418,7 @@ namespace Protocol.vbMerino.XML
             {
                 problem = err.Message;
             }
+            lastProblem = problem;
             if (problem != null && showMessageBox) MessageBox.Show(problem, "vbX XML");
             return problem == null;
         }
@@ -564,7 +570,7 @@ namespace NetworkInterop
         {
             // an address of the table (host order) as the bytes of an IP address (network order)
             byte[] result = (byte[])bytes.Clone();
-            if (BitConverter.IsLittleEndian == false) Array.Reverse(result);
+            if (BitConverter.IsLittleEndian) Array.Reverse(result);
             return result;
         }
     }
