@@ -33,10 +33,10 @@ namespace Telveria.Protocol.VBPC
 			for (int x1 = 0; x1 < this._Network.Length; x1++)
 			{
 				this._Network[x1].setLocalIP((uint)Telveria.Common.Defines.Conversions.buf2long(
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4 + 3],
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4 + 2],
 					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4 + 1],
-					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4],
-					0,
-					0));
+					xPortData[Telveria.Common.Defines.UnitDefines.D_XP_IPLAddress + x1 * 4]));
 				this._Network[x1].setLocalPort((ushort)newPort);
 			}
 			this.LinkSpeed = Telveria.Common.Defines.Conversions.buf2long(xPortData, Telveria.Common.Defines.UnitDefines.D_XP_Baudrate, LittleEndian);
