@@ -102,7 +102,7 @@ namespace Telveria.Common.UI {
             if (keepAspectRatio) {
                 float scaleFactorW = width < orgWidth ? (float)width / (float)orgWidth : 1.0f;
                 float scaleFactorH = height < orgHeight ? (float)height / (float)orgHeight : 1.0f;
-                if (scaleFactorW < scaleFactorH) {
+                if (scaleFactorW > scaleFactorH) {
                     scaleFactor = (float)scaleFactorH;
                     canvasWidth = (int)((float)orgWidth * scaleFactor);
                     canvasHeight = height;
