@@ -36,6 +36,10 @@ namespace Telveria.Tests.VBPC
                 VBPCGetDeviceResponse device = new VBPCGetDeviceResponse();
                 device.decode(reply.Data, Telveria.Protocol.VBPC.VBPC.VBPCVersion);
                 Assert.Equal(321u, device.Serial);
+
+                // the next packet's answer comes back too, though the line before left its terminator in the buffer
+                Assert.True(usb.SendData(framed));
+                Assert.True(usb.GetByte() >= 0 && usb.Available > 0);
                 usb.Close();
             }
         }

@@ -143,7 +143,7 @@ namespace Telveria.USBComms
                     else
                     {
                         String sBuffer = System.Text.ASCIIEncoding.ASCII.GetString( bToRead );
-                        sBuffer = sBuffer.Trim('\0','\n','\r');
+                        sBuffer = sBuffer.Trim('\0','\n');
                         m_sData += sBuffer ;
                     }
                 }
@@ -154,7 +154,7 @@ namespace Telveria.USBComms
                 }
                 else
                 {
-                    if ( m_sData.IndexOf( RCV_TERMINATOR , m_startIndex ) > 0 )
+                    if ( m_sData.TrimStart( SEND_TERMINATOR.ToCharArray() ).IndexOf( RCV_TERMINATOR , m_startIndex ) > 0 )
                     {
                         while( m_sData.StartsWith( SEND_TERMINATOR ) )
                         {
