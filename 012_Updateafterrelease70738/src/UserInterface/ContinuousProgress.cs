@@ -14,6 +14,7 @@ namespace Telveria.Common.UI
         private object _syncRoot = new object();
         private ProgressForm _form;
         private bool _canHaveFocus;
+        private string _pendingDescription;
         private static ContinuousProgress _current;
         private static bool _show2ndPBar;
 
@@ -30,6 +31,9 @@ namespace Telveria.Common.UI
             }
             else {
                 _form = new NoFocusProgressForm();
+            }
+            if ((_pendingDescription != null)) {
+                _form.SetDescription(_pendingDescription);
             }
             _form.ShowDialog();
             OnProcessed();
@@ -62,6 +66,10 @@ namespace Telveria.Common.UI
         }
         public void SetDescription(string message)
         {
+            if ((this._form == null)) {
+                this._pendingDescription = message;
+                return;
+            }
             this._form.SetDescription(message);
 
         }
