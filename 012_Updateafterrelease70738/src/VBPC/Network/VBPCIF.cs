@@ -72,6 +72,7 @@ namespace Telveria.Protocol.VBPC.Network
 		public bool connect(string sn, string address, string port, string userName, string password, CmdConnected connected)
 		{
 			this.disconnect();
+			_unit = null;
 			_userName = userName ?? "";
 			_password = password ?? "";
 
