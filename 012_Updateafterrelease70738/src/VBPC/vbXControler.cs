@@ -301,9 +301,10 @@ namespace Telveria.Common.UI.vbX
                 Application.DoEvents();
             }
             
-            while (_connection == null) {
+            if (_connection == null) {
                 System.Threading.Thread.Sleep(10);
                 OnAnyImageDisplayCallback(null);
+                return;
             }
             VBPCEngine.GetCurrentScreen(_connection);
         }
