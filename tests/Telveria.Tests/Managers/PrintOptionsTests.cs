@@ -50,6 +50,14 @@ namespace Telveria.Tests.Managers
                     ((RadioButton)control("RBLandscape")).Checked = true;
                     Assert.False(options.PrintInfo.portrait);
                     Assert.True(changes >= 5);
+
+                    // the same printer given again with other paper and colour: the combos show them
+                    PrintInfo info = options.PrintInfo;
+                    info.paper = 0;
+                    info.color_mode = 1;
+                    options.PrintInfo = info;
+                    Assert.Equal(PrintCE.PrinterTypes[0].PaperOptions[0].Display, control("CBPaperType").Text);
+                    Assert.Equal(PrintCE.PrinterTypes[0].ColorOptions[1].Display, control("CBColorMode").Text);
                 }
             }, form => false);
         }

@@ -74,7 +74,10 @@ namespace Telveria.Common.Print
 			{
 				if(_PrintInfo.printer == PrintCE.PrinterTypes[vCnt].Index)
 				{
-					CBPrinterType.SelectedIndex = vCnt;
+					if(CBPrinterType.SelectedIndex == vCnt)
+						CBPrinterType_SelectedIndexChanged(CBPrinterType, EventArgs.Empty);
+					else
+						CBPrinterType.SelectedIndex = vCnt;
 
 					break;
 				}
