@@ -100,6 +100,10 @@ namespace Telveria.Tests.Managers
                 }
                 RunTasks(vbx, "7070", look);
                 Assert.Equal("True|127.0.0.1:8081|Plant|ascent", shown);
+                // and opened on the unit itself, as the host may
+                shown = null;
+                RunTasks(vbx, "7070", look, () => new EditMerinoForm((Telveria.Protocol.VBPC.vbX)VBPCBroadcastIF.Get("7070")));
+                Assert.Equal("True|127.0.0.1:8081|Plant|ascent", shown);
             }
         }
 
@@ -138,6 +142,11 @@ namespace Telveria.Tests.Managers
         /// </summary>
         static List<string> RunTasks(VbxStandIn vbx, string sn, System.Action<Form> look, params string[] buttonsAndFiles)
         {
+            return RunTasks(vbx, sn, look, () => new EditMerinoForm("<data><serialno>" + sn + "</serialno></data>"), buttonsAndFiles);
+        }
+
+        static List<string> RunTasks(VbxStandIn vbx, string sn, System.Action<Form> look, System.Func<EditMerinoForm> open, params string[] buttonsAndFiles)
+        {
             VBPCBroadcastIF.BroadcastEndPoint = new IPEndPoint(IPAddress.Loopback, vbx.UdpPort);
             // found by the broadcasts before the dialog opens, as Ascent starts them well before (vbXManagerIF.Setup)
             Assert.NotNull(VBPCBroadcastIF.Get(sn));
@@ -150,7 +159,7 @@ namespace Telveria.Tests.Managers
             {
                 Dialogs.Run(() =>
                 {
-                    using (EditMerinoForm form = new EditMerinoForm("<data><serialno>" + sn + "</serialno></data>"))
+                    using (EditMerinoForm form = open())
                         form.ShowDialog();
                 }, form =>
                 {

@@ -524,7 +524,7 @@ namespace Telveria.vbXManager
                 {
                     string IPAddress = VBPCUtils.ConvertIPAddress(ActiveUnit.vbServerIP, ref vbServerPortValue);
                     int Loop = 0;
-                    int LoopMax = vbServerList.Count;
+                    int LoopMax = vbServerList == null ? 0 : vbServerList.Count;
                     for (Loop = 0; Loop < LoopMax; Loop++)
                     {
                         if (string.Compare(IPAddress, vbServerList[Loop].IPAddress, true) == 0 && vbServerPortValue == vbServerList[Loop].Port)
@@ -1595,15 +1595,20 @@ namespace Telveria.vbXManager
                     {
                         try
                         {
-                            FileStream outStream = new FileStream(saveDatabaseFile.FileName, FileMode.Create);
-                            outStream.Write(returnValue, 0, returnValue.Length);
-                            outStream.Close();
+                            using (FileStream outStream = new FileStream(saveDatabaseFile.FileName, FileMode.Create))
+                            {
+                                outStream.Write(returnValue, 0, returnValue.Length);
+                            }
                             DisplayMessage(MessageBoxIcon.Information,
                                 Telveria.vbXManager.UI.Language.Language.DatabaseCopied
                             );
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            DisplayMessage(MessageBoxIcon.Hand, String.Format(
+                                Telveria.vbXManager.UI.Language.Language.DatabaseCopyFailed,
+                                ex.Message
+                            ));
                         }
                     }
                 }
