@@ -554,7 +554,7 @@ namespace Telveria.vbXManager
             if (dataGridView1.SelectedRows.Count > 0)
             {
                 TargetSN = (string)dataGridView1.SelectedRows[0].Cells[cnSerial].Value;
-                string IP = (string)dataGridView1.SelectedRows[0].Cells[cnIP].Value;
+                string IP = Convert.ToString(dataGridView1.SelectedRows[0].Cells[cnIP].Value);
                 string[] tempIP = IP.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 string SN = (string)dataGridView1.SelectedRows[0].Cells[cnSerial].Value;
 
@@ -597,7 +597,7 @@ namespace Telveria.vbXManager
                     }
                     radioSerial.Checked = false;
                     radioEthernet.Enabled = true;
-                    if (IPBox.Text == "0.0.0.0")
+                    if (IPBox.Text == "0.0.0.0" && tempIP.Length > 0)
                     {
                         IPBox.Text = tempIP[0];
                     }
