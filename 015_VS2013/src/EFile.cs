@@ -10,9 +10,9 @@ namespace Telveria.Common.Zip
     {
         Stream _stream=null; // Track the data stream being used.
         readonly long offset=0; // Position in the passed in stream
-        static byte[] passEnc=null; // The Password Encoding Bytes
+        byte[] passEnc=null; // The Password Encoding Bytes
 
-        bool encrypted=true; // Is it encrypted?
+        bool encrypted=false; // Is it encrypted?
         EFileEnc mode=EFileEnc.unknown; // Encryption type.
         byte[] buffer=null; // Operations are performed on buffer.
         int buffersize=0; // Size of the buffer.
@@ -167,7 +167,7 @@ namespace Telveria.Common.Zip
         {
             if(origin == SeekOrigin.Begin) Position = offset;
             if(origin == SeekOrigin.Current) Position = Position + offset;
-            if(origin == SeekOrigin.End) Position = Length - offset;
+            if(origin == SeekOrigin.End) Position = Length + offset;
             return Position;
         }
 
@@ -198,7 +198,12 @@ namespace Telveria.Common.Zip
             int k = 0;
             while(Position < Length && (k < count))
             {
-                k += _stream.Read(buffer,offset + k, count - k);
+                long pos = Position;
+                int n = _stream.Read(buffer,offset + k, count - k);
+                if(encrypted==true)
+                    for(int i = 0;i < n;i++)
+                        buffer[offset + k + i] = (byte)(passEnc[(pos + i) % passEnc.Length] ^ buffer[offset + k + i]);
+                k += n;
             }
             return k;
         }
@@ -215,9 +220,12 @@ namespace Telveria.Common.Zip
         {
             {
                 int b;
+                long pos = Position;
                 if(this._stream.Position < this.Length)
                     b = (int)this._stream.ReadByte();
                 else b = -1;
+                if(b != -1 && encrypted==true)
+                    b = passEnc[pos % passEnc.Length] ^ b;
                 return b;
             }
         }
