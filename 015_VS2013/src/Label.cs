@@ -34,7 +34,7 @@ namespace Telveria.Common.XML
 
             if(XMLMode.FindMode(_type) == XMLMode.UNKNOWN)
                 throw new System.Exception(" XML Parse error: Label is of Unknown Type.");
-            if(_type == XMLMode.VALUE_DATA)
+            if(_type == XMLMode.VALUE_DATA || _type == XMLMode.DATA)
                 _elements = new List<XmlNameValue>();
 
             if(_type == XMLMode.COMMENT)
