@@ -21,7 +21,7 @@ namespace Telveria.Common.XML
         System.IO.Stream _dataStream = null; // Stream being operated on
         Label _lastLabel = null; // The label for the next data parse
         XMLMode _mode = XMLMode.UNKNOWN; // The mode being used to parse the label
-        StringBuilder _buffer = null; // The parsing buffer
+        StringBuilder _buffer = new StringBuilder(); // The parsing buffer
         SlipStream _binaryFile = null; // Operating in Binary Mode? Data saved here.
         readonly List<XmlNameValue> _data = null;
         SlipStream _nextBinaryFile = null; // Binary file to be copied into after main label processed.
@@ -98,12 +98,14 @@ namespace Telveria.Common.XML
                             {
                                 // Reading until < is encountered.
                                 string s = "";
+                                int next;
 
-                                while((char)_dataStream.ReadByte() != '<')
+                                while((next = _dataStream.ReadByte()) != '<')
                                 {
                                     if(_dataStream.Position < Length)
                                     {
-                                        s = s + (char)_dataStream.ReadByte();
+                                        s = s + (char)next;
+                                        _dataStream.Seek(-1, SeekOrigin.Current);
 
                                         if((!AddBinary(sw)) && (westError == null)) westError = new System.Exception(StringKeys.DEBUG_XML_PARSE_UNEXPECTED_BINARY);
                                     }
@@ -162,9 +164,15 @@ namespace Telveria.Common.XML
                                 if(_lastLabel.BinaryFile == null)
                                 {
                                     _lastLabel.SetBinary(_nextBinaryFile);
+                                    _nextBinaryFile = null;
                                     return _lastLabel;
                                 }
+                                SlipStream pending = _nextBinaryFile;
+                                Label current = _lastLabel;
+                                _nextBinaryFile = null;
                                 Next();
+                                _nextBinaryFile = pending;
+                                if(_lastLabel == current) return null;
                             }
                         }
                     }
@@ -317,6 +325,7 @@ namespace Telveria.Common.XML
                         while((data = ((char)_dataStream.ReadByte()) + "") != data06)
                         {
                             comment = comment + data;
+                            if(_dataStream.Position == Length) break;
                         }
                     }
                     else if(_mode == XMLMode.HEADER
@@ -377,6 +386,7 @@ namespace Telveria.Common.XML
         {
             char data;
             int end = 0;
+            _buffer.Length = 0;
 
             long start = _dataStream.Position;
             while(!((data = (char)_dataStream.ReadByte()) == '=')
@@ -390,6 +400,7 @@ namespace Telveria.Common.XML
                                                    + ((start + end) - 20)
                                                    + ":" + (start + end) + StringKeys.DEBUG_XML_PARSE_START_READER);
                     }
+                    _buffer.Append(data);
                     end++;
                 }
             }
@@ -400,7 +411,7 @@ namespace Telveria.Common.XML
             string value = _buffer.ToString();
 
             String refined;
-            refined = value.Substring(label_start_pos, end - 1);
+            refined = value.Substring(0, end);
             label_start_pos = refined.Length;
             if((refined == ""))
             {
