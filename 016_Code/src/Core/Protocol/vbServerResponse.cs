@@ -416,6 +416,8 @@ namespace Telveria.Protocol.vbServer
 		{
 			get 
 			{
+				if (_DateLastAscentUpdated == null)
+					return "";
 				DateTime dt = DateTime.ParseExact(_DateLastAscentUpdated, "yyyy/MM/dd HH:mm:ss", null);
 				return dt.ToLocalTime().ToString("yyyy/MM/dd HH:mm:ss");
 			}
