@@ -164,7 +164,7 @@ namespace Telveria.Protocol.vbServer
 		{
 			get
 			{
-				if (_DefaultvbServerSettingFile == null)
+				if (_DefaultSettingFile == null)
 				{
 					return WinRegistry.AscentWorkingDirectory;
 				}
