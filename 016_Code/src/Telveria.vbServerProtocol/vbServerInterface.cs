@@ -119,7 +119,7 @@ namespace Telveria.Protocol.vbServer
                     IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(ip), port);
                     Socket conn = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                     IAsyncResult done = conn.BeginConnect(remoteEP, ConnectedMethod, conn);
-                    if (done.AsyncWaitHandle.WaitOne(30000, false))
+                    if (done.AsyncWaitHandle.WaitOne(30000, false) && conn.Connected)
                     {
                         return new vbNetworkStream(conn);
                     }
@@ -226,6 +226,7 @@ namespace Telveria.Protocol.vbServer
                 toLoad -= toDump;
             }
             src.Close();
+            dest.Flush();
             return slip;
         }
 
@@ -301,6 +302,10 @@ namespace Telveria.Protocol.vbServer
                             }
 
                             line = socket.ReadLine();
+                            while (line.IndexOf("<HeaderFormat>") == 0 || line.IndexOf("<ProtocolFormat>") == 0)
+                            {
+                                line = socket.ReadLine();
+                            }
                             index = line.IndexOf("</FnCode>");
                             if (index >= 0)
                             {
@@ -316,6 +321,10 @@ namespace Telveria.Protocol.vbServer
                             }
 
                             line = socket.ReadLine();
+                            while (line.IndexOf("<Username>") == 0 || line.IndexOf("<Device>") == 0)
+                            {
+                                line = socket.ReadLine();
+                            }
                             index = line.IndexOf("</Length>");
                             if (index >= 0)
                             {
@@ -625,6 +634,7 @@ namespace Telveria.Protocol.vbServer
                 else
                 {
                     _LastError = "Failed to locate Preamable bytes";
+                    entity = null;
                 }
                 if (slip != null)
                 {
