@@ -84,9 +84,13 @@ namespace Telveria.Protocol.NTLM
             int size = 4;
             if (_Domain != null)
                 size += _Domain.encodeSize();
+            else if ((_Workstation != null) || (_OSVersion != null))
+                size += new NTLMSecurityBuffer().encodeSize();
 
             if(_Workstation != null)
                 size += _Workstation.encodeSize();
+            else if ((_Domain != null) || (_OSVersion != null))
+                size += new NTLMSecurityBuffer().encodeSize();
 
             if (_OSVersion != null)
                 size += _OSVersion.encodeSize();
