@@ -106,11 +106,13 @@ namespace Telveria.Protocol.NTLM
         protected override int encodeSize()
         {
             int size = _TargetName.encodeSize() + 8 + 4;
-            if (_ContextA + _ContextB > 0 || _TargetInfo != null)
+            if (_ContextA + _ContextB > 0 || _TargetInfo != null || _OSVersion != null)
             {
-                size += 4; // Size of the four bytes of 0
+                size += 8; // Size of the two four-byte context values
                 if (_TargetInfo != null)
                     size += _TargetInfo.encodeSize();
+                else
+                    size += new NTLMSecurityBuffer().encodeSize();
             }
 
             if (_OSVersion != null)
