@@ -96,7 +96,7 @@ namespace Telveria.Protocol.vbServer
 
         public string sendString(string line)
         {
-            HttpStreamWriter writer = WriteStream(line.Length);
+            HttpStreamWriter writer = WriteStream(Encoding.UTF8.GetByteCount(line));
             writer.Write(line);
             WriteFinish();
 
@@ -177,7 +177,7 @@ namespace Telveria.Protocol.vbServer
                 }
                 StreamLength = size;
                 StreamPosition = 0;
-                if (responseCode >= 400 && responseCode < 500)
+                if (responseCode >= 400 && responseCode < 500 && headers.Count > 0)
                 {
                     Reader.ReadToEnd();
 
@@ -501,14 +501,13 @@ namespace Telveria.Protocol.vbServer
 
             StringBuilder builder = new StringBuilder();
             byte[] buffer = new byte[1024];
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
             int readBytes = baseStream.Read(buffer, 0, buffer.Length);
             while (readBytes > 0)
             {
-                for (int i = 0; i < readBytes; i++)
-                {
-                    char value = Convert.ToChar(buffer[i]);
-                    builder.Append(value);
-                }
+                int charCount = decoder.GetChars(buffer, 0, readBytes, chars, 0);
+                builder.Append(chars, 0, charCount);
                 readBytes = baseStream.Read(buffer, 0, buffer.Length);
             }
             return builder.ToString();
