@@ -1,5 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using Telveria.Common.Defines;
 using Telveria.Common.IO;
 using Telveria.Protocol.vbServer;
@@ -139,6 +143,38 @@ namespace Telveria.Tests.vbServer
                 Assert.True(client.connect(details, true, false), client.LastError);
                 client.Close();
             }
+        }
+
+        [Fact]
+        public void A_reply_cut_short_by_the_server_ends_the_call_instead_of_hanging()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    // "-Direct Connection\r\n", the FormatB header and the Information request's body
+                    NetworkStream s = peer.GetStream();
+                    byte[] head = new byte[20 + 9];
+                    for (int got = 0; got < head.Length;)
+                        got += s.Read(head, got, head.Length - got);
+                    int length = head[25] << 24 | head[26] << 16 | head[27] << 8 | head[28];
+                    for (int got = 0; got < length;)
+                        got += s.Read(new byte[length], 0, length - got);
+                    // an InformationResponse announcing 100 bytes, of which 8 come before the server goes
+                    byte[] reply = { 0xFA, 0xB9, 0, 0, 0x03, 0, 0, 0, 100, (byte)'<', (byte)'d', (byte)'a', (byte)'t', (byte)'a', (byte)'>', 13, 10 };
+                    s.Write(reply, 0, reply.Length);
+                }
+            }) { IsBackground = true }.Start();
+
+            vbServervbAgentIF client = new vbServervbAgentIF(vbServerFormat.FormatB);
+            Assert.True(client.connect("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port), client.LastError);
+            Task<vbServerInformationResponse> information = Task.Run(() => client.Information());
+            Assert.True(information.Wait(10000));
+            Assert.Null(information.Result.vbServerVersion);
+            client.Close();
+            listener.Stop();
         }
 
         [Fact]

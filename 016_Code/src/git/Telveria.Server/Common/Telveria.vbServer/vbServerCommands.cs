@@ -477,7 +477,7 @@ namespace Telveria.Protocol.vbServer
                 switch (tempval[0])
                 {
                     case '>':
-                        binstr = getStreamField(tempval);
+                        binstr = entity.getStreamField(tempval.Substring(1));
                         if (binstr != null)
                         {
                             data = System.Text.Encoding.UTF8.GetBytes("\t<" + tempval.Substring(1) + ">");
@@ -485,7 +485,7 @@ namespace Telveria.Protocol.vbServer
                             stream.Write(data, 0, data.Length);
 
                             xmlEncodeStreamNoXMLEncoding(stream, binstr, CallBack);
-                            stream.Write("\t</" + tempval + ">\r\n");
+                            stream.Write("\t</" + tempval.Substring(1) + ">\r\n");
                             try
                             {
                                 binstr.Close();
@@ -494,7 +494,7 @@ namespace Telveria.Protocol.vbServer
                         }
                         break;
                     case '|':
-                        tmpstr = getField(tempval);
+                        tmpstr = entity.getField(tempval.Substring(1));
                         if (tmpstr != null)
                         {
                             for (len = 0; len < tmpstr.Length; len++)
@@ -515,7 +515,7 @@ namespace Telveria.Protocol.vbServer
                                     stream.Write(data, 0, data.Length);
 
                                     xmlEncodeStreamNoXMLEncoding(stream, sr.BaseStream, CallBack);
-                                    stream.Write("\t</" + tempval + ">\r\n");
+                                    stream.Write("\t</" + tempval.Substring(1) + ">\r\n");
                                     try
                                     {
                                         sr.Close();
@@ -602,6 +602,8 @@ namespace Telveria.Protocol.vbServer
 
                     len -= cur;
                 }
+                else
+                    throw new IOException("Connection closed");
             }
             Stream.Seek(0, SeekOrigin.Begin);
             }
@@ -820,7 +822,7 @@ namespace Telveria.Protocol.vbServer
 
                             if (current.BinaryFile != null)
                             {
-                                if (targetEntity.setField(prev.Title, current.Title))
+                                if (targetEntity.setField(prev.Title, current.BinaryFile.FileName))
                                 {
                                     current.BinaryFile.Close();
                                 }
