@@ -170,7 +170,8 @@ namespace Telveria.Protocol.vbServer
             {
                 if (_LastReceived != null)
                 {
-                    DateTime pd = DateTime.ParseExact(_LastReceived, "yyyy/MM/dd HH:mm:ss", null);
+                    string[] parseString = { "yyyy-MM-dd HH:mm:ss", "yyyy/MM/dd HH:mm:ss" };
+                    DateTime pd = DateTime.ParseExact(_LastReceived, parseString, null, DateTimeStyles.AllowWhiteSpaces);
                     return pd.ToLocalTime().ToString("yyyy/MM/dd HH:mm:ss");
                 }
                 return null;
