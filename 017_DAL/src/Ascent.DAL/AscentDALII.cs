@@ -285,7 +285,20 @@ namespace Telveria.Ascent.DAL
 
         public void Update(EntityObject entity)
         {
-            Add(entity);
+            LockGet();
+            try
+            {
+                if (entity.EntityKey != null && entity.EntityState == System.Data.EntityState.Detached)
+                {
+                    DAL.Attach(entity);
+                    DAL.ObjectStateManager.ChangeObjectState(entity, System.Data.EntityState.Modified);
+                }
+                Add(entity);
+            }
+            finally
+            {
+                LockRelease();
+            }
         }
         public void Update(List<EntityObject> objList)
         {

@@ -49,6 +49,10 @@ namespace Telveria.Tests.AscentDAL
                 site.SITE_NAME = "Mill";
                 dal.Update(site);
                 Assert.Equal("Mill", Scalar(path, "SELECT SITE_NAME FROM SITE WHERE SITE_CODE = 1"));
+                dal.DAL.Detach(site);
+                site.SITE_NAME = "Yard";
+                dal.Update(site);
+                Assert.Equal("Yard", Scalar(path, "SELECT SITE_NAME FROM SITE WHERE SITE_CODE = 1"));
 
                 TestDatabase.Execute(path, "UPDATE SITE SET SITE_NAME = 'Works' WHERE SITE_CODE = 1;");
                 dal.Refresh(site);
