@@ -572,16 +572,19 @@ namespace Telveria.Ascent.DAL
                 case DataTypes.HighSpectrum:
                 case DataTypes.HighTime | DataTypes.HighSpectrum:
                 default:
-                    et = GetEngUnit(l_fft[0].EU_DB_SITE, l_fft[0].EU_DB_ID, l_fft[0].EU_TYPE_CODE);
-                    unitName = RefUnitNameFromEngUnit(et);
                     typeName = "6Pack";
-                    if (AscentDALLocateHelper.CheckOrders(l_fft[0].FREQ_OR_ORDER))
-                        rateName = l_fft[0].MAX_IN_HZ_OR_ORD + " Orders";
-                    else
-                        rateName = l_fft[0].MAX_IN_HZ_OR_ORD + " Hz";
-                    if (l_fft[0].ASSOC_RPM_IN_HZ != null)
+                    if (l_fft.Count > 0)
                     {
-                        rpmValue = (double)l_fft[0].ASSOC_RPM_IN_HZ * 60.0;
+                        et = GetEngUnit(l_fft[0].EU_DB_SITE, l_fft[0].EU_DB_ID, l_fft[0].EU_TYPE_CODE);
+                        unitName = RefUnitNameFromEngUnit(et);
+                        if (AscentDALLocateHelper.CheckOrders(l_fft[0].FREQ_OR_ORDER))
+                            rateName = l_fft[0].MAX_IN_HZ_OR_ORD + " Orders";
+                        else
+                            rateName = l_fft[0].MAX_IN_HZ_OR_ORD + " Hz";
+                        if (l_fft[0].ASSOC_RPM_IN_HZ != null)
+                        {
+                            rpmValue = (double)l_fft[0].ASSOC_RPM_IN_HZ * 60.0;
+                        }
                     }
                     break;
 

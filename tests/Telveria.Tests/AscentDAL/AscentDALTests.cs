@@ -100,7 +100,8 @@ namespace Telveria.Tests.AscentDAL
         public void Conversions_names_and_sorting()
         {
             string path = TestDatabase.Create("ascentdalnames");
-            TestDatabase.Execute(path, Tree + "INSERT INTO VBPROFILE (VBPROFILE_SITE, VBPROFILE_ID, NAME, SITE_CODE) VALUES (1, 2, 'Annex', 1);");
+            TestDatabase.Execute(path, Tree + "INSERT INTO VBPROFILE (VBPROFILE_SITE, VBPROFILE_ID, NAME, SITE_CODE) VALUES (1, 2, 'Annex', 1);" +
+                "INSERT INTO SP_TIME_DATA (MEAS_LOC_SITE, MEAS_LOC_ID, GMT_EVENT, ORDERING_SEQ, DATATYPE) VALUES (1, 1, '2024-01-01 10:00:00', 1, 32);");
             using (AscentDALIF dal = new AscentDALIF(path))
             {
                 double value = 2;
@@ -110,6 +111,10 @@ namespace Telveria.Tests.AscentDAL
 
                 SCHEDULE_ENTRY entry = dal.DAL.SCHEDULE_ENTRY.First();
                 Assert.Equal("Hall - Pump - DE - Horizontal [X] - Velocity", dal.TitleFromScheduleEntry(entry));
+                // a high-frequency waveform alone: no spectrum to name it from
+                int recCount;
+                double rpm;
+                Assert.Contains("6Pack", dal.NameFromMeasEvent(dal.DAL.MEAS_EVENT.First(), out recCount, out rpm));
 
                 List<VBPROFILE> folders = dal.DAL.VBPROFILE.ToList();
                 folders.Sort(dal.Sort<VBPROFILE>(SortType.NAME));
