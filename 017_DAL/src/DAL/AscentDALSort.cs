@@ -76,7 +76,7 @@ namespace Telveria.Ascent.DAL
         {
             if (x.HasValue && y.HasValue)
             {
-                return (int)(x.Value - y.Value);
+                return x.Value.CompareTo(y.Value);
             }
 
             if (x.HasValue)

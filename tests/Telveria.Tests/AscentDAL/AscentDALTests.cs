@@ -119,6 +119,8 @@ namespace Telveria.Tests.AscentDAL
                 List<VBPROFILE> folders = dal.DAL.VBPROFILE.ToList();
                 folders.Sort(dal.Sort<VBPROFILE>(SortType.NAME));
                 Assert.Equal(new[] { "Annex", "Hall" }, folders.Select(x => x.NAME));
+                PARAMSET narrow = new PARAMSET { MAX_IN_HZ_OR_ORD = 0.3 }, wide = new PARAMSET { MAX_IN_HZ_OR_ORD = 0.8 };
+                Assert.True(dal.Sort<PARAMSET>(SortType.Standard).Compare(narrow, wide) < 0);
             }
         }
     }
