@@ -146,7 +146,22 @@ namespace Telveria.vbServerManager
 
 			try
 			{
-				if( CBProxyEnable.Checked )
+				String address = String.Empty, proxyAddress = String.Empty, proxyUsername = String.Empty, proxyPassword = String.Empty;
+				String username = String.Empty, password = String.Empty;
+				bool proxyEnabled = false;
+
+				this.Invoke( new MethodInvoker( () =>
+					{
+						proxyEnabled  = CBProxyEnable.Checked;
+						address       = TBIPAddress.Text + ":" + TBPort.Text;
+						proxyAddress  = TBProxyIPAddress.Text + ":" + TBProxyPort.Text;
+						proxyUsername = TBProxyUsername.Text;
+						proxyPassword = TBProxyPassword.Text;
+						username      = TBUsername.Text;
+						password      = TBPassword.Text;
+					} ) );
+
+				if( proxyEnabled )
 				{
 					String proxyType = String.Empty;
 
@@ -157,13 +172,13 @@ namespace Telveria.vbServerManager
 
 					selectedType = GetProxyType( proxyType );
 
-					result = ((vbServerVBIF)_connection).connect(TBIPAddress.Text + ":" + TBPort.Text,
-															 TBProxyIPAddress.Text + ":" + TBProxyPort.Text, selectedType,
-															 TBProxyUsername.Text, TBProxyPassword.Text);
+					result = ((vbServerVBIF)_connection).connect(address,
+															 proxyAddress, selectedType,
+															 proxyUsername, proxyPassword);
 				}
 				else
 				{
-					result = ((vbServerVBIF)_connection).connect(TBIPAddress.Text + ":" + TBPort.Text);
+					result = ((vbServerVBIF)_connection).connect(address);
 				}
 
 				if (result)
@@ -186,7 +201,7 @@ namespace Telveria.vbServerManager
 					result = ((vbServerVBIF)_connection).Login(vbServerConfig.SerialNumber, vbServerConfig.UnitType,
 																vbServerConfig.ProductVersion,
 																vbServerConfig.XmlVersion,
-																TBUsername.Text, TBPassword.Text, out vbServerMessages);
+																username, password, out vbServerMessages);
 
 					if (result)
 					{
