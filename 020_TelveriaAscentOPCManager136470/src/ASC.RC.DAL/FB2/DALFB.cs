@@ -160,7 +160,7 @@ namespace Telveria.AscentOPC.DAL
             cmd.Parameters.Clear();
             cmd.Parameters.AddWithValue("@ABID", ABID);
 
-            FirebirdSql.Data.FirebirdClient.FbDataReader r = cmd.ExecuteReader();
+            using (FirebirdSql.Data.FirebirdClient.FbDataReader r = cmd.ExecuteReader())
             if (r.HasRows)
             {
                 while (r.Read())
@@ -378,7 +378,7 @@ namespace Telveria.AscentOPC.DAL
             try
             {
                 cmd.CommandText = "DELETE FROM ASCENTOPC_UPDATE aopc WHERE aopc.PK_ASCENTOPC_UPDATE = " + ID;
-                cmd.ExecuteReader();
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch
