@@ -161,6 +161,7 @@ namespace Telveria.AscentOPC.DAL
                         AlarmRank = r.GetInt32(0);
                 }
             }
+            r.Close();
             DBLog.write("FBDAL FBMachine Update ");
             return AlarmRank;
         }
@@ -220,6 +221,7 @@ namespace Telveria.AscentOPC.DAL
                         AlarmRank = r.GetInt32(0);
                 }
             }
+            r.Close();
             DBLog.write("FBDAL FBPoint Update ");
             return AlarmRank;
         }
@@ -275,6 +277,7 @@ namespace Telveria.AscentOPC.DAL
                         AlarmRank = r.GetInt32(0);
                 }
             }
+            r.Close();
             DBLog.write("FBDAL FBAxis Update ");
             return AlarmRank;
         }
@@ -434,6 +437,7 @@ namespace Telveria.AscentOPC.DAL
                         AlarmRank = r.GetInt32(0);
                 }
             }
+            r.Close();
             DBLog.write("FBDAL FBSchedule Update ");
             return AlarmRank;
         }
@@ -472,7 +476,7 @@ namespace Telveria.AscentOPC.DAL
         }
         public static void SetCmd(FbCommand cmd)
         {
-            cmd.CommandText = "SELECT me.MEAS_LOC_SITE, me.MEAS_LOC_ID, me.SE_ORDERING_SEQ, me.GMT_EVENT, mec.AL_SEVERITY_RANK FROM MEAS_EVENT me LEFT JOIN MEAS_EVENT_CHECKED mec ON me.MEAS_LOC_SITE = mec.MEAS_LOC_SITE AND me.MEAS_LOC_ID = mec.MEAS_LOC_ID  WHERE me.MEAS_LOC_SITE = @MSSITE AND me.MEAS_LOC_ID = @MSID AND me.SE_ORDERING_SEQ = @ORD ORDER BY me.GMT_EVENT DESC\tROWS 1 to 1";
+            cmd.CommandText = "SELECT me.MEAS_LOC_SITE, me.MEAS_LOC_ID, me.SE_ORDERING_SEQ, me.GMT_EVENT, mec.AL_SEVERITY_RANK FROM MEAS_EVENT me LEFT JOIN MEAS_EVENT_CHECKED mec ON me.MEAS_LOC_SITE = mec.MEAS_LOC_SITE AND me.MEAS_LOC_ID = mec.MEAS_LOC_ID AND me.SE_ORDERING_SEQ = mec.SE_ORDERING_SEQ AND me.GMT_EVENT = mec.GMT_EVENT  WHERE me.MEAS_LOC_SITE = @MSSITE AND me.MEAS_LOC_ID = @MSID AND me.SE_ORDERING_SEQ = @ORD ORDER BY me.GMT_EVENT DESC\tROWS 1 to 1";
             cmd.Parameters.Add("@MSSITE", FbDbType.Text);
             cmd.Parameters.Add("@MSID", FbDbType.Text);
             cmd.Parameters.Add("@ORD", FbDbType.Text);
@@ -496,6 +500,7 @@ namespace Telveria.AscentOPC.DAL
                         AlarmRank = r.GetInt32(0);
                 }
             }
+            r.Close();
             DBLog.write("FBDAL FBMeasEvent Update ");
             return AlarmRank;
         }
@@ -571,12 +576,13 @@ namespace Telveria.AscentOPC.DAL
                         GMT = r.GetString(0);
                         SetStale(true, ConvertGMTFromString(GMT));
                         Value = r.GetDouble(1);
-                        Unit = r.GetString(2);
+                        Unit = r.IsDBNull(2) ? null : r.GetString(2);
                         if (!r.IsDBNull(3))
                             RPM = r.GetDouble(3);
                     }
                 }
             }
+            r.Close();
             return Value;
         }
 

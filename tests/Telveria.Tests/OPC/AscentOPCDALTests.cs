@@ -42,6 +42,10 @@ namespace Telveria.Tests.OPC
                 Assert.Equal(8, dal.Update(band));
                 Assert.Equal(new object[] { "Band 1", 3.25, "mm/s" }, new object[] { band.Name, band.Value, band.Unit });
 
+                // a newer event not checked yet: an older event's rank is not its
+                TestDatabase.Execute(path, "INSERT INTO MEAS_EVENT (MEAS_LOC_SITE, MEAS_LOC_ID, GMT_EVENT, SE_ORDERING_SEQ) VALUES (1, 10, '2024-05-02 09:00:00', 2);");
+                Assert.Equal(0, dal.GetMeasEvent(schedules[1]).AlarmRank);
+
                 // the triggers queue each checked reading: the three of the tree, then a new one
                 Assert.Equal(3, dal.RemoveRecords(dal.GetAscentOPCUpdates()));
                 TestDatabase.Execute(path, "INSERT INTO NUM_DATA_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, SE_ORDERING_SEQ, GMT_EVENT, AL_SEVERITY_RANK) VALUES (1, 10, 1, '2024-05-02 10:00:00', 2);");
