@@ -88,7 +88,8 @@ namespace Telveria.Common.Windows
             }
             finally
             {
-                process.Dispose();
+                if (process != null)
+                    process.Dispose();
             }
         }
 
