@@ -425,10 +425,12 @@ namespace Telveria.Common.XML
         {
             char data;
             int end = 0;
+            _buffer.Length = 0;
             long start = _dataStream.Position;
             while(!((((data = (char)_dataStream.ReadByte()) == '|') || (data == '<'))
                     && (_dataStream.Position < Length)))
             {
+                _buffer.Append(data);
                 end++;
             }
 
@@ -438,7 +440,7 @@ namespace Telveria.Common.XML
             string value = _buffer.ToString();
 
             String refined;
-            refined = value.Substring(label_start_pos, end - 1);
+            refined = value.Substring(0, end);
             label_start_pos = refined.Length;
             if((refined == ""))
             {
