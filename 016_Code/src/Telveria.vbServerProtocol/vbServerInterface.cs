@@ -548,6 +548,10 @@ namespace Telveria.Protocol.vbServer
                     }
 
                     line = stream.ReadLine();
+                    while (line.IndexOf("<HeaderFormat>") == 0 || line.IndexOf("<ProtocolFormat>") == 0)
+                    {
+                        line = stream.ReadLine();
+                    }
                     ix = line.IndexOf("</FnCode>");
                     if (ix >= 0)
                     {
