@@ -827,7 +827,7 @@ namespace Telveria.Protocol.vbServer
                         CallBack.CallCmd("Sending Packet: " + entity.ID, toSend);
                     }
                     sb.Append("<Length>" + toSend.ToString() + "</Length>\r\n");
-                    HttpStreamWriter stream = HTTPConnection.WriteStream(sb.Length + toSend);
+                    HttpStreamWriter stream = HTTPConnection.WriteStream(Encoding.UTF8.GetByteCount(sb.ToString()) + toSend);
                     if (stream == null)
                     {
                         _LastError = "HTTP Timeout encounted";
