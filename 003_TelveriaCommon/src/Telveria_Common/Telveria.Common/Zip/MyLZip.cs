@@ -36,7 +36,7 @@ namespace Telveria.Common.Zip
         {
             if (password == null)
             {
-                _Zip = new FileStream(path, mode);
+                _Zip = mode == FileMode.Open ? new FileStream(path, mode, FileAccess.Read) : new FileStream(path, mode);
             }
             else
             {
@@ -142,7 +142,7 @@ namespace Telveria.Common.Zip
                 }
                 else
                 {
-                    EFile efile = new EFile(path, FileMode.Open);
+                    EFile efile = new EFile(path, FileMode.Open, FileAccess.Read);
                     efile.SetPassword(password);
                     fs = efile;
                 }
