@@ -47,7 +47,7 @@ namespace Telveria.Common.Zip
       public MyLZip(string path, FileMode mode, string password)
       {
          if (password == null)
-            _Zip = new FileStream(path, mode);
+            _Zip = mode == FileMode.Open ? new FileStream(path, mode, FileAccess.Read) : new FileStream(path, mode);
          else
          {
             EFile stream = mode == FileMode.Open ? new EFile(path, mode, FileAccess.Read) : new EFile(path, mode);
@@ -135,7 +135,7 @@ namespace Telveria.Common.Zip
                fout = new FileStream(path, FileMode.Open, FileAccess.Read);
             else
             {
-               EFile efile = new EFile(path, FileMode.Open);
+               EFile efile = new EFile(path, FileMode.Open, FileAccess.Read);
                efile.SetPassword(password);
                fout = efile;
             }
