@@ -302,11 +302,27 @@ namespace Telveria.Ascent.DAL
         }
         public void Update(List<EntityObject> objList)
         {
-            Add(objList);
+            Update(objList.ToArray());
         }
         public void Update(EntityObject[] objList)
         {
-            Add(objList);
+            LockGet();
+            try
+            {
+                foreach (EntityObject entity in objList)
+                {
+                    if (entity != null && entity.EntityKey != null && entity.EntityState == System.Data.EntityState.Detached)
+                    {
+                        DAL.Attach(entity);
+                        DAL.ObjectStateManager.ChangeObjectState(entity, System.Data.EntityState.Modified);
+                    }
+                }
+                Add(objList);
+            }
+            finally
+            {
+                LockRelease();
+            }
         }
 
         public void Delete(Object obj)
