@@ -79,7 +79,7 @@ namespace Telveria.OPCClient.ComIF
 		{
 			string versionString = null;
 
-			System.Reflection.Assembly execAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			System.Reflection.Assembly execAssembly = typeof(OPCClientIF).Assembly;
 			System.Reflection.AssemblyName name = execAssembly.GetName();
 			System.Version ver = name.Version;
 
