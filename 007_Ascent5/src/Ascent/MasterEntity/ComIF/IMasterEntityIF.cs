@@ -49,7 +49,7 @@ namespace Telveria.MasterEntity.ComIF
 		/// </summary>
 		public string Version()
 		{
-			Assembly executing = Assembly.GetCallingAssembly();
+			Assembly executing = typeof(AscentMasterEntityIF).Assembly;
 			AssemblyName name = executing.GetName();
 			Version numver = name.Version;
 			string ver;
