@@ -480,14 +480,14 @@ namespace Telveria.Common.Zip
          }
          else if (data[0] == 'D')
          {
-            if (data[1] == '.')  //If this is the end of the directory
+            if (IsEndOfDirectory(data))  //If this is the end of the directory
                return null;
             //deal with directories
             byte[] b;
             //do recurcive on all things
             for (b = UnLZip(); b != null; b = UnLZip())
             {
-               if ((b[0] == 'D') && (b[1] == '.'))  //If this is the end of the directory
+               if (IsEndOfDirectory(b))  //If this is the end of the directory
                   break;
                if ((b[0] == 'F') || (b[0] == 'D')) //Deal with directories and files
                {
@@ -795,8 +795,8 @@ namespace Telveria.Common.Zip
                   for (scan = 2; scan < lastscan; scan++)
                   {
                      if (b[scan] == '\"') break;
-                     temp.Append(Convert.ToChar(b[scan]));
                   }
+                  temp.Append(System.Text.Encoding.UTF8.GetString(b, 2, scan - 2));
                   scan++;
                   for (; scan < lastscan; scan++)
                   {
@@ -816,14 +816,15 @@ namespace Telveria.Common.Zip
                else if (b[0] == 'D')  //Check signiture
                {
                   temp = new StringBuilder();
-                  for (int scan = 1; scan < lastscan; scan++)
+                  int scan = 1;
+                  for (; scan < lastscan; scan++)
                   {
                      if (b[scan] == '\"') break;
-                     temp.Append(Convert.ToChar(b[scan]));
                   }
+                  temp.Append(System.Text.Encoding.UTF8.GetString(b, 1, scan - 1));
                   string dirname = temp.ToString();
                   stream.WriteLine(dirname);
-                  if (b[1] == '.')  //If this is the end of the directory
+                  if (IsEndOfDirectory(b))  //If this is the end of the directory
                      return true;
                   GenerateIndex(stream);
                }
