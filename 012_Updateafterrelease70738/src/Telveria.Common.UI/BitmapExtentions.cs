@@ -9,7 +9,7 @@ namespace Telveria.Common.UI {
         public static System.Drawing.Image MakeGrayScale(byte[] data)
         {
             System.Drawing.Image image = System.Drawing.Bitmap.FromStream(new System.IO.MemoryStream(data));
-            return MakeGrayScale((System.Drawing.Bitmap)image);
+            return MakeGrayScale(new System.Drawing.Bitmap(image));
         }
         public static Bitmap MakeGrayScale(Bitmap original) {
             //create a blank bitmap the same size as original
