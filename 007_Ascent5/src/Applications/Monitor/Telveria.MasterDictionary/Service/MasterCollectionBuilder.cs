@@ -815,7 +815,8 @@ namespace Telveria.MasterEntity
             {
                 if ((bool)!entity.REF_UNIT_TYPEReference.IsLoaded)
                     entity.REF_UNIT_TYPEReference.Load();
-                Build(entity.REF_UNIT_TYPE);
+                if (entity.REF_UNIT_TYPE != null)
+                    Build(entity.REF_UNIT_TYPE);
             }
         }
 
