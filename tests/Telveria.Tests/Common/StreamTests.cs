@@ -108,11 +108,15 @@ namespace Telveria.Tests.Common
             Directory.CreateDirectory(Path.Combine(source, "sub"));
             File.WriteAllText(Path.Combine(source, "ü.txt"), "umlaut file");
             File.WriteAllText(Path.Combine(source, "sub", "b.txt"), new string('b', 40000));
+            Directory.CreateDirectory(Path.Combine(source, ".config"));
+            File.WriteAllText(Path.Combine(source, ".config", "c.txt"), "dot folder");
 
             string archive = Path.Combine(folder, "data.lz");
             using (MyLZip zip = new MyLZip(archive, FileMode.Create, "secret"))
             {
                 Assert.True(zip.Add(source, null, true));
+                // its last block holds one byte, an "F", as a header's first byte
+                Assert.True(zip.Add(new MemoryStream(Encoding.ASCII.GetBytes(new string('F', 0x4001))), "F.txt"));
                 Assert.True(zip.Add(new MemoryStream(Encoding.UTF8.GetBytes("from a stream")), "notes.txt"));
                 Assert.True(zip.Add(new MemoryStream(new byte[] { 7 }), "one.bin"));
             }
@@ -128,6 +132,7 @@ namespace Telveria.Tests.Common
                 Assert.True(zip.GetAll(target));
                 Assert.Equal(new string('b', 40000), File.ReadAllText(Path.Combine(target, "sub", "b.txt")));
                 Assert.Equal("umlaut file", File.ReadAllText(Path.Combine(target, "ü.txt")));
+                Assert.Equal("dot folder", File.ReadAllText(Path.Combine(target, ".config", "c.txt")));
             }
 
             // an unencrypted archive listed in an index and read through the cache

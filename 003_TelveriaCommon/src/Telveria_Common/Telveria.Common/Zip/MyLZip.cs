@@ -371,7 +371,7 @@ namespace Telveria.Common.Zip
             }
             else if (data[0] == 'D')
             {
-                if (data[1] == '.')
+                if (IsEndOfDirectory(data))
                 {
                     return true;
                 }
@@ -396,7 +396,7 @@ namespace Telveria.Common.Zip
                     {
                         break;
                     }
-                    if (data[0] == 'D' && data[1] == '.')
+                    if (IsEndOfDirectory(data))
                     {
                         return true;
                     }
@@ -438,6 +438,12 @@ namespace Telveria.Common.Zip
             {
             }
             return false;
+        }
+
+
+        private static bool IsEndOfDirectory(byte[] data)
+        {
+            return data.Length == 3 && data[0] == 'D' && data[1] == '.' && data[2] == '.';
         }
 
 
@@ -490,7 +496,7 @@ namespace Telveria.Common.Zip
             }
             else if (data[0] == 'D')
             {
-                if (data[1] == '.')
+                if (IsEndOfDirectory(data))
                 {
                     return null;
                 }
@@ -501,7 +507,7 @@ namespace Telveria.Common.Zip
                     {
                         break;
                     }
-                    if (data[0] == 'D' && data[1] == '.')
+                    if (IsEndOfDirectory(data))
                     {
                         break;
                     }
@@ -618,15 +624,19 @@ namespace Telveria.Common.Zip
                             OnLZipFileUpdate((int) _Zip.Position);
                         }
                         s = sb.ToString();
+                        i++;
+                        for (; i < ln; i++)
+                        {
+                            siz *= 10;
+                            siz += (data[i] - '0');
+                        }
                         if (String.Compare(filename, s, true) == 0)
                         {
-                            i++;
-                            for (; i < ln; i++)
-                            {
-                                siz *= 10;
-                                siz += (data[i] - '0');
-                            }
                             return UnLZip(stream, siz);
+                        }
+                        if (!UnLZip(null, siz))
+                        {
+                            return false;
                         }
                     }
                 }
@@ -853,7 +863,7 @@ namespace Telveria.Common.Zip
                         sb.Append(System.Text.Encoding.UTF8.GetString(data, 1, i - 1));
                         s = sb.ToString();
                         stream.WriteLine(s);
-                        if (data[1] == '.')
+                        if (IsEndOfDirectory(data))
                         {
                             return true;
                         }
