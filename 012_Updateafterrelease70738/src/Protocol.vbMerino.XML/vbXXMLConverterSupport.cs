@@ -1,4 +1,4 @@
-// What the obfuscated v.cs refers to: its string table (NativeRuntime.Startup2), the conversion rule
+// What the obfuscated vbXXMLConverter.cs refers to: its string table (NativeRuntime.Startup2), the conversion rule
 // delegate (OeNshj8iBNuY7AjXBC) and the namespaces it names only in using directives.
 using System.Collections.Generic;
 
@@ -6,7 +6,7 @@ namespace NativeRuntime
 {
     internal static class Startup2
     {
-        // the strings v.cs asks for: its message resource and the vbX XML versions of its conversion rules
+        // the strings vbXXMLConverter.cs asks for: its message resource and the vbX XML versions of its conversion rules
         static readonly Dictionary<int, string> Strings = new Dictionary<int, string>
         {
             { 29750, "Telveria.Protocol.VBPC.VBPCMessages" },
