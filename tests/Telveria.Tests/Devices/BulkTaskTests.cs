@@ -111,7 +111,7 @@ namespace Telveria.Tests.Devices
                 Thread.Sleep(100);
         }
 
-        // job 1: the BulkTask program on the database given, over the five units it lists; shows the last error (none)
+        // the BulkTask program on the database given, over the five units it lists; shows the last error (none)
         [Fact]
         public void Program_RunsTheBulkTaskOnItsFiveUnits()
         {
@@ -143,7 +143,7 @@ namespace Telveria.Tests.Devices
             return file;
         }
 
-        // job 4: Proflash checks the file and each unit, flashes the vbOnline through VBus, verifies the version and
+        // Proflash checks the file and each unit, flashes the vbOnline through VBus, verifies the version and
         // refreshes the unit's VB row, sends the vbX its file through VBPC; a unit that already runs that version is left alone
         [Fact]
         public void Proflash_FlashesVerifiesAndRefreshesEachUnit()
@@ -167,7 +167,7 @@ namespace Telveria.Tests.Devices
             }
         }
     
-        // job 4 (issue 19): each unit type gets its own file: a vbOnline 16 (VB_SUBTYPE 1) its .ldr, not the vbOnline's .bnm
+        // each unit type gets its own file: a vbOnline 16 (VB_SUBTYPE 1) its .ldr, not the vbOnline's .bnm
         [Fact]
         public void Proflash_GivesTheVbOnline16ItsOwnFile()
         {
@@ -189,8 +189,8 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 4 (issue 19, slip: the retries were counted again from 1 at each resend): a unit left in its boot loader
-        // (BAD_CRC after a short image) is sent the file again up to the retry limit, then the task ends with its error
+        // a unit left in its boot loader (BAD_CRC after a short image) is sent the file again up to the retry limit,
+        // the retries counted on across resends, then the task ends with its error
         [Fact]
         public void Proflash_StopsAUnitLeftInItsBootLoaderAfterTheRetries()
         {
@@ -206,7 +206,7 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 2: BulkTasks as the Ascent host calls it; units the database does not know are reported and nothing runs
+        // BulkTasks as the Ascent host calls it; units the database does not know are reported and nothing runs
         [Fact]
         public void ComBulkTasks_ReportsTheUnitsItCannotFind()
         {
@@ -219,7 +219,7 @@ namespace Telveria.Tests.Devices
             Assert.Contains("No vbUnit connected to perform bulk task on", output);
         }
 
-        // job 3: the units found are listed (ticked) apart from those not found, the task runs on the ticked ones only,
+        // the units found are listed (ticked) apart from those not found, the task runs on the ticked ones only,
         // and the report's Cancel stops it
         [Fact]
         public void Engine_RunsThePickedTaskOnTheTickedUnitsUntilCancelled()
@@ -253,8 +253,8 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 5: Reset restarts each unit, then checks it answers: a vbOnline, a Ranger Station at its address (issue 19:
-        // it opened serial port ""), and a Ranger through its station (slip: the check asked the station for the sensor's serial number)
+        // Reset restarts each unit, then checks it answers: a vbOnline, a Ranger Station at its address (not a
+        // serial port ""), and a Ranger through its station (asked for its own serial number, not the station's)
         [Fact]
         public void Reset_RestartsEachUnitAndChecksItAnswers()
         {
@@ -276,7 +276,7 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // job 6: Abort Recording stops the vbOnline's recording; a Ranger Station is refused, with a notice first
+        // Abort Recording stops the vbOnline's recording; a Ranger Station is refused, with a notice first
         [Fact]
         public void AbortRecording_StopsTheVbOnlineAndRefusesTheStation()
         {

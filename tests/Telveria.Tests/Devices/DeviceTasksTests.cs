@@ -33,8 +33,8 @@ namespace Telveria.Tests.Devices
             return string.Join(";", rows);
         }
 
-        // job 7: as the Ascent host calls it, RefreshDevice fills the VB row from the unit's ID and RefreshCaps
-        // its capabilities (slips: the SD card flag, the six-pack DMAX index, the CSV's FMaxes and complex lines)
+        // as the Ascent host calls it, RefreshDevice fills the VB row from the unit's ID and RefreshCaps
+        // its capabilities (the SD card flag, the six-pack DMAX index, the CSV's FMaxes and complex lines)
         [Fact]
         public void Comms_RefreshesTheVBRowAndItsCapabilities()
         {
@@ -56,7 +56,7 @@ namespace Telveria.Tests.Devices
             }
         }
 
-        // issue 19: the bulk tasks refresh their units at the end of a Proflash, each on its thread, through one shared
+        // the bulk tasks refresh their units at the end of a Proflash, each on its thread, through one shared
         // DAL. A row a refresh changes is changed and saved under the DAL's lock, so that another thread's query or save
         // on the same connection and change tracker never meets it half done ("An error occurred while executing the
         // command definition": FirebirdClient's "invalid transaction handle", wire out of step, EF's change tracking

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 2: AddMerinoForm probes one network address for a vbX
+    // AddMerinoForm probes one network address for a vbX
     public class AddMerinoFormTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 3: AddOnlineForm takes a unit from its list of those found by broadcast, or a manual address
+    // AddOnlineForm takes a unit from its list of those found by broadcast, or a manual address
     public class AddOnlineFormTests
     {
         [Fact]

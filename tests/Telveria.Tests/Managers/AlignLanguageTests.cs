@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 9: each manager dialog takes the language Ascent (the Delphi host) keeps for the program
+    // each manager dialog takes the language Ascent (the Delphi host) keeps for the program
     public class AlignLanguageTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 4: ChangeOnlineForm edits the stored address of one vbOnline, found by broadcast with Find
+    // ChangeOnlineForm edits the stored address of one vbOnline, found by broadcast with Find
     public class ChangeOnlineFormTests
     {
         [Fact]

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 5: the vbX settings dialog, on the unit it finds by broadcast
+    // the vbX settings dialog, on the unit it finds by broadcast
     public class EditMerinoFormTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 8: the PrintOptions control, on a form under Xvfb
+    // the PrintOptions control, on a form under Xvfb
     public class PrintOptionsTests
     {
         [Fact]

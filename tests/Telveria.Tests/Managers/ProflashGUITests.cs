@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 6: the Proflash dialog of the vbX settings lists the firmware files, rates each against the unit and
+    // the Proflash dialog of the vbX settings lists the firmware files, rates each against the unit and
     // the Ascent version, and sends the recommended one
     public class ProflashGUITests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 7: the COM class Util, as the Ascent host calls it (apps/AscentHost)
+    // the COM class Util, as the Ascent host calls it (apps/AscentHost)
     public class UtilTests
     {
         // a network card as Windows lists it under HKLM\Software\Microsoft\Windows NT\CurrentVersion\NetworkCards,

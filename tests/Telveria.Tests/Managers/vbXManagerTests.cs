@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Telveria.Tests.Managers
 {
-    // job 1: the host (Ascent) creates the COM class and opens each manager dialog through it
+    // the host (Ascent) creates the COM class and opens each manager dialog through it
     public class vbXManagerTests
     {
         [Fact]

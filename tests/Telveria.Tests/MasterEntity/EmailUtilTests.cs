@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Telveria.Tests.MasterEntity
 {
-    /// <summary>007's COM class EmailUtil (job 4), called as the Ascent host calls it (apps/AscentHost), mailing
+    /// <summary>007's COM class EmailUtil, called as the Ascent host calls it (apps/AscentHost), mailing
     /// through the SMTP sink stand-in (stubs/SmtpSink).</summary>
     public class EmailUtilTests
     {

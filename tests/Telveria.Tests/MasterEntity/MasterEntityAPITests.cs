@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Telveria.Tests.MasterEntity
 {
-    /// <summary>007's template service (MasterEntityAPI, job 6) on the Ascent database.</summary>
+    /// <summary>007's template service (MasterEntityAPI) on the Ascent database.</summary>
     public class MasterEntityAPITests
     {
         [Fact]

@@ -13,8 +13,8 @@ using Xunit;
 
 namespace Telveria.Tests.MasterEntity
 {
-    /// <summary>007's COM class MasterEntity as the Ascent host calls it (apps/AscentHost, job 1), its import form
-    /// (job 2) and error dialog (job 3), answered as the user would.</summary>
+    /// <summary>007's COM class MasterEntity as the Ascent host calls it (apps/AscentHost), its import form
+    /// and error dialog, answered as the user would.</summary>
     public class MasterEntityFormsTests
     {
         static MasterEntityFormsTests()
@@ -81,7 +81,6 @@ namespace Telveria.Tests.MasterEntity
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
         }
 
-        // job 1
         [Fact]
         public void Host_sets_exports_imports_and_frees_a_template()
         {
@@ -142,7 +141,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Null(TemplateData.Scalar(path, "SELECT MASTER_ID FROM MACHINE WHERE MACHINE_NUMBER = 100"));
         }
 
-        // job 2: the folder's machines in the grid, a preview of what the template does, a new child machine,
+        // the folder's machines in the grid, a preview of what the template does, a new child machine,
         // the template applied, the selection cleared and the children selected again
         [Fact]
         public void Import_form_previews_adds_a_machine_applies_and_selects_the_children()
@@ -233,7 +232,6 @@ namespace Telveria.Tests.MasterEntity
             return new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Nodes));
         }
 
-        // job 3
         [Fact]
         public void Error_dialog_shows_the_messages_and_toggles_the_details()
         {

@@ -16,7 +16,7 @@ namespace Telveria.Tests.MasterEntity
     /// <summary>007's template classes on the Ascent database: MasterCollectionBuilder, MasterCollectionUpdater, MasterEntityUtil.</summary>
     public class TemplateTests
     {
-        // job 7: the template machine with all it holds, as a serializable collection
+        // the template machine with all it holds, as a serializable collection
         [Fact]
         public void Builder_collects_the_template_machine_from_the_database()
         {
@@ -51,7 +51,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Null(Assert.Single(list.MeasLocAlarm).REF_UNIT_TYPE);
         }
 
-        // job 8: a template reported on, applied to and merged again into a child machine, deleted from it, and
+        // a template reported on, applied to and merged again into a child machine, deleted from it, and
         // refused from a database version Ascent does not support; CleanUp drops the rows left to it
         [Fact]
         public void Updater_applies_merges_reports_and_deletes_a_template_on_a_child()
@@ -121,7 +121,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Equal(1, Count(path, "WOHV_CRITERIA"));
         }
 
-        // job 9: objects to zipped bytes and back, also bytes the product's own assemblies wrote
+        // objects to zipped bytes and back, also bytes the product's own assemblies wrote
         [Fact]
         public void Util_serializes_zipped_and_reads_the_products_assembly_names()
         {
@@ -144,7 +144,7 @@ namespace Telveria.Tests.MasterEntity
             Assert.Equal("Pump", back.Machine.Single().NAME);
         }
 
-        // job 5, the part that runs without WPF: a point of the RPM upgrade read and written back on the host's
+        // the RPM upgrade's part that runs without WPF: a point read and written back on the host's
         // connection (MachineNode, SpeedParams and the dialog hold WPF types, which Mono can't load)
         [Fact]
         public void RPM_upgrade_point_reads_and_commits_its_diameter_and_multiplier()

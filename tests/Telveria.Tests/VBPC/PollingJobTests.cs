@@ -9,7 +9,7 @@ namespace Telveria.Tests.VBPC
 {
     public class PollingJobTests
     {
-        // job 9: a Ranger Station behind its XPort is polled for its sensors; a vbX is polled for its properties
+        // a Ranger Station behind its XPort is polled for its sensors; a vbX is polled for its properties
         [Fact]
         public void PollingJobs_FindTheSensorsAndTheUnit()
         {

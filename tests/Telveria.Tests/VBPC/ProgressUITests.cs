@@ -22,7 +22,7 @@ namespace Telveria.Tests.VBPC
             throw new TimeoutException(typeof(T).Name + " not shown");
         }
 
-        // job 6: the progress popup of the long tasks, and the message and form threads
+        // the progress popup of the long tasks, and the message and form threads
         [Fact]
         public void ProgressPopup_ShowsTheMessageAndCloses()
         {
@@ -57,7 +57,7 @@ namespace Telveria.Tests.VBPC
             Assert.True(own.IsDisposed);
         }
 
-        // job 6: vbXComms' progress box holds its text, its bar and Cancel, which stops the task
+        // vbXComms' progress box holds its text, its bar and Cancel, which stops the task
         [Fact]
         public void ProcessBox_ShowsTextBarAndCancel()
         {
@@ -84,7 +84,7 @@ namespace Telveria.Tests.VBPC
             }
         }
 
-        // job 11: the OS is told apart; keeping the system awake needs Windows' kernel32
+        // the OS is told apart; keeping the system awake needs Windows' kernel32
         [Fact]
         public void OSInfo_AndDisableIdle_OnThisSystem()
         {

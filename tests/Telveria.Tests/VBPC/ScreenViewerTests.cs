@@ -16,7 +16,7 @@ namespace Telveria.Tests.VBPC
 {
     public class ScreenViewerTests
     {
-        // job 5: the screen capture window shows the unit's screen and memory, and its keypad presses the unit's keys
+        // the screen capture window shows the unit's screen and memory, and its keypad presses the unit's keys
         [Fact]
         public void ScreenCapture_ShowsTheScreenAndPressesKeys()
         {

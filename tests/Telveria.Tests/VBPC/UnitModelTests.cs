@@ -17,7 +17,7 @@ namespace Telveria.Tests.VBPC
             return unit;
         }
 
-        // job 7: units compared, copied and given addresses (slips: CompareTo inverted, copy loops, AddIP)
+        // units compared, copied and given addresses (CompareTo's order, the copies, AddIP)
         [Fact]
         public void Units_CompareCopyAndTakeAddresses()
         {

@@ -11,7 +11,7 @@ namespace Telveria.Tests.VBPC
 {
     public class UsbTransportTests
     {
-        // job 8: a packet (with its 4 byte length) goes to the vbX over USB as an LTCP-Tiny command line, the answer comes back
+        // a packet (with its 4 byte length) goes to the vbX over USB as an LTCP-Tiny command line, the answer comes back
         [Fact]
         public void UsbTransport_CarriesAPacketToTheUnitAndItsAnswerBack()
         {

@@ -12,7 +12,7 @@ namespace Telveria.Tests.VBPC
 {
     public class VBPCIFTests
     {
-        // job 3: the client finds the vbX by its serial number, logs in, reads and sets its properties, and flashes it
+        // the client finds the vbX by its serial number, logs in, reads and sets its properties, and flashes it
         [Fact]
         public void Client_FindsTheUnitBySerialNumberAndRunsItsCommands()
         {
@@ -40,7 +40,7 @@ namespace Telveria.Tests.VBPC
 
                 string firmware = Path.Combine(ProgramRunner.TempFolder("proflash"), "vbx_13_5_0.mpf");
                 File.WriteAllBytes(firmware, new byte[200000]);
-                // job 8: VBus tunnelled in VBUSWrapper commands to the vbOnline on the vbX's VBus port
+                // VBus tunnelled in VBUSWrapper commands to the vbOnline on the vbX's VBus port
                 VBusError vbusError;
                 VBus vbus = new VBus(new NetTransportVBusVBPC(client), 91005, VBusPacketType.XPort, 1);
                 VBusReadDeviceIDResponse id = (VBusReadDeviceIDResponse)vbus.Send(new VBusReadDeviceID(), VBusType.ReadDeviceID, out vbusError);

@@ -30,7 +30,7 @@ namespace Telveria.Tests.VBPC
             return entity;
         }
 
-        // job 2: every command and response entity decodes to what was encoded
+        // every command and response entity decodes to what was encoded
         [Fact]
         public void EveryEntity_DecodesToWhatWasEncoded()
         {
@@ -47,7 +47,7 @@ namespace Telveria.Tests.VBPC
             }
         }
 
-        // slip: the year was kept as a byte (2016 came back as 224); the daylight saving periods travel along
+        // the whole year travels (kept as a byte, 2016 came back as 224); the daylight saving periods travel along
         [Fact]
         public void SetTimeData_KeepsTheYearAndTheDaylightSaving()
         {
@@ -68,7 +68,7 @@ namespace Telveria.Tests.VBPC
             Assert.True(back.CurrentTime.IsDaylightSavingTime(back.DaylightSavingTimes));
         }
 
-        // slip: the expiry date was static, shared by every feature
+        // each feature keeps its own expiry date (a static one was shared by every feature)
         [Fact]
         public void UnlockFeatures_KeepTheirOwnExpiryDates()
         {

@@ -11,7 +11,7 @@ namespace Telveria.Tests.VBPC
 {
     public class VBPCSessionTests
     {
-        // job 1: a session with the vbX: welcome, key exchange, encrypted login, a command and its answer
+        // a session with the vbX: welcome, key exchange, encrypted login, a command and its answer
         [Fact]
         public void Session_SwapsKeysLogsInEncryptedAndGetsTheDeviceProperties()
         {

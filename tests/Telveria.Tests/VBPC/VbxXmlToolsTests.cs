@@ -11,7 +11,7 @@ namespace Telveria.Tests.VBPC
 {
     public class VbxXmlToolsTests
     {
-        // job 10: a vbX XML export converted along the version rules, its CRC added and checked, its temp file
+        // a vbX XML export converted along the version rules, its CRC added and checked, its temp file
         [Fact]
         public void XmlFile_ConvertsBetweenVersionsAndCarriesItsCRC()
         {
@@ -45,7 +45,7 @@ namespace Telveria.Tests.VBPC
             Assert.False(File.Exists(name));
         }
     
-        // job 10: the tree of a vbX XML export: version, tables with their field layout, folders
+        // the tree of a vbX XML export: version, tables with their field layout, folders
         [Fact]
         public void XmlData_ReadsTheExportTree()
         {

@@ -6,7 +6,7 @@ namespace Telveria.Tests.VBPC
 {
     public class vbXCommsTests
     {
-        // job 4: the Ascent host drives the vbXComms COM server against the unit
+        // the Ascent host drives the vbXComms COM server against the unit
         [Fact]
         public void AscentHost_ConnectsLogsInAndTalksToTheUnit()
         {
@@ -32,7 +32,7 @@ namespace Telveria.Tests.VBPC
             }
         }
 
-        // job 4: a fresh host's first counts hold the units that answer the broadcast
+        // a fresh host's first counts hold the units that answer the broadcast
         [Fact]
         public void AscentHost_CountsTheUnitsThatAnswerAtOnce()
         {

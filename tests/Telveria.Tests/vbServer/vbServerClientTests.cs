@@ -13,7 +13,7 @@ using Xunit;
 namespace Telveria.Tests.vbServer
 {
     /// <summary>016's vbServer client (vbServerVBIF, vbServervbAgentIF) against the vbServer stand-in, directly
-    /// and through loopback proxies (jobs 1-5).</summary>
+    /// and through loopback proxies.</summary>
     public class vbServerClientTests
     {
         private static vbServervbAgentIF LoggedIn(vbServerStandIn server, string user, string serial = "CV0001")

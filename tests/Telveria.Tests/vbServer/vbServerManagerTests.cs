@@ -18,7 +18,7 @@ using Xunit;
 namespace Telveria.Tests.vbServer
 {
     /// <summary>The server list (016 vbServerConfig), 018's COM vbServerManager and its forms through the Ascent
-    /// host, the versions window, the command registry's self-test and the traffic counters (jobs 6-10).</summary>
+    /// host, the versions window, the command registry's self-test and the traffic counters.</summary>
     public class vbServerManagerTests
     {
         private static string NewSettingFile()
