@@ -115,7 +115,7 @@ namespace Protocol.vbMerino.XML
             string result = null;
             bool success = false;
             bool forward = GetRuleIndex(target) > index;
-            OeNshj8iBNuY7AjXBC.ConversionCallback handler = forward ? conversionRules[index].ForwardHandler : conversionRules[index].ReverseHandler;
+            ConversionHandlers.ConversionCallback handler = forward ? conversionRules[index].ForwardHandler : conversionRules[index].ReverseHandler;
             if (handler == null || !handler(version, ref result, ref success, target)) return null;
             return result;
         }
@@ -530,10 +530,10 @@ namespace ConversionModel
     struct ConversionRule
     {
         public string Name;
-        public OeNshj8iBNuY7AjXBC.ConversionCallback ForwardHandler;
-        public OeNshj8iBNuY7AjXBC.ConversionCallback ReverseHandler;
+        public ConversionHandlers.ConversionCallback ForwardHandler;
+        public ConversionHandlers.ConversionCallback ReverseHandler;
 
-        public ConversionRule(string name, OeNshj8iBNuY7AjXBC.ConversionCallback forwardHandler, OeNshj8iBNuY7AjXBC.ConversionCallback reverseHandler)
+        public ConversionRule(string name, ConversionHandlers.ConversionCallback forwardHandler, ConversionHandlers.ConversionCallback reverseHandler)
             : this()
         {
             Name = name;

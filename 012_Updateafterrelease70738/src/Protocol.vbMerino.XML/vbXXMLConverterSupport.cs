@@ -1,5 +1,5 @@
 // What the obfuscated vbXXMLConverter.cs refers to: its string table (NativeRuntime.Startup2), the conversion rule
-// delegate (OeNshj8iBNuY7AjXBC) and the namespaces it names only in using directives.
+// delegate (ConversionHandlers) and the namespaces it names only in using directives.
 using System.Collections.Generic;
 
 namespace NativeRuntime
@@ -30,7 +30,7 @@ namespace NativeRuntime
     }
 }
 
-internal static class OeNshj8iBNuY7AjXBC
+internal static class ConversionHandlers
 {
     /// <summary>a conversion step: from version to result (the next version), success set when it applies</summary>
     public delegate bool ConversionCallback(string version, ref string result, ref bool success, string target);
