@@ -274,7 +274,7 @@ namespace VbxInstrument
                 VBusGetSensorDetailsResponse details = new VBusGetSensorDetailsResponse();
                 details.RFChannel = 15;
                 details.PanID = 0x1234;
-                details.MACAddress = BitConverter.GetBytes((ulong)this.Identity.Serial | 0x0013A20000000000UL);
+                details.MACAddress = BitConverter.GetBytes(this.Identity.Serial | 0x0013A20000000000UL);
                 details.SleepTimer = 60000;
                 details.SensorSettlingTime = 3;
                 details.CalibrationStatus = 1;
@@ -294,7 +294,7 @@ namespace VbxInstrument
                 VBusGetBaseStationDetailsResponse details = new VBusGetBaseStationDetailsResponse();
                 details.RFChannel = 15;
                 details.PanID = 0x1234;
-                details.MACAddress = BitConverter.GetBytes((ulong)this.Identity.Serial | 0x0013A20000000000UL);
+                details.MACAddress = BitConverter.GetBytes(this.Identity.Serial | 0x0013A20000000000UL);
                 return details;
             }
             return null;
