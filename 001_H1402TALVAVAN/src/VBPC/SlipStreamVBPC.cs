@@ -62,8 +62,7 @@ namespace Telveria.Protocol.VBPC
         /// <summary>reads the byte at offset from the read point and moves past it</summary>
         public static int Read(this SlipStream s, int offset)
         {
-            byte[] data = Take(s, offset + 1, true);
-            return data[offset];
+            return Take(s, offset + 1, true)[offset];
         }
 
         /// <summary>appends one byte</summary>

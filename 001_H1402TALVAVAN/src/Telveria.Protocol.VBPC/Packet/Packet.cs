@@ -108,8 +108,7 @@ namespace Telveria.Protocol.VBPC
                         return null;
                     }
                 }
-                SlipStream body = new SlipStream(data);
-                packet._Data = body;
+                packet._Data = new SlipStream(data);
                 return packet;
             }
             catch (Exception err)

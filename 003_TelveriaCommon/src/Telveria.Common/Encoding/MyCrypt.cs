@@ -23,8 +23,7 @@ namespace Telveria.Common.Encoding
             using (TripleDESCryptoServiceProvider des = Create(key, useHashing))
             using (ICryptoTransform transform = des.CreateDecryptor())
             {
-                byte[] data = transform.TransformFinalBlock(value, 0, value.Length);
-                return System.Text.Encoding.UTF8.GetString(data);
+                return System.Text.Encoding.UTF8.GetString(transform.TransformFinalBlock(value, 0, value.Length));
             }
         }
 
