@@ -31,7 +31,7 @@ namespace DANSrv
             Dictionary<string, string> shown = new Dictionary<string, string>();
             ItemChangedHandler show = (id, value, quality, stamp) =>
             {
-                string text = Convert.ToString(value, CultureInfo.InvariantCulture) + (quality == 192 ? "" : " (quality " + quality + ")");
+                string text = Convert.ToString(value, CultureInfo.InvariantCulture) + (quality == (short)OPCQuality.GOOD ? "" : " (quality " + quality + ")");
                 lock (shown)
                 {
                     string before;

@@ -47,7 +47,7 @@ namespace OPCDA.NET
                             if (f.Length < 4)
                                 continue;
                             Type type = Type.GetType("System." + f[2].Trim(), false, true) ?? typeof(string);
-                            SetItem(f[0].Trim(), f[1].Trim(), Convert.ChangeType(f[3].Trim(), type, CultureInfo.InvariantCulture), 192);
+                            SetItem(f[0].Trim(), f[1].Trim(), Convert.ChangeType(f[3].Trim(), type, CultureInfo.InvariantCulture), (short)OPC_QUALITY_STATUS.GOOD);
                         }
                 }
                 return _Servers;
