@@ -1,5 +1,5 @@
-// Stand-in for the SMTP server that 007's e-mail jobs (EmailManager.SendEmail, the test mail of
-// EmailConfigurationForm) send through: a loopback sink. It takes mail as an SMTP server does (HELO/EHLO,
+// Stand-in for the SMTP server that 007's e-mail code (EmailManager.SendEmail, the test mail of
+// EmailConfigurationForm) sends through: a loopback sink. It takes mail as an SMTP server does (HELO/EHLO,
 // MAIL FROM, RCPT TO, DATA, RSET, NOOP, QUIT; no AUTH, no STARTTLS) and keeps each message, as received,
 // in <folder>/<n>.eml after an "X-Envelope-To:" line per recipient. Nothing is relayed.
 //   mono SmtpSink.exe <port> <folder>      port 0 takes a free one; prints "smtp <port>"
