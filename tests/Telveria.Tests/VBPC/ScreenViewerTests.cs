@@ -69,30 +69,36 @@ namespace Telveria.Tests.VBPC
 
                 // a click on each drawn key (the host's image of it, a colour of its own) presses that key on the unit
                 PictureBox picture = (PictureBox)viewer.Controls.Find("pictureBoxDevice", true)[0];
-                Bitmap drawn = (Bitmap)window.Invoke(new Func<Bitmap>(() =>
+                window.Invoke(new MethodInvoker(() => viewer.OnImageDisplay += name =>
                 {
-                    viewer.OnImageDisplay += name =>
-                    {
-                        Bitmap swatch = new Bitmap(53, 53);
-                        using (Graphics g = Graphics.FromImage(swatch))
-                            g.Clear(Color.FromArgb(10 * Array.FindIndex(VBPCEngine.KEYS, key => key.Key.ToString() == name), 250, 0));
-                        return swatch;
-                    };
-                    window.Width += 1;  // redrawn
-                    window.Width -= 1;
-                    return new Bitmap(picture.BackgroundImage);
+                    Bitmap swatch = new Bitmap(53, 53);
+                    using (Graphics g = Graphics.FromImage(swatch))
+                        g.Clear(Color.FromArgb(10 * Array.FindIndex(VBPCEngine.KEYS, key => key.Key.ToString() == name), 250, 0));
+                    return swatch;
                 }));
                 Point[] sum = new Point[VBPCEngine.KEYS.Length];
                 int[] count = new int[sum.Length];
-                for (int x = 0; x < drawn.Width; x++)
-                    for (int y = 0; y < drawn.Height; y++)
+                for (int i = 0; i < 10 && count.Contains(0); i++)  // until a redraw with the host's images is seen
+                {
+                    Bitmap drawn = (Bitmap)window.Invoke(new Func<Bitmap>(() =>
                     {
-                        Color pixel = drawn.GetPixel(x, y);
-                        if (pixel.G != 250 || pixel.B != 0 || pixel.R % 10 != 0) continue;
-                        sum[pixel.R / 10].Offset(x, y);
-                        count[pixel.R / 10]++;
-                    }
-                drawn.Dispose();
+                        window.Width += 1;  // redrawn
+                        window.Width -= 1;
+                        return new Bitmap(picture.BackgroundImage);
+                    }));
+                    sum = new Point[sum.Length];
+                    count = new int[sum.Length];
+                    for (int x = 0; x < drawn.Width; x++)
+                        for (int y = 0; y < drawn.Height; y++)
+                        {
+                            Color pixel = drawn.GetPixel(x, y);
+                            if (pixel.G != 250 || pixel.B != 0 || pixel.R % 10 != 0) continue;
+                            sum[pixel.R / 10].Offset(x, y);
+                            count[pixel.R / 10]++;
+                        }
+                    drawn.Dispose();
+                }
+                Assert.DoesNotContain(0, count);
                 for (int i = 0; i < sum.Length; i++)
                 {
                     MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, sum[i].X / count[i], sum[i].Y / count[i], 0);
