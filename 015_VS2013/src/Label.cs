@@ -122,7 +122,7 @@ namespace Telveria.Common.XML
                 if(_type == XMLMode.VALUE_DATA)
                 {
                     if(_elements.Count == 0) return 0;
-                    else return (_elements.Count - 1);
+                    else return _elements.Count;
                 }
                 else throw new System.Exception(" XML Parse error: Element Call not supported with non-indexed data types.");
             }
