@@ -140,7 +140,8 @@ namespace Telveria.Common.XML
                                     }
                                 }
 
-                                if((_lastLabel.ElementType != XMLMode.UNKNOWN)
+                                if((_lastLabel != null)
+                                        && (_lastLabel.ElementType != XMLMode.UNKNOWN)
                                         && (_lastLabel.ElementType != XMLMode.EOF)
                                         && (_lastLabel.ElementType != XMLMode.COMMENT)
                                         && (_lastLabel.ElementType != XMLMode.COMMENT_BLOCK)
