@@ -101,6 +101,14 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void CompressesABufferLongerThan64K()
+        {
+            byte[] text = Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "the quick brown fox jumps over the lazy dog ", 1800).ToString());
+            Assert.True(text.Length > 70000);
+            Assert.Equal(text, LCompress.Decompression(LCompress.Compression(text, text.Length)));
+        }
+
+        [Fact]
         public void ArchiveAddListExtract()
         {
             string folder = ProgramRunner.TempFolder("lzip");

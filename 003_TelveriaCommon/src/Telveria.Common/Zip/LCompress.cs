@@ -13,16 +13,16 @@ namespace Telveria.Common.Zip
         /// uchar	header; //Компрессия или нет<br/>
         /// или<br/>
         /// 0,ushort lenflag...<br/>
-        /// ushort[4095]+4 = хэш на предмет поиска похожей последовательности<br/> 
+        /// int[4095]+4 = хэш на предмет поиска похожей последовательности<br/> 
         /// </summary>
         /// <param name="source"></param>
         /// <param name="pos"></param>
         /// <param name="hash"></param>
         /// <param name="size"></param>
         /// <returns></returns>
-        static bool GetMatch(byte[] source, ushort x, short[] hash, ref uint size, ref int pos)
+        static bool GetMatch(byte[] source, int x, int[] hash, ref uint size, ref int pos)
         {
-            ushort textMax = (ushort)source.Length;
+            int textMax = source.Length;
 
             // генерируем хэш
             ushort hap;
@@ -35,7 +35,7 @@ namespace Telveria.Common.Zip
             // считываем вложение локальных позиций в файле для похожей hap
             pos = hash[hap];
             // сохраняем в хэше локальную позицию x
-            hash[hap] = (short)x;
+            hash[hap] = x;
             // достигли предыдущего места с похожим хэшом
             if ((pos != -1) && (x - pos < 0x1000))  // ограничение это диапазон 4кб для offset
             {
@@ -56,7 +56,7 @@ namespace Telveria.Common.Zip
         {
             System.Collections.Generic.List<byte> dest = new System.Collections.Generic.List<byte>();
             uint result = (uint)maxSize;
-            short[] hash = new short[4096];			// при совпадении placeholder сохраняет индекс, именно это и нужно
+            int[] hash = new int[4096];			// при совпадении placeholder сохраняет индекс, именно это и нужно
             uint i;
             int found = 0;
             byte it = 0;
@@ -114,7 +114,7 @@ namespace Telveria.Common.Zip
                     ix += x;
                     dh = (dh << 1) + 1;
                 }
-                else if (GetMatch(source, (ushort)ix, hash, ref x, ref found))
+                else if (GetMatch(source, (int)ix, hash, ref x, ref found))
                 {
                     if (x >= 3)
                     {
