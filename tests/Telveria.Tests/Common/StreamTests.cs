@@ -166,6 +166,19 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void ArchiveOfAFolderWithAFileInUseIsNotComplete()
+        {
+            string source = ProgramRunner.TempFolder("lzipbusy");
+            File.WriteAllText(Path.Combine(source, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(source, "sub"));
+            string busy = Path.Combine(source, "sub", "busy.txt");
+            File.WriteAllText(busy, "b");
+            using (new FileStream(busy, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            using (MyLZip zip = new MyLZip(new MemoryStream(), FileMode.Create, null))
+                Assert.False(zip.Add(source, null, true));
+        }
+
+        [Fact]
         public void ArchiveFoldersDeepReadThroughTheCache()
         {
             string folder = ProgramRunner.TempFolder("lzipdeep");

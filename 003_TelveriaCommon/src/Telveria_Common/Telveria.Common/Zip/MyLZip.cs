@@ -533,6 +533,7 @@ namespace Telveria.Common.Zip
         {
             String[] fs = Directory.GetFiles(directory);
             int siz = fs.Length;
+            bool result = true;
             for (int i = 0; i < siz; i++)
             {
                 String f = fs[i];
@@ -546,6 +547,7 @@ namespace Telveria.Common.Zip
                 catch
                 {
                     Console.WriteLine("Failed to open: " + f);
+                    result = false;
                     continue;
                 }
             }
@@ -562,14 +564,14 @@ namespace Telveria.Common.Zip
                         String dn = "D" + fname + "/";
                         byte[] data = System.Text.Encoding.UTF8.GetBytes(dn);
                         LZip(data);
-                        LZip(f, true);
+                        result &= LZip(f, true);
                         dn = "D..";
                         data = System.Text.Encoding.UTF8.GetBytes(dn);
                         LZip(data);
                     }
                 }
             }
-            return true;
+            return result;
         }
 
 
