@@ -514,6 +514,7 @@ namespace Telveria.Common.Zip
          int n = names.Length;
          string path;
          string name;
+         bool result = true;
          for (int i = 0; i < n; i++)
          {
             path = names[i];
@@ -527,6 +528,7 @@ namespace Telveria.Common.Zip
             catch
             {
                Console.WriteLine("Failed to open: " + path);
+               result = false;
             }
          }
          if (subfolders)
@@ -542,14 +544,14 @@ namespace Telveria.Common.Zip
                string dirname ="D"+name+"/";
                byte[] flag = System.Text.Encoding.UTF8.GetBytes(dirname);
                LZip(flag);
-               LZip(path, true); //Recurcive
+               result &= LZip(path, true); //Recurcive
                dirname ="D..";
                flag = System.Text.Encoding.UTF8.GetBytes(dirname);
                LZip(flag);
             }
          }
 
-         return true;
+         return result;
       }
       #endregion
 
