@@ -812,7 +812,11 @@ namespace Telveria.Common.IO
                     }
 
                     length = _SStream.Read(block, 0, length);
-                    
+                    if (length == 0)
+                    {
+                        break;  // end of file
+                    }
+
                     fileStream.Write(block, 0, length);
 
                     total -= length;

@@ -61,6 +61,28 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void MoveAfterASpillThatFailedEnds()
+        {
+            string folder = ProgramRunner.TempFolder("slipblocked");
+            string target = Path.Combine(folder, "kept.bin");
+            File.WriteAllText(Path.Combine(folder, "file"), "");
+            SlipStream.Clear();
+            SlipStream.Add(1, 16);
+            SlipStream.Add(3, -1, Path.Combine(folder, "file", "spill"));
+            try
+            {
+                SlipStream stream = new SlipStream("blocked-test");
+                Assert.ThrowsAny<Exception>(() => stream.Write(new byte[20], 0, 20));
+                Assert.True(System.Threading.Tasks.Task.Run(() => stream.Move(target)).Wait(10000));
+                Assert.Equal(20, new FileInfo(target).Length);
+            }
+            finally
+            {
+                SlipStream.Clear();
+            }
+        }
+
+        [Fact]
         public void EncryptedFileWrittenAndReadBack()
         {
             string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
