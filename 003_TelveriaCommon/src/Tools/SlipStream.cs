@@ -5,7 +5,7 @@ using System.Text;
 
 namespace Telveria.Common.IO
 {
-    public class SlipStream : Stream
+    public class SlipStream : Stream, IDisposable
     {
         private static readonly List<SlipStreamInfo> _LocationList = new List<SlipStreamInfo>();
         private readonly string _TagName = null;
@@ -100,6 +100,12 @@ namespace Telveria.Common.IO
                     return "SlipStream: Undefined";
                 }
             }
+        }
+
+        // Stream.Dispose only calls Close, which keeps the file: a using block or Dispose also removes it
+        public new void Dispose()
+        {
+            Dispose(true);
         }
 
         protected override void Dispose(bool disposing)

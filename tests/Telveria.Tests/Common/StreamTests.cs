@@ -83,6 +83,24 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void SlipStreamDisposeRemovesItsTempFile()
+        {
+            string first, second;
+            using (SlipStream stream = new SlipStream("dispose-test"))
+            {
+                stream.Write("data");
+                first = stream.FileName;
+                Assert.True(File.Exists(first));
+            }
+            SlipStream other = new SlipStream("dispose-test");
+            other.Write("data");
+            second = other.FileName;
+            other.Dispose();
+            Assert.False(File.Exists(first));
+            Assert.False(File.Exists(second));
+        }
+
+        [Fact]
         public void EncryptedFileWrittenAndReadBack()
         {
             string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
