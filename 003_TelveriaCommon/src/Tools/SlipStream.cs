@@ -57,6 +57,7 @@ namespace Telveria.Common.IO
         public SlipStream(byte[] data) : this("vbpc")
         {
             Write(data);
+            Seek(0, SeekOrigin.Begin);
         }
 
         /// <summary>VBPC: no element left to read (end of sub packet markers are passed over)</summary>

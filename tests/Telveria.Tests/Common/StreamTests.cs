@@ -101,6 +101,13 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void SlipStreamFromDataReadsFromItsStart()
+        {
+            SlipStream stream = new SlipStream(Encoding.ASCII.GetBytes("abc\r\n"));
+            Assert.Equal("abc", stream.ReadLine());
+        }
+
+        [Fact]
         public void EncryptedFileWrittenAndReadBack()
         {
             string file = Path.Combine(ProgramRunner.TempFolder("efile"), "data.efx");
