@@ -95,6 +95,18 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void TextWrittenInPartsContinuesOnTheLine()
+        {
+            PrintPage page = new PrinterController(new PrintCE()).NewPage();
+            page.Write("Machine ");
+            float x = page.CurrentX;
+            page.Write("7");
+            Assert.True(x > 0);
+            Assert.True(page.CurrentX > x);
+            Assert.Equal(0f, page.CurrentY);
+        }
+
+        [Fact]
         public void WithoutAPrinterPrintFails()
         {
             PrinterController controller = new PrinterController(new PrintCE());

@@ -254,7 +254,7 @@ namespace Telveria.Common.IO
 				}
 				if (_LargestY < y)
 					_LargestY	= (int)y;
-				endPos.Width	= x;
+				endPos.Width	= (list.Count > 1 ? 0 : _CurrentX) + size.Width;
 				endPos.Height	= y - size.Height;
 			}
 			else
