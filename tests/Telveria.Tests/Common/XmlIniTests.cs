@@ -40,6 +40,15 @@ namespace Telveria.Tests.Common
         }
 
         [Fact]
+        public void CopyKeepsAttributes()
+        {
+            XmlIni ini = new XmlIni(new MemoryStream(Encoding.UTF8.GetBytes("<data><vbServer name=\"Main\"><Port>4000</Port></vbServer></data>")), "data");
+            MyXmlNode copy = ini["vbServer"].Copy();
+            Assert.Equal("Main", copy.Attribute["name"].Value);
+            Assert.Equal(4000, copy["Port"].IntValue);
+        }
+
+        [Fact]
         public void StreamWithoutRootAndXmlString()
         {
             XmlIni ini = new XmlIni(new MemoryStream(Encoding.UTF8.GetBytes("<MasterEntity><Master id=\"7\"/></MasterEntity>")), false);

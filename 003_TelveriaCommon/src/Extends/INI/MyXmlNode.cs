@@ -77,6 +77,9 @@ namespace Telveria.Common.INI
     {
       MyXmlNode ownerNode = new MyXmlNode(_Label, _Value);
 
+      foreach (MyXmlAttribute attribute in _AttributeList.Nodes)
+        ownerNode._AttributeList.Nodes.Add(new MyXmlAttribute(attribute._Label, attribute._Value));
+
       foreach (MyXmlNode myXmlNode in _SubNodes)
         ownerNode._SubNodes.Add(myXmlNode.Copy());
 
