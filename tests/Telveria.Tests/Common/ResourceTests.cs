@@ -25,6 +25,8 @@ namespace Telveria.Tests.Common
             Assert.Equal(-1, ResourceHelper.VersionCompare("2.8.4", "2.10"));
             Assert.Equal(-1, ResourceHelper.VersionCompare("3.5", "3.5.1"));
             Assert.Equal(0, ResourceHelper.VersionCompare("5.1.2 beta", "5.1.9", 2));
+
+            Assert.Equal(new Size(32, 32), ResourceHelper.IconNextBestSize(new Size(40, 32)));
         }
     }
 }

@@ -380,7 +380,7 @@ namespace Telveria.Common.IO
 			int	n = _IconDefaultSizes.Length;
 			for (int x=0; x<n; x++)
 			{
-				if (wh < _IconDefaultSizes[x])
+				if (wh <= _IconDefaultSizes[x])
 				{
 					wh = _IconDefaultSizes[x];
 					break;
