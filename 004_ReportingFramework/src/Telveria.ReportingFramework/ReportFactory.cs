@@ -883,40 +883,43 @@ namespace Telveria.ReportingFramework
                                     SortedList<Guid, Guid> styleIDmap = new SortedList<Guid, Guid>();
 
 
-                                    xr.ReadToFollowing("style");
-                                    do
+                                    if (numStyles != 0)
                                     {
-
-                                        if (feedback != null)
+                                        xr.ReadToFollowing("style");
+                                        do
                                         {
-                                            feedback.SetText(1, string.Format("Restoring style {0} of {1}", reportCounter++, numStyles));
-                                            feedback.Increment(1);
-                                        }
-                                        xr.ReadToDescendant("styleID");
 
-                                        xr.ReadElementContentAsString();
-                                        string reportlinkID = xr.ReadElementContentAsString();
+                                            if (feedback != null)
+                                            {
+                                                feedback.SetText(1, string.Format("Restoring style {0} of {1}", reportCounter++, numStyles));
+                                                feedback.Increment(1);
+                                            }
+                                            xr.ReadToDescendant("styleID");
 
-                                        bool isSummary = xr.ReadElementContentAsBoolean();
+                                            xr.ReadElementContentAsString();
+                                            string reportlinkID = xr.ReadElementContentAsString();
 
-                                        string desc = xr.ReadElementContentAsString();
-                                        string filter = xr.ReadElementContentAsString();
-                                        int priority = xr.ReadElementContentAsInt();
-                                        string data = xr.ReadElementContentAsString();
+                                            bool isSummary = xr.ReadElementContentAsBoolean();
 
-
-                                        //Take the descriptions, and add them to the database manually. No sense in having it generate the database
-                                        //when we don't have a valid reportlocation to work with.
-                                        string actualID = irsm.AddStyle(desc, "machine", priority, isSummary, filter, data);
+                                            string desc = xr.ReadElementContentAsString();
+                                            string filter = xr.ReadElementContentAsString();
+                                            int priority = xr.ReadElementContentAsInt();
+                                            string data = xr.ReadElementContentAsString();
 
 
-                                        //If there is a report link here, just send it off in a batch to prevent it from opening and closing
-                                        //repeatedly.
-                                        if (!string.IsNullOrEmpty(reportlinkID))
-                                            styleIDmap.Add(new Guid(actualID), new Guid(reportlinkID));
+                                            //Take the descriptions, and add them to the database manually. No sense in having it generate the database
+                                            //when we don't have a valid reportlocation to work with.
+                                            string actualID = irsm.AddStyle(desc, "machine", priority, isSummary, filter, data);
 
 
-                                    } while (xr.ReadToNextSibling("style"));
+                                            //If there is a report link here, just send it off in a batch to prevent it from opening and closing
+                                            //repeatedly.
+                                            if (!string.IsNullOrEmpty(reportlinkID))
+                                                styleIDmap.Add(new Guid(actualID), new Guid(reportlinkID));
+
+
+                                        } while (xr.ReadToNextSibling("style"));
+                                    }
 
 
                                     foreach (KeyValuePair<Guid, Guid> entry in styleIDmap)

@@ -44,6 +44,16 @@ namespace Telveria.Tests.Reporting
         }
 
         [Fact]
+        public void A_backup_without_styles_is_restored()
+        {
+            string target = ReportingFixture.NewDatabasePath(true);
+            IMantainenceManager maintenance = (IMantainenceManager)ReportingFixture.Factory(target, Guid.Empty.ToString());
+            string file = Path.Combine(ProgramRunner.TempFolder("reporting"), "backup.xml");
+            File.WriteAllText(file, "<DatabaseBackup version=\"" + maintenance.DatabaseVersion + "\"><reports count=\"0\" /><styles count=\"0\" /></DatabaseBackup>");
+            Assert.True(maintenance.RestoreFrom(file, ReportingFixture.ConnectionString(target), null));
+        }
+
+        [Fact]
         public void The_database_is_backed_up_to_xml_and_restored_with_every_report_image_and_style()
         {
             string source = ReportingFixture.NewDatabasePath(true);
