@@ -131,7 +131,8 @@ namespace Telveria.Common.UI
             _current = new ContinuousProgress(false);
             _current.SetDescription(msg);
             _current.Start();
-            _current.Wait();
+            while (_current._form == null || !_current._form.IsHandleCreated)
+                Thread.Sleep(10);
         }
         public static void MessageClose()
         {
