@@ -162,6 +162,25 @@ INSERT INTO MLOC_ALARM_ENV_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, GM
         }
 
         [Fact]
+        public void Edits_on_rows_another_user_holds_report_failure()
+        {
+            string path = CreateTree("fblocked");
+            using (FbConnection other = new FbConnection(TestDatabase.ConnectionString(path)))
+            {
+                other.Open();
+                FbTransaction held = other.BeginTransaction();
+                new FbCommand("update MACHINE set NAME = 'Fan'", other, held).ExecuteNonQuery();
+                new FbCommand("update NUM_DATA_ALARM set UPPER_LIMIT = 60", other, held).ExecuteNonQuery();
+                using (FBDatabase db = new FBDatabase(TestDatabase.Host, path))
+                {
+                    Assert.False(db.SetMachinePosition(db.GetMachines().Single()));
+                    Assert.False(db.DeleteAlarmNumeric(1));
+                }
+                held.Rollback();
+            }
+        }
+
+        [Fact]
         public void Tree_node_list_nests_the_asset_tree_under_keys()
         {
             using (FBDatabase db = new FBDatabase(TestDatabase.Host, CreateTree("fbtree")))

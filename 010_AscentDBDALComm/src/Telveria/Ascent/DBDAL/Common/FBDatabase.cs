@@ -1452,7 +1452,7 @@ left join meas_location ml
             catch(Exception ex)
             {
                 _logger.Error(ex.Message);
-                return 0;
+                throw;
             }
             finally
             {
