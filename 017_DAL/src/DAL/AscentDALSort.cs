@@ -1726,7 +1726,8 @@ namespace Telveria.Ascent.DAL
                 try
                 {
                     _SortMethod = SortType.GUID;
-                    if (0 == Compare(x, y))
+                    System.Reflection.PropertyInfo masterId = (null == x) ? null : x.GetType().GetProperty("MASTER_ID");
+                    if (0 == Compare(x, y) && (null == masterId || !String.IsNullOrEmpty((string)masterId.GetValue(x, null))))
                     {
                         return MatchType.GUID;
                     }

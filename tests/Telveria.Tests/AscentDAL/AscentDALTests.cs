@@ -119,6 +119,11 @@ namespace Telveria.Tests.AscentDAL
                 List<VBPROFILE> folders = dal.DAL.VBPROFILE.ToList();
                 folders.Sort(dal.Sort<VBPROFILE>(SortType.NAME));
                 Assert.Equal(new[] { "Annex", "Hall" }, folders.Select(x => x.NAME));
+                // folders without master ids match by name only, those with one by it (an 'S' marks a slave's copy)
+                AscentDALSort<VBPROFILE> match = dal.Sort<VBPROFILE>(SortType.NAME);
+                Assert.Equal(MatchType.NONE, match.CheckMatchType(folders[0], folders[1]));
+                Assert.Equal(MatchType.NAME, match.CheckMatchType(folders[0], new VBPROFILE { NAME = "annex" }));
+                Assert.Equal(MatchType.GUID, match.CheckMatchType(new VBPROFILE { NAME = "A", MASTER_ID = "S7" }, new VBPROFILE { NAME = "B", MASTER_ID = "7" }));
                 PARAMSET narrow = new PARAMSET { MAX_IN_HZ_OR_ORD = 0.3 }, wide = new PARAMSET { MAX_IN_HZ_OR_ORD = 0.8 };
                 Assert.True(dal.Sort<PARAMSET>(SortType.Standard).Compare(narrow, wide) < 0);
             }
