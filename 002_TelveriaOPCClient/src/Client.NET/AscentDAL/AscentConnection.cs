@@ -248,8 +248,8 @@ namespace Telveria.OPCClient.AscentDAL
                         sb.Append("'");
                         break;
                     case DataType.xbinary:
-                        sb.Append("'");
-                        sb.Append(Convert.ToBase64String(entity.getBinaryValue(usedFields[i])));
+                        sb.Append("x'");
+                        sb.Append(BitConverter.ToString(entity.getBinaryValue(usedFields[i])).Replace("-", ""));
                         sb.Append("'");
                         break;
                     case DataType.xbool:
@@ -303,8 +303,8 @@ namespace Telveria.OPCClient.AscentDAL
                         sb.Append("'");
                         break;
                     case DataType.xbinary:
-                        sb.Append("'");
-                        sb.Append(Convert.ToBase64String(entity.getBinaryValue(usedFields[i])));
+                        sb.Append("x'");
+                        sb.Append(BitConverter.ToString(entity.getBinaryValue(usedFields[i])).Replace("-", ""));
                         sb.Append("'");
                         break;
                     case DataType.xbool:
@@ -413,8 +413,8 @@ namespace Telveria.OPCClient.AscentDAL
                         dataSb.Append("'");
                         break;
                     case DataType.xbinary:
-                        dataSb.Append("'");
-                        dataSb.Append(Convert.ToBase64String(entity.getBinaryValue(fields[i])));
+                        dataSb.Append("x'");
+                        dataSb.Append(BitConverter.ToString(entity.getBinaryValue(fields[i])).Replace("-", ""));
                         dataSb.Append("'");
                         break;
                     case DataType.xbool:
