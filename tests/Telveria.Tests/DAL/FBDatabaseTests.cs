@@ -156,8 +156,11 @@ INSERT INTO MLOC_ALARM_ENV_CHECKED (MEAS_LOC_SITE, MEAS_LOC_ID, ORDERING_SEQ, GM
             {
                 Assert.True(db.DeletePoint(1, 1, 1, 1));
                 Assert.Equal(0, Count(db, "MEAS_LOCATION") + Count(db, "SCHEDULE_ENTRY") + Count(db, "POINT"));
+                db.ExecuteCommand("INSERT INTO POINT (VBPROFILE_SITE, VBPROFILE_ID, MACHINE_NUMBER, POINT_NUMBER, NAME) VALUES (1, 1, 1, 2, 'Motor NDE')");
+                Assert.Equal("Motor NDE", db.GetAllPoints().Single().PointName);
                 Assert.True(db.DeleteMachine(1, 1, 1));
                 Assert.Equal(0, Count(db, "MACHINE") + Count(db, "MACHINE_CHECKED"));
+                Assert.Empty(db.GetAllPoints());
             }
         }
 

@@ -2400,6 +2400,7 @@ order by me.GMT_EVENT desc ,data.Ordering_SEQ asc ", strTop, measLocSite, measLo
                 this.ExecuteCommand(String.Format("delete from MACHINE_IN_FAMILY where VBProfile_Site={0} and VBProfile_ID={1} and Machine_Number={2}", siteId, folderId, machineId));
                 this.ExecuteCommand(String.Format("delete from MACHINE_REM where VBProfile_Site={0} and VBProfile_ID={1} and Machine_Number={2}", siteId, folderId, machineId));
                 this.ExecuteCommand(String.Format("delete from MACHINE where VBProfile_Site={0} and VBProfile_ID={1} and Machine_Number={2}", siteId, folderId, machineId));
+                this._allPoints = null;
                 return true;
             }
             catch (Exception ex)
