@@ -72,7 +72,8 @@ namespace Telveria.Protocol.vbServer
 		{
 			if(INI != null)
 			{
-				INI.Save();
+				lock (_ConfigLock)	// not while the watcher reloads the file: the save found it open and threw
+					INI.Save();
 			}
 			_LastModifiedTime = new DateTime(2000, 1, 1);	// Always want an event to happen when reload is called first time
 			_HaveSetup = false;
