@@ -3,8 +3,8 @@ using System.Threading;
 
 namespace Telveria.Common.Threading {
     /// <summary>
-    /// A job on its own background (STA) thread, started when the object is made: Process() is called until it
-    /// returns true, then Finished(). Dispose() calls Finialize(), which should make Process() end.
+    /// A job on its own background (STA) thread, started by the subclass's constructor (Start(), once its fields are set):
+    /// Process() is called until it returns true, then Finished(). Dispose() calls Finialize(), which should make Process() end.
     /// </summary>
     public abstract class ThreadSingleJob : IDisposable {
         /// <summary>
@@ -17,6 +17,12 @@ namespace Telveria.Common.Threading {
             _Thread.Name = "ThreadSingleJob: " + GetType().Name;
             _Thread.IsBackground = true;
             _Thread.SetApartmentState(ApartmentState.STA);
+        }
+
+        /// <summary>
+        /// Starts the job's thread: called at the end of the subclass's constructor, so Process() sees its fields set
+        /// </summary>
+        protected void Start() {
             _Thread.Start();
         }
 

@@ -72,7 +72,9 @@ namespace Telveria.Tests.Common
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
             public int Calls;
             public bool FinishedOnJobThread;
-            public override bool Process() { return ++Calls == 2; }
+            readonly int _Steps;
+            public SingleJob(int steps) { Thread.Sleep(200); _Steps = steps; Start(); }
+            public override bool Process() { return ++Calls == _Steps; }
             public override void Finished() { FinishedOnJobThread = Thread.CurrentThread.GetApartmentState() == ApartmentState.STA; Done.Set(); }
             public override void Finialize() { }
         }
@@ -80,7 +82,7 @@ namespace Telveria.Tests.Common
         [Fact]
         public void SingleJobRunsOnItsOwnThread()
         {
-            SingleJob job = new SingleJob();
+            SingleJob job = new SingleJob(2); // set in its constructor's body: the job starts once it is set
             Assert.True(job.Done.WaitOne(10000));
             Assert.Equal(2, job.Calls);
             Assert.True(job.FinishedOnJobThread);

@@ -10,6 +10,7 @@ namespace Telveria.Common.UI
         public ContinuousProgress(bool canHaveFocus)
         {
             _CanHaveFocus = canHaveFocus;
+            Start();
         }
 
         object processLock = new object();

@@ -14,6 +14,11 @@ namespace Telveria.Device.BulkTasks.UI
         private object processLock = new object();
         private FormBulkTaskReport _BulkTaskReport;
 
+        public FormBulkTaskReportIF()
+        {
+            base.Start();
+        }
+
         public event EventCallBack OnCancel
         {
             [MethodImpl(MethodImplOptions.Synchronized)]

@@ -6,20 +6,19 @@ namespace Telveria.Common.UI
 {
 	public class FormThread : ThreadSingleJob
 	{
-		// set by the constructor after the base has started the thread
-		private volatile Form m_mainForm;
+		private Form m_mainForm;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FormThread(Form form)
 		{
 			m_mainForm = form;
+			Start();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool Process()
 		{
 			// runs the form on this thread until it closes
-			while (m_mainForm == null) System.Threading.Thread.Sleep(10);
 			Application.Run(m_mainForm);
 			return true;
 		}
