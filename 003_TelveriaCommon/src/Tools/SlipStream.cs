@@ -656,9 +656,7 @@ namespace Telveria.Common.IO
         public void Write(char value)
         {
             byte[] data;
-            byte[] output = new byte[1];
-            output[0]= Convert.ToByte(value);
-            data = output;
+            data = System.Text.Encoding.UTF8.GetBytes(new char[] { value });
 
             Write(data);
         }
@@ -708,7 +706,7 @@ namespace Telveria.Common.IO
                 return null;
             }
 
-            StringBuilder sb = new StringBuilder();
+            MemoryStream sb = new MemoryStream(); // the line's UTF-8 bytes, as WriteLine writes them
             try
             {
                 bool done = false;
@@ -760,12 +758,12 @@ namespace Telveria.Common.IO
                         }
                         else
                         {
-                            sb.Append((char)_ReadBuffer[pos]);
+                            sb.WriteByte(_ReadBuffer[pos]);
                         }
                     }
                 }while ((EndOfStream == false) && (done ==false));
        
-                return sb.ToString();
+                return System.Text.Encoding.UTF8.GetString(sb.ToArray());
             }
             catch
             {
@@ -791,7 +789,7 @@ namespace Telveria.Common.IO
             }
 
             // special case if the mem is in a file already.  We can simply move the file
-            if (_CurrentMode._SlipStreamType == SlipStreamType.File)
+            if ((_CurrentMode == null) || (_CurrentMode._SlipStreamType == SlipStreamType.File))
             {
                 Close();
                 File.Move(_FileName, targetLocation);

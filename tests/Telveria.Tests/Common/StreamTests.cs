@@ -58,6 +58,10 @@ namespace Telveria.Tests.Common
             Assert.True(stream.EndOfStream);
             stream.Move(target);
             Assert.Equal("01234ABCDEFGHIK!", File.ReadAllText(target));
+
+            SlipStream onFile = new SlipStream(target, FileMode.Open); // a file opened by name is moved as it is
+            onFile.Move(target + ".2");
+            Assert.Equal("01234ABCDEFGHIK!", File.ReadAllText(target + ".2"));
         }
 
         [Fact]
@@ -105,6 +109,13 @@ namespace Telveria.Tests.Common
         {
             SlipStream stream = new SlipStream(Encoding.ASCII.GetBytes("abc\r\n"));
             Assert.Equal("abc", stream.ReadLine());
+            stream.Seek(0, SeekOrigin.End);
+            stream.WriteLine("Lager Süd");
+            stream.Write('€');
+            stream.WriteLine('°');
+            stream.Seek(5, SeekOrigin.Begin);
+            Assert.Equal("Lager Süd", stream.ReadLine());
+            Assert.Equal("€°", stream.ReadLine());
         }
 
         [Fact]
