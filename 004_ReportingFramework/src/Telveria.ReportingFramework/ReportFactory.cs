@@ -374,10 +374,10 @@ namespace Telveria.ReportingFramework
             IReportInterfaceInfoM im = irf.InterfaceInfo as IReportInterfaceInfoM;
             im.DatabaseID = Guid.Empty;
 
-            string[] connectionData = dbConnectionString.Split(';');
+            string[] connectionData = dbConnectionString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string connectionString in connectionData)
             {
-                string[] setting = connectionString.Split('=');
+                string[] setting = connectionString.Split(new char[] { '=' }, 2);
                 im.DatabaseSettings[setting[0].Trim()] = setting[1].Trim();
             }
             IReportManagerM irmb = irf.OpenReportManager() as IReportManagerM; irf.OpenReportExporter();
@@ -695,10 +695,10 @@ namespace Telveria.ReportingFramework
                                     IReportInterfaceInfoM im = irf.InterfaceInfo as IReportInterfaceInfoM;
                                     im.DatabaseID = Guid.Empty;
 
-                                    string[] connectionData = dbConnectionString.Split(';');
+                                    string[] connectionData = dbConnectionString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                     foreach (string connectionString in connectionData)
                                     {
-                                        string[] setting = connectionString.Split('=');
+                                        string[] setting = connectionString.Split(new char[] { '=' }, 2);
                                         im.DatabaseSettings[setting[0].Trim()] = setting[1].Trim();
                                     }
 

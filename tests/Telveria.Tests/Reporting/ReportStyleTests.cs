@@ -75,11 +75,11 @@ namespace Telveria.Tests.Reporting
             styles.SetReportStyleID(pump, styles.AddStyle("Own", "machine", 1, false, "0=1", "<own/>"));
 
             string file = Path.Combine(ProgramRunner.TempFolder("reporting"), "backup.xml");
-            Assert.True(((IMantainenceManager)factory).BackupTo(file, ReportingFixture.ConnectionString(source), null));
+            Assert.True(((IMantainenceManager)factory).BackupTo(file, ReportingFixture.ConnectionString(source) + ";", null)); // a trailing ';' as users type it
             Assert.Contains("<Machine>Pump 1</Machine>", File.ReadAllText(file));
 
             string target = ReportingFixture.NewDatabasePath(true);
-            Assert.True(((IMantainenceManager)factory).RestoreFrom(file, ReportingFixture.ConnectionString(target), null));
+            Assert.True(((IMantainenceManager)factory).RestoreFrom(file, ReportingFixture.ConnectionString(target) + ";", null));
 
             IReportFactory restored = ReportingFixture.Factory(target, Guid.Empty.ToString());
             IReportManager restoredManager = restored.OpenReportManager();
